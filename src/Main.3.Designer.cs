@@ -761,14 +761,14 @@ namespace Loop_Calculator
 			pictureBox1.TabStop = false;
 			menuStrip1.BackColor = System.Drawing.SystemColors.MenuBar;
 			menuStrip1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-			menuStrip1.Items.AddRange(fileToolStripMenuItem1, editToolStripMenuItem1, langToolStripMenuItem1, helpToolStripMenuItem1);
+			menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] { fileToolStripMenuItem1, editToolStripMenuItem1, langToolStripMenuItem1, helpToolStripMenuItem1 });
 			menuStrip1.Location = new System.Drawing.Point(0, 0);
 			menuStrip1.Name = "menuStrip1";
 			menuStrip1.Padding = new System.Windows.Forms.Padding(3, 1, 0, 1);
 			menuStrip1.Size = new System.Drawing.Size(794, 24);
 			menuStrip1.TabIndex = 136;
 			menuStrip1.Text = "menuStrip1";
-			fileToolStripMenuItem1.DropDownItems.AddRange(newToolStripMenuItem1, openToolStripMenuItem1, toolStripSeparator1, saveToolStripMenuItem1, saveAsToolStripMenuItem1, toolStripSeparator2, printPreviewToolStripMenuItem1, toolStripSeparator3, exitToolStripMenuItem1);
+			fileToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { newToolStripMenuItem1, openToolStripMenuItem1, toolStripSeparator1, saveToolStripMenuItem1, saveAsToolStripMenuItem1, toolStripSeparator2, printPreviewToolStripMenuItem1, toolStripSeparator3, exitToolStripMenuItem1 });
 			fileToolStripMenuItem1.Name = "fileToolStripMenuItem1";
 			fileToolStripMenuItem1.Size = new System.Drawing.Size(63, 22);
 			fileToolStripMenuItem1.Text = "&Projecto";
@@ -812,7 +812,7 @@ namespace Loop_Calculator
 			exitToolStripMenuItem1.Size = new System.Drawing.Size(159, 22);
 			exitToolStripMenuItem1.Text = "&Sair";
 			exitToolStripMenuItem1.Click += new System.EventHandler(this.exitToolStripMenuItem1_Click);
-			editToolStripMenuItem1.DropDownItems.AddRange(editPriceToolStripMenuItem, budgetToolStripMenuItem, auxToolStripMenuItem);
+			editToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { editPriceToolStripMenuItem, budgetToolStripMenuItem, auxToolStripMenuItem });
 			editToolStripMenuItem1.Name = "editToolStripMenuItem1";
 			editToolStripMenuItem1.Size = new System.Drawing.Size(39, 22);
 			editToolStripMenuItem1.Text = "Edit";
@@ -828,7 +828,7 @@ namespace Loop_Calculator
 			auxToolStripMenuItem.Size = new System.Drawing.Size(123, 22);
 			auxToolStripMenuItem.Text = "Aux";
 			auxToolStripMenuItem.Click += new System.EventHandler(this.auxToolStripMenuItem_Click);
-			langToolStripMenuItem1.DropDownItems.AddRange(portugueseToolStripMenuItem1, englishToolStripMenuItem1, germanToolStripMenuItem, norskToolStripMenuItem, suomiToolStripMenuItem, svenskaToolStripMenuItem, spanishlToolStripMenuItem, italianoToolStripMenuItem);
+			langToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { portugueseToolStripMenuItem1, englishToolStripMenuItem1, germanToolStripMenuItem, norskToolStripMenuItem, suomiToolStripMenuItem, svenskaToolStripMenuItem, spanishlToolStripMenuItem, italianoToolStripMenuItem });
 			langToolStripMenuItem1.Name = "langToolStripMenuItem1";
 			langToolStripMenuItem1.Size = new System.Drawing.Size(56, 22);
 			langToolStripMenuItem1.Text = "&Idioma";
@@ -864,7 +864,7 @@ namespace Loop_Calculator
 			italianoToolStripMenuItem.Size = new System.Drawing.Size(128, 22);
 			italianoToolStripMenuItem.Text = "I&taliano";
 			italianoToolStripMenuItem.Click += new System.EventHandler(this.italianoToolStripMenuItem_Click);
-			helpToolStripMenuItem1.DropDownItems.AddRange(contentsToolStripMenuItem1, aboutToolStripMenuItem1);
+			helpToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] { contentsToolStripMenuItem1, aboutToolStripMenuItem1 });
 			helpToolStripMenuItem1.Name = "helpToolStripMenuItem1";
 			helpToolStripMenuItem1.Size = new System.Drawing.Size(50, 22);
 			helpToolStripMenuItem1.Text = "&Ajuda";

@@ -6,7 +6,6 @@ using System.Data.SqlClient;
 using System.Drawing.Printing;
 using System.IO;
 using System.Reflection;
-using ExtensionMethods3;
 
 
 namespace Loop_Calculator
@@ -895,7 +894,7 @@ namespace Loop_Calculator
         {
             try
             {
-                helpProcess.StartInfo.FileName = Application.StartupPath + "\\Config\\" + textos(126, lang);
+                helpProcess.StartInfo.FileName = System.IO.Path.Combine(Application.StartupPath, "Config", textos(126, lang));
                 helpProcess.Start();
 
             }

@@ -8,7 +8,6 @@ using LoopClass;
 using System.Windows.Forms;
 using System.Drawing.Printing;
 using System.Globalization;
-using BudgetBuild;
 using System.Linq;
 using System.Runtime.ConstrainedExecution;
 
@@ -86,14 +85,6 @@ namespace Loop_Calculator
         private float resistividade = 0.0172f;
         private float rescon = 0.01f;
 
-        struct limites_t
-        {
-            public float limite_iquis_total;
-            public float limite_ialarm_total;
-            public float limite_iquis_out_aux;
-            public float limite_ialarm_out_aux;
-        }
-
         /// <summary>
         /// Sized 200, twice the 100 per-system arrays, so the exceeded list has room for more
         /// entries than there are systems.
@@ -135,7 +126,6 @@ namespace Loop_Calculator
         private int sislinha = 1;
         private int insiscol = 1;
         private int botao = 1;
-        enum botao_t { DETECTOR = 0, CALLPOINT, SOUNDER, MODULE, NONE};
         /// <summary>
         /// Records the last device type inserted, for showing or hiding the repeater box; NONE
         /// until a device is added.
@@ -158,6 +148,23 @@ namespace Loop_Calculator
         private int numlacostotal = 0;
         private DataTable lacoscopy = new DataTable();
         private DataTable lacocopy = new DataTable();
+
+        private int lang, mensage, mens, conta, lstlocal, btnlocal, qtotal, maxvulcan, linha;
+        private int index_to_increment, index_to_read, seccao;
+        private int arr_sistemas = 100;
+        private int arr_exceeded_aux = 200;
+        private int loop_iquis_threshold = 165;
+        private string titulo, moeda, currency, mainpanel, mainterface, painel, grupo, backup, filtro, filt, caminho;
+        private string stringToPrint, documentContents, unlinked_device_list, interint, qart;
+        private bool altera1, orca, show_aux_out_devices;
+        private float battery_limit, recommended_battery, exceeded_output_aux;
+        private float data_iquis_molex, data_ialarm_molex, data_iquis_aux, data_ialarm_aux, data_itolerance;
+        private DialogResult res;
+        private StreamWriter SW;
+        private StreamReader SR;
+
+        private static class central_type { public const int NONE = 0; }
+        private static class textosclass { public const int PrintrepErr = 2; }
 
         public Main(string[] args)
         {
@@ -298,18 +305,13 @@ namespace Loop_Calculator
 
             try
             {
-                caminho = Application.StartupPath + "\\Config\\Config.ttl";
-                // Config.ttl is read as an Excel 8.0 workbook through the Jet OLE DB provider, so
-                // the provider must be installed. A failure here is taken to mean it is missing.
-                OleDbConnection excelConnection = new OleDbConnection("Provider=Microsoft.Jet.OleDb.4.0;Data Source=" + caminho + ";Extended Properties=Excel 8.0;");
+                caminho = Path.Combine(Application.StartupPath, "Config", "Config.ttl");
+                // Config.ttl is an Excel 97-2003 workbook. A failure here is taken to mean it
+                // cannot be read.
                 // Only the fixed range A1:H212 of sheet Plan1 is loaded into dt.
-                OleDbDataAdapter dataAdapter = new OleDbDataAdapter("Select * from [Plan1$A1:H212];", excelConnection);
-
                 try
                 {
-                    excelConnection.Open();
-                    dataAdapter.Fill(dt);
-                    excelConnection.Close();
+                    TextTable.Fill(caminho, dt);
                 }
                 catch
                 {
@@ -319,7 +321,7 @@ namespace Loop_Calculator
                     Application.ExitThread();
                 }
 
-                caminho = Application.StartupPath + "\\Config";
+                caminho = Path.Combine(Application.StartupPath, "Config");
                 string[] allfiles = Directory.GetFiles(caminho, "*.ico");
                 // The first .ico, .txt and .jpg found in Config are used. If any is missing,
                 // allfiles[0] throws and the outer catch shows message 29.
@@ -376,9 +378,9 @@ namespace Loop_Calculator
 
 
             // Report.doc from an earlier run is deleted at every start.
-            if (System.IO.File.Exists(Application.StartupPath + "\\Report.doc"))
+            if (System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "Report.doc")))
             {
-                System.IO.File.Delete(Application.StartupPath + "\\Report.doc");
+                System.IO.File.Delete(System.IO.Path.Combine(Application.StartupPath, "Report.doc"));
             }
             
         }
