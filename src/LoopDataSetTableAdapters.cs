@@ -1,6 +1,6 @@
+using System;
 using System.Data;
 using System.IO;
-using System.Windows.Forms;
 
 namespace Loop_Calculator.LoopDataSetTableAdapters
 {
@@ -12,7 +12,7 @@ namespace Loop_Calculator.LoopDataSetTableAdapters
     {
         public bool ClearBeforeFill { get; set; } = true;
 
-        private static string Store { get { return Path.Combine(Application.StartupPath, "Loop.xml"); } }
+        private static string Store { get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Loop.xml"); } }
 
         private static LoopDataSet Read()
         {

@@ -91,7 +91,7 @@ namespace Loop_Calculator
             bool ctrl = false;
             string current_aux = "";
             float current=0;
-            DataGridView[] lacos_vet = { laco1dataGridView, laco2dataGridView, laco3dataGridView, laco4dataGridView, laco5dataGridView, laco6dataGridView, laco7dataGridView, laco8dataGridView, laco9dataGridView, laco10dataGridView, laco11dataGridView, laco12dataGridView };
+            DataGridView[] lacos_vet = { laco1dataGridView, laco2dataGridView, laco3dataGridView, laco4dataGridView, laco5dataGridView, laco6dataGridView, laco7dataGridView, laco8dataGridView, laco9dataGridView, laco10dataGridView, laco11dataGridView, laco12dataGridView, laco13dataGridView };
             // Every per-loop total is zeroed here because the sections below only ever add to
             // them.
             quisloop[l] = alarmloop[l] = alarmpwm[l]=iquiscient_to_increment_due_alarmpwm[l] = alarm_tolerance[l] = ipeak_tolerance[l] = 0;
@@ -403,7 +403,7 @@ namespace Loop_Calculator
 
 
             DataGridView[] lacos_vet = { laco1dataGridView, laco2dataGridView, laco3dataGridView, laco4dataGridView, laco5dataGridView, laco6dataGridView,
-                                        laco7dataGridView, laco8dataGridView, laco9dataGridView, laco10dataGridView, laco11dataGridView, laco12dataGridView};
+                                        laco7dataGridView, laco8dataGridView, laco9dataGridView, laco10dataGridView, laco11dataGridView, laco12dataGridView, laco13dataGridView};
             subgrupo[0]=subgrupo[1]=subgrupo[2]=subgrupo[3]=0;
             for (int row = 0; row < lacosBindingSource.Count; row++)
             {

@@ -17,7 +17,7 @@ namespace Loop_Calculator
             ipeak[l] = 0;
             ialarm_to_decremeant_due_peak[l] = iquis_to_increment_due_peak[l] = 0;
 
-            DataGridView[] laco = { laco1dataGridView, laco2dataGridView, laco3dataGridView, laco4dataGridView, laco5dataGridView, laco6dataGridView, laco7dataGridView, laco8dataGridView , laco9dataGridView , laco10dataGridView , laco11dataGridView , laco12dataGridView };
+            DataGridView[] laco = { laco1dataGridView, laco2dataGridView, laco3dataGridView, laco4dataGridView, laco5dataGridView, laco6dataGridView, laco7dataGridView, laco8dataGridView , laco9dataGridView , laco10dataGridView , laco11dataGridView , laco12dataGridView , laco13dataGridView };
 
             // The filter must be applied before lacosBindingSource.Count is read below, because
             // that Count is used as the number of rows to scan in this loop's grid.

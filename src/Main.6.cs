@@ -27,7 +27,7 @@ namespace Loop_Calculator
             printDocument1.DefaultPageSettings.Margins.Left = 50;
             printDocument1.DefaultPageSettings.Margins.Bottom = 30;
 
-            using (FileStream stream = new FileStream(System.IO.Path.Combine(Application.StartupPath, "Report.doc"), FileMode.Open))
+            using (FileStream stream = new FileStream(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report.doc"), FileMode.Open))
             {
 
                 using (StreamReader reader =
@@ -68,7 +68,7 @@ namespace Loop_Calculator
                     filt = sistemaBindingSource.Filter;
                     sistemaBindingSource.RemoveFilter();
                 }
-                SW = new StreamWriter(System.IO.Path.Combine(Application.StartupPath, "Report.doc"));
+                SW = new StreamWriter(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report.doc"));
 
                 // This centres the text on column 40 of an 80-column line. A 20-character title is
                 // padded to 20 + (40 - 10) = 50 characters, so it fills columns 31 to 50. Text

@@ -162,6 +162,7 @@ namespace Loop_Calculator
             if (currency != moeda)
             {
                 moeda = currency;
+                loopDataSet.Lang.Rows[0][index_bd.Lang_moeda] = moeda;
                 // Validate and EndEdit commit any pending edit in the bound controls before the
                 // adapter writes the Lang table.
                 this.Validate();
@@ -894,7 +895,7 @@ namespace Loop_Calculator
         {
             try
             {
-                helpProcess.StartInfo.FileName = System.IO.Path.Combine(Application.StartupPath, "Config", textos(126, lang));
+                helpProcess.StartInfo.FileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", textos(126, lang));
                 helpProcess.Start();
 
             }

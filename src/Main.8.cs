@@ -202,7 +202,7 @@ namespace Loop_Calculator
             // The settings table must hold at least one row; columns 0 to 3 are the language,
             // currency, budget flag and aux-output display flag.
             lang = Convert.ToInt16(loopDataSet.Lang.Rows[0].ItemArray[0]);
-            moeda = loopDataSet.Lang.Rows[0].ItemArray[1].ToString();
+            moeda = currency = loopDataSet.Lang.Rows[0].ItemArray[1].ToString();
             orca = Convert.ToBoolean(loopDataSet.Lang.Rows[0].ItemArray[2]);
             show_aux_out_devices = Convert.ToBoolean(loopDataSet.Lang.Rows[0].ItemArray[3]);
 
@@ -305,7 +305,7 @@ namespace Loop_Calculator
 
             try
             {
-                caminho = Path.Combine(Application.StartupPath, "Config", "Config.ttl");
+                caminho = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Config.ttl");
                 // Config.ttl is an Excel 97-2003 workbook. A failure here is taken to mean it
                 // cannot be read.
                 // Only the fixed range A1:H212 of sheet Plan1 is loaded into dt.
@@ -321,7 +321,7 @@ namespace Loop_Calculator
                     Application.ExitThread();
                 }
 
-                caminho = Path.Combine(Application.StartupPath, "Config");
+                caminho = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config");
                 string[] allfiles = Directory.GetFiles(caminho, "*.ico");
                 // The first .ico, .txt and .jpg found in Config are used. If any is missing,
                 // allfiles[0] throws and the outer catch shows message 29.
@@ -378,9 +378,9 @@ namespace Loop_Calculator
 
 
             // Report.doc from an earlier run is deleted at every start.
-            if (System.IO.File.Exists(System.IO.Path.Combine(Application.StartupPath, "Report.doc")))
+            if (System.IO.File.Exists(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report.doc")))
             {
-                System.IO.File.Delete(System.IO.Path.Combine(Application.StartupPath, "Report.doc"));
+                System.IO.File.Delete(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report.doc"));
             }
             
         }

@@ -461,6 +461,8 @@ namespace Loop_Calculator
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Main_FormClosing);
             this.Load += new System.EventHandler(this.Main_Load);
+            this.Activated += new System.EventHandler(this.Main_Activated);
+            this.Deactivate += new System.EventHandler(this.Main_Deactivate);
             this.tabulador.ResumeLayout(false);
             this.tabPage1.ResumeLayout(false);
             this.panel3.ResumeLayout(false);

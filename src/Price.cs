@@ -29,7 +29,7 @@ namespace Loop_Calculator
         {
             this.lang = lang;
             curren = moeda;
-            TextTable.Fill(Path.Combine(Application.StartupPath, "Config", "Config.ttl"), dt);
+            TextTable.Fill(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "Config.ttl"), dt);
             painelTableAdapter.Fill(loopDataSet.Painel);
             interfaceTableAdapter.FillByINTADV(loopDataSet.Interface);
             sirenesConvTableAdapter.Fill(loopDataSet.SirenesConv);
