@@ -1034,6 +1034,7 @@ namespace Loop_Calculator
 			// 
 			this.acessoriosBindingSource.DataMember = "Acessorios";
 			this.acessoriosBindingSource.DataSource = this.loopDataSet;
+			this.acessoriosBindingSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.first_row_current);
 			// 
 			// loopDataSet
 			// 

@@ -93,6 +93,7 @@ namespace Loop_Calculator {
             // 
             this.lacosBindingSource.DataMember = "Lacos";
             this.lacosBindingSource.DataSource = this.loopDataSet;
+            this.lacosBindingSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.first_row_current);
             // 
             // tabLoop2
             // 

@@ -96,6 +96,7 @@ namespace Loop_Calculator {
                 this.dataGridViewTextBoxColumn36.Width = 30;
             this.sirenesBindingSource.DataMember = "Sirenes";
             this.sirenesBindingSource.DataSource = this.loopDataSet;
+            this.sirenesBindingSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.first_row_current);
             this.sistemaDataGridView.AllowUserToAddRows = false;
             this.sistemaDataGridView.AllowUserToDeleteRows = false;
             this.sistemaDataGridView.AllowUserToResizeColumns = false;
@@ -216,6 +217,7 @@ namespace Loop_Calculator {
                 this.id_painel.Visible = false; this.id_painel.Width = this.arr_exceeded_aux;
             this.sistemaBindingSource.DataMember = "Sistema";
             this.sistemaBindingSource.DataSource = this.loopDataSet;
+            this.sistemaBindingSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.first_row_current);
             this.sistemaInterfaceDataGridView.AllowUserToAddRows = false;
             this.sistemaInterfaceDataGridView.AllowUserToDeleteRows = false;
             this.sistemaInterfaceDataGridView.AllowUserToResizeColumns = false;
@@ -283,6 +285,7 @@ namespace Loop_Calculator {
                 this.id_interface.Visible = false; this.id_interface.Width = this.arr_exceeded_aux;
             this.sistemaInterfaceBindingSource.DataMember = "SistemaInterface";
             this.sistemaInterfaceBindingSource.DataSource = this.loopDataSet;
+            this.sistemaInterfaceBindingSource.ListChanged += new System.ComponentModel.ListChangedEventHandler(this.first_row_current);
                 this.pnltotal.BackColor = System.Drawing.Color.White;
                 this.pnltotal.Controls.Add(this.txtbatneed);
                 this.pnltotal.Controls.Add(this.label1);
