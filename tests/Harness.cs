@@ -28,11 +28,15 @@ sealed class Started : IDisposable
     public object Call(string name, params object[] args)
     {
         try { return typeof(Main).GetMethod(name, Any).Invoke(Form, args); }
-        catch (TargetInvocationException e) { throw e.InnerException; }
+        catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
     }
 
     /// <summary>A click or key handler, called as the control calls it.</summary>
-    public void Click(string handler) { Call(handler, Form, EventArgs.Empty); }
+    public void Click(string handler)
+    {
+        Call(handler, Form, EventArgs.Empty);
+        Application.DoEvents();
+    }
 
     public void Dispose() { Form.Dispose(); }
 }
@@ -56,7 +60,7 @@ static class Dialogs
                     continue;
                 }
                 said.Add((string)text.GetValue(f));
-                Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer);
+                Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer || b.Text == answer.ToString());
                 if (button != null) button.PerformClick(); else f.Close();
             }
         };
