@@ -115,7 +115,7 @@ namespace Loop_Calculator
 
                 if (a)
                 {
-                    dataDateTimePicker.Text = DateTime.Today.ToString();
+                    dataDateTimePicker.Text = DateTime.Today.ToShortDateString();
                     localTextBox.Text = refTextBox.Text = nomeTextBox.Text = autorTextBox.Text = instTextBox.Text = obsTextBox.Text = "";
                 }
             }

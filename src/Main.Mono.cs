@@ -16,5 +16,20 @@ namespace Loop_Calculator
             BindingSource source = (BindingSource)sender;
             if (e.ListChangedType == ListChangedType.ItemAdded && source.Count == 1) source.ResetBindings(false);
         }
+
+        private bool closing;
+
+        /// <summary>
+        /// Mono's Application.Exit and ExitThread raise FormClosing again on a form that is already
+        /// closing, with no guard against re-entry as .NET has, so Main_FormClosing, which calls them,
+        /// would recurse without end. The nested closing events pass through.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            if (closing) return;
+            closing = true;
+            try { base.OnFormClosing(e); }
+            finally { closing = false; }
+        }
     }
 }

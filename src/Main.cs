@@ -36,7 +36,7 @@ namespace Loop_Calculator
             refTextBox.Focus();//muda o foco para reference
 
             fileToolStripMenuItem1_Click(sender, e);
-            dataDateTimePicker.Text = DateTime.Today.ToString();
+            dataDateTimePicker.Text = DateTime.Today.ToShortDateString();
             refTextBox.Text = nomeTextBox.Text = localTextBox.Text = autorTextBox.Text = instTextBox.Text = obsTextBox.Text = "";
             // altera is cleared last, after every field above has been reset, so a fresh project
             // counts as unchanged and leaving it skips the save prompt.
