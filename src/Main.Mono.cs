@@ -1,4 +1,7 @@
+using System;
 using System.ComponentModel;
+using System.Drawing.Printing;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Loop_Calculator
@@ -30,6 +33,22 @@ namespace Loop_Calculator
             closing = true;
             try { base.OnFormClosing(e); }
             finally { closing = false; }
+        }
+
+        /// <summary>
+        /// Mono's PrintPreviewDialog leaves the action of its Print button (the first one) out; here
+        /// it prints the report on the default printer, as the dialog does on .NET.
+        /// </summary>
+        protected override void OnLoad(EventArgs e)
+        {
+            foreach (ToolBar bar in printPreviewDialog1.Controls.OfType<ToolBar>())
+                bar.ButtonClick += (s, b) =>
+                {
+                    if (!Equals(b.Button.Tag, 0)) return;
+                    printDocument1.PrintController = new StandardPrintController();
+                    printDocument1.Print();
+                };
+            base.OnLoad(e);
         }
     }
 }
