@@ -13,9 +13,9 @@ namespace Loop_Calculator
     {
         private float resistividade = 0.0172f;
         private bool awg;
-        private TextBox txtlength = new TextBox();
-        private TextBox txtsection = new TextBox();
-        private Label lblresult = new Label();
+        private TextBox txtlength = new TextBox { Name = "txtlength" };
+        private TextBox txtsection = new TextBox { Name = "txtsection" };
+        private Label lblresult = new Label { Name = "lblresult" };
 
         public Calculator(string title, string length, string section, string resistance)
         {

@@ -896,6 +896,7 @@ namespace Loop_Calculator
             try
             {
                 helpProcess.StartInfo.FileName = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", textos(126, lang));
+                open_with_desktop(helpProcess.StartInfo);
                 helpProcess.Start();
 
             }

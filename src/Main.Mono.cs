@@ -1,5 +1,7 @@
 using System;
 using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
@@ -49,6 +51,19 @@ namespace Loop_Calculator
                     printDocument1.Print();
                 };
             base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Mono hands no document to the desktop's opener when shell execution is asked for (it
+        /// answers Access denied), so on Linux xdg-open is started with the file, which must exist
+        /// as shell execution requires.
+        /// </summary>
+        private void open_with_desktop(ProcessStartInfo info)
+        {
+            if (Environment.OSVersion.Platform != PlatformID.Unix) return;
+            if (!File.Exists(info.FileName)) throw new FileNotFoundException(info.FileName);
+            info.Arguments = "\"" + info.FileName + "\"";
+            info.FileName = "xdg-open";
         }
     }
 }

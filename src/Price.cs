@@ -74,6 +74,7 @@ namespace Loop_Calculator
         private void ok_Click(object sender, EventArgs e)
         {
             Validate();
+            foreach (DataTable table in loopDataSet.Tables) BindingContext[table].EndCurrentEdit();
             painelTableAdapter.Update(loopDataSet.Painel);
             interfaceTableAdapter.Update(loopDataSet.Interface);
             sirenesConvTableAdapter.Update(loopDataSet.SirenesConv);
