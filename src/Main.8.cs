@@ -391,9 +391,6 @@ namespace Loop_Calculator
         /// </summary>
         private void ler()
         {
-            // Mono's TabControl throws when the page that holds the focused control is removed, so
-            // the focus is let go first.
-            this.ActiveControl = this.tabulador;
             this.tabulador.TabPages.Clear();
             iniciarsistema(true);
 

@@ -50,7 +50,19 @@ namespace Loop_Calculator
                     printDocument1.PrintController = new StandardPrintController();
                     printDocument1.Print();
                 };
+            tabulador.ControlRemoved += new ControlEventHandler(page_removed);
+            tabLacos.ControlRemoved += new ControlEventHandler(page_removed);
             base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Mono's TabControl throws when a page that holds the focus is removed: the form then moves
+        /// the focus into the tab control while its selected index still points past its pages. The
+        /// focus goes to the menu first.
+        /// </summary>
+        private void page_removed(object sender, ControlEventArgs e)
+        {
+            if (e.Control.Contains(ActiveControl)) ActiveControl = menuStrip1;
         }
 
         /// <summary>
