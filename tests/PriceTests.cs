@@ -60,9 +60,10 @@ public class PriceTests
     [Fact]
     public void CancelLeavesPricesAndCurrencyAsTheyWere()
     {
-        string before = File.ReadAllText(Store);
+        string before;
         using (Started main = ReportTestsSystem())
         {
+            before = File.ReadAllText(Store);
             EditPrices(main, "btncancel");
             Assert.Equal("EUR", main.Get<string>("moeda"));
             string report = Report(main);
