@@ -17,12 +17,6 @@ public class PriceTests
         row.Cells[1].Value = value;
     }
 
-    static string Report(Started main)
-    {
-        Dialogs.Answer(() => main.Click("printPreviewToolStripMenuItem1_Click"));
-        return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report.doc"));
-    }
-
     static void EditPrices(Started main, string button)
     {
         Dialogs.Answer(() => main.Click("editPriceToolStripMenuItem_Click"), handle: f =>
@@ -40,19 +34,19 @@ public class PriceTests
     {
         using (new StoreKept())
         {
-            using (Started main = ReportTestsSystem())
+            using (Started main = ReportTests.SystemWithLoop())
             {
                 EditPrices(main, "btnok");
-                string report = Report(main);
+                string report = ReportTests.Preview(main);
                 Assert.Contains("1950,50", report);
                 Assert.Contains("41,00", report);
                 Assert.Contains("USD", report);
                 Assert.DoesNotContain("EUR", report);
             }
-            using (Started main = ReportTestsSystem())
+            using (Started main = ReportTests.SystemWithLoop())
             {
                 Assert.Equal("USD", main.Get<string>("moeda"));
-                Assert.Contains("1950,50", Report(main));
+                Assert.Contains("1950,50", ReportTests.Preview(main));
             }
         }
     }
@@ -61,24 +55,15 @@ public class PriceTests
     public void CancelLeavesPricesAndCurrencyAsTheyWere()
     {
         string before;
-        using (Started main = ReportTestsSystem())
+        using (Started main = ReportTests.SystemWithLoop())
         {
             before = File.ReadAllText(Store);
             EditPrices(main, "btncancel");
             Assert.Equal("EUR", main.Get<string>("moeda"));
-            string report = Report(main);
+            string report = ReportTests.Preview(main);
             Assert.Contains("1800,00", report);
             Assert.Contains("EUR", report);
         }
         Assert.Equal(before, File.ReadAllText(Store));
-    }
-
-    static Started ReportTestsSystem()
-    {
-        Started main = SystemTests.SmallSystem();
-        main.Get<TabControl>("tabulador").SelectedIndex = 2;
-        Application.DoEvents();
-        SystemTests.Add(main, "btndetector_Click", "ZEOS-MULTI");
-        return main;
     }
 }

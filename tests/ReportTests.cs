@@ -9,13 +9,13 @@ using Xunit;
 /// <summary>File > Print Preview, the quotation and aux-output toggles, and printing from the preview.</summary>
 public class ReportTests
 {
-    static string Preview(Started main, Action<Form> handle = null)
+    internal static string Preview(Started main, Action<Form> handle = null)
     {
         Dialogs.Answer(() => main.Click("printPreviewToolStripMenuItem1_Click"), handle: handle ?? (f => f.Close()));
         return File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Report.doc"));
     }
 
-    static Started SystemWithLoop()
+    internal static Started SystemWithLoop()
     {
         Started main = SystemTests.SmallSystem();
         main.Get<TabControl>("tabulador").SelectedIndex = 2;
