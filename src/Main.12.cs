@@ -121,11 +121,12 @@ namespace Loop_Calculator {
             } else if (central != 0 && this.tabulador.SelectedIndex == 2 && this.sistemaBindingSource.Count > 0) {
                 altera1 = altera;
                 // The loop tab always opens on system id 1 and on the panel named in row 0 of
-                // Sistema.
+                // Sistema, which becomes the current row of both system grids.
                 siscol0linha = 1;
                 painel = loopDataSet.Sistema.Rows[0][3].ToString();
                 for (int i = 0; i < this.sistemaBindingSource.Count; i++) {
                     if (sistemaDataGridView1[3, i].Value.ToString() == painel) {
+                        this.sistemaBindingSource.Position = i;
                         this.sistemaDataGridView1[3, i].Selected = true;
                         break;
                     }

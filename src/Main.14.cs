@@ -462,7 +462,7 @@ namespace Loop_Calculator
 
                     // então remove as caracteristicas da loop
                     lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                    lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                    lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                     // Throws if no characteristics row matches the loop number, because
                     // RemoveCurrent needs a current item.
                     lacoBindingSource.RemoveCurrent();

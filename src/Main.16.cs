@@ -60,12 +60,12 @@ namespace Loop_Calculator
 							imgright.Visible = true;
 							imgwrong.Visible = false;
 
-							// The second Filter assignment replaces the first, so only the numlaco
-							// condition is in force when RemoveCurrent runs.
+							// The second Filter assignment keeps the system and adds the loop, so
+							// only this system's loop record is current when RemoveCurrent runs.
 							lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
 							// The loop number is the selected tab index plus one, e.g. tab index 8
 							// gives "numlaco=8".
-							lacoBindingSource.Filter = "numlaco=" + (this.tabLacos.SelectedIndex + 1).ToString();
+							lacoBindingSource.Filter = "numlaco=" + (this.tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
 							// The loop record itself is deleted once it has no devices left; the
 							// filter is then cleared so lacoBindingSource shows every row again.
 							lacoBindingSource.RemoveCurrent();
@@ -124,7 +124,7 @@ namespace Loop_Calculator
 							imgwrong.Visible = false;
 
 							lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-							lacoBindingSource.Filter = "numlaco=" + (this.tabLacos.SelectedIndex + 1).ToString();
+							lacoBindingSource.Filter = "numlaco=" + (this.tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
 							lacoBindingSource.RemoveCurrent();
 							lacoBindingSource.RemoveFilter();
 						}
@@ -178,7 +178,7 @@ namespace Loop_Calculator
 							imgwrong.Visible = false;
 
 							lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-							lacoBindingSource.Filter = "numlaco=" + (this.tabLacos.SelectedIndex + 1).ToString();
+							lacoBindingSource.Filter = "numlaco=" + (this.tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
 							lacoBindingSource.RemoveCurrent();
 							lacoBindingSource.RemoveFilter();
 						}
@@ -230,7 +230,7 @@ namespace Loop_Calculator
 							imgwrong.Visible = false;
 
 							lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-							lacoBindingSource.Filter = "numlaco=" + (this.tabLacos.SelectedIndex + 1).ToString();
+							lacoBindingSource.Filter = "numlaco=" + (this.tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
 							lacoBindingSource.RemoveCurrent();
 							lacoBindingSource.RemoveFilter();
 						}
@@ -284,7 +284,7 @@ namespace Loop_Calculator
 							imgwrong.Visible = false;
 
 							lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-							lacoBindingSource.Filter = "numlaco=" + (this.tabLacos.SelectedIndex + 1).ToString();
+							lacoBindingSource.Filter = "numlaco=" + (this.tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
 							lacoBindingSource.RemoveCurrent();
 							lacoBindingSource.RemoveFilter();
 						}

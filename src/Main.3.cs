@@ -1024,7 +1024,7 @@ namespace Loop_Calculator
                     {
                         if (Convert.ToInt16(i_rows[0]) == Convert.ToInt16(i[4]))
                         {//OCUPA SPACE DE I_BOARD PELA QUANTIDADE QUE OCUPA!
-                            if(system_vars[index_sistema].panel_type=="PANEL")
+                            if(system_vars[index_sistema].panel_type=="PANEL" && mainpanel == system_vars[index_sistema].actual_panel)
                             {
                             system_vars[index_sistema].main_panel_int_count += Convert.ToInt16(i[1])*Convert.ToInt16(i_rows[6]);
                             }

@@ -21,7 +21,7 @@ namespace Loop_Calculator
 
             // The filter must be applied before lacosBindingSource.Count is read below, because
             // that Count is used as the number of rows to scan in this loop's grid.
-            lacosBindingSource.Filter = "numlaco='" + (l + 1).ToString() + "' AND idsistema=" + (workspace ? 1 : 0).ToString();
+            lacosBindingSource.Filter = "numlaco='" + (l + 1).ToString() + "' AND idsistema=" + siscol0linha.ToString();
 
             //percorre as tabelas e obtem os nr de dispositivos de cada tipo
             foreach (DataRow dr in loopDataSet.Dispositivos.Rows)
@@ -624,7 +624,7 @@ namespace Loop_Calculator
 
                         try
                         {
-                            battery_limit = Convert.ToSingle(bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[i][3].ToString(), 15));
+                            battery_limit[i] = Convert.ToSingle(bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[i][3].ToString(), 15));
                         }
                         catch
                         {
@@ -770,7 +770,7 @@ namespace Loop_Calculator
 
                         try
                         {
-                            battery_limit = Convert.ToSingle(bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[i][3].ToString(), 15));
+                            battery_limit[i] = Convert.ToSingle(bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[i][3].ToString(), 15));
                         }
                         catch
                         {

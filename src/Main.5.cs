@@ -18,9 +18,9 @@ namespace Loop_Calculator
                 for (int b = 0; b < baterias.Length; b++)
                 {
                     // Takes the first battery that covers the need, so baterias must be sorted
-                    // ascending for this to be the smallest fit; a need above battery_limit never
+                    // ascending for this to be the smallest fit; a need above its battery_limit never
                     // matches.
-                    if (baterias[b] >= bateriatotal[index_sistema] && bateriatotal[index_sistema] <= battery_limit)
+                    if (baterias[b] >= bateriatotal[index_sistema] && bateriatotal[index_sistema] <= battery_limit[index_sistema])
                     {
                         cond[10] = false;
                         txtbatneed.Text = baterias[b].ToString();
@@ -32,7 +32,7 @@ namespace Loop_Calculator
                 // Runs after the search, so it overrides any match when the need exceeds the
                 // largest listed battery or the allowed limit; the last array element is taken as
                 // the largest size.
-                if (baterias[baterias.Length - 1] < bateriatotal[index_sistema] || battery_limit < bateriatotal[index_sistema])
+                if (baterias[baterias.Length - 1] < bateriatotal[index_sistema] || battery_limit[index_sistema] < bateriatotal[index_sistema])
                 {
                     // cond[10] true marks this system as having no allowed battery big enough.
                     cond[10] = true;

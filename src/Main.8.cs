@@ -59,6 +59,7 @@ namespace Loop_Calculator
         private float[] timemanut = new float[100];
         private float[] timealarme = new float[100];
         private float[] bateriatotal = new float[100];
+        private float[] battery_limit = new float[100];
 
         private float[] quistotalparc = new float[100];
         private float[] alarmtotalparc = new float[100];
@@ -157,7 +158,7 @@ namespace Loop_Calculator
         private string titulo, moeda, currency, mainpanel, mainterface, painel, grupo, backup, filtro, filt, caminho;
         private string stringToPrint, documentContents, unlinked_device_list, interint, qart;
         private bool altera1, orca, show_aux_out_devices;
-        private float battery_limit, recommended_battery, exceeded_output_aux;
+        private float recommended_battery, exceeded_output_aux;
         private float data_iquis_molex, data_ialarm_molex, data_iquis_aux, data_ialarm_aux, data_itolerance;
         private DialogResult res;
         private StreamWriter SW;

@@ -339,7 +339,7 @@ namespace Loop_Calculator
                             // The filter limits lacoBindingSource to the record of the selected
                             // tab's loop. The tab index is zero-based, so the first tab matches
                             // numlaco 1.
-                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                             // This removes the current record of the filtered view. It relies on
                             // the filter above leaving that loop's record as the current one.
                             lacoBindingSource.RemoveCurrent();//apaga 
@@ -398,7 +398,7 @@ namespace Loop_Calculator
                             imgright.Visible = true;
                             imgwrong.Visible = false;
                             lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                             lacoBindingSource.RemoveCurrent();
                             lacoBindingSource.RemoveFilter();
                         }
@@ -447,7 +447,7 @@ namespace Loop_Calculator
                             imgright.Visible = true;
                             imgwrong.Visible = false;
                             lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                             lacoBindingSource.RemoveCurrent();
                             lacoBindingSource.RemoveFilter();
                         }
@@ -496,7 +496,7 @@ namespace Loop_Calculator
                             imgright.Visible = true;
                             imgwrong.Visible = false;
                             lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                             lacoBindingSource.RemoveCurrent();
                             lacoBindingSource.RemoveFilter();
                         }
@@ -545,7 +545,7 @@ namespace Loop_Calculator
                             imgright.Visible = true;
                             imgwrong.Visible = false;
                             lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                             lacoBindingSource.RemoveCurrent();
                             lacoBindingSource.RemoveFilter();
                         }
@@ -594,7 +594,7 @@ namespace Loop_Calculator
                             imgright.Visible = true;
                             imgwrong.Visible = false;
                             lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                             lacoBindingSource.RemoveCurrent();
                             lacoBindingSource.RemoveFilter();
                         }
@@ -643,7 +643,7 @@ namespace Loop_Calculator
                             imgright.Visible = true;
                             imgwrong.Visible = false;
                             lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                             lacoBindingSource.RemoveCurrent();
                             lacoBindingSource.RemoveFilter();
                         }
@@ -695,7 +695,7 @@ namespace Loop_Calculator
                             imgright.Visible = true;
                             imgwrong.Visible = false;
                             lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                            lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                             lacoBindingSource.RemoveCurrent();
                             lacoBindingSource.RemoveFilter();
                         }

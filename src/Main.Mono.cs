@@ -14,12 +14,16 @@ namespace Loop_Calculator
         /// Mono's DataGridView adds a bound row only after the list position has moved, so the first
         /// row of an empty list never becomes the grid's current row as it does on .NET, and
         /// CurrentRow stays null. Resetting the bindings after that first row lets each grid take the
-        /// position again.
+        /// position again. And when a reset (a new filter) brings rows into view, Mono's grid opens an
+        /// edit on its current row that nothing closes, so the values the code then sets through the
+        /// grid stay proposed and the table's readers (copy, save, report) miss them; on .NET they
+        /// are committed at once. The edit is closed after each reset.
         /// </summary>
         private void first_row_current(object sender, ListChangedEventArgs e)
         {
             BindingSource source = (BindingSource)sender;
             if (e.ListChangedType == ListChangedType.ItemAdded && source.Count == 1) source.ResetBindings(false);
+            else if (e.ListChangedType == ListChangedType.Reset) source.EndEdit();
         }
 
         private bool closing;

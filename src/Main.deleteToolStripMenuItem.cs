@@ -268,8 +268,8 @@ namespace Loop_Calculator
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
                         // The loop number is one more than the selected tab index, so tab 0 is
-                        // loop 1. This filter replaces the one set on the line above.
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        // loop 1. This filter keeps the system of the line above.
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         // Removes the summary row of this loop, then clears the filter so other
                         // code sees every loop row again.
                         lacoBindingSource.RemoveCurrent();
@@ -313,7 +313,7 @@ namespace Loop_Calculator
                         imgright.Visible = true;
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         lacoBindingSource.RemoveCurrent();
                         lacoBindingSource.RemoveFilter();
                     }
@@ -349,7 +349,7 @@ namespace Loop_Calculator
                         imgright.Visible = true;
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         lacoBindingSource.RemoveCurrent();
                         lacoBindingSource.RemoveFilter();
                     }
@@ -384,7 +384,7 @@ namespace Loop_Calculator
                         imgright.Visible = true;
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         lacoBindingSource.RemoveCurrent();
                         lacoBindingSource.RemoveFilter();
                     }
@@ -419,7 +419,7 @@ namespace Loop_Calculator
                         imgright.Visible = true;
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         lacoBindingSource.RemoveCurrent();
                         lacoBindingSource.RemoveFilter();
                     }
@@ -454,7 +454,7 @@ namespace Loop_Calculator
                         imgright.Visible = true;
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         lacoBindingSource.RemoveCurrent();
                         lacoBindingSource.RemoveFilter();
                     }
@@ -489,7 +489,7 @@ namespace Loop_Calculator
                         imgright.Visible = true;
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         lacoBindingSource.RemoveCurrent();
                         lacoBindingSource.RemoveFilter();
                     }
@@ -524,7 +524,7 @@ namespace Loop_Calculator
                         imgright.Visible = true;
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         lacoBindingSource.RemoveCurrent();
                         lacoBindingSource.RemoveFilter();
                     }
@@ -559,7 +559,7 @@ namespace Loop_Calculator
                         imgright.Visible = true;
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         lacoBindingSource.RemoveCurrent();
                         lacoBindingSource.RemoveFilter();
                     }
@@ -596,7 +596,7 @@ namespace Loop_Calculator
                         imgright.Visible = true;
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         lacoBindingSource.RemoveCurrent();
                         lacoBindingSource.RemoveFilter();
                     }
@@ -632,7 +632,7 @@ namespace Loop_Calculator
                         imgright.Visible = true;
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         lacoBindingSource.RemoveCurrent();
                         lacoBindingSource.RemoveFilter();
                     }
@@ -667,7 +667,7 @@ namespace Loop_Calculator
                         imgright.Visible = true;
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         lacoBindingSource.RemoveCurrent();
                         lacoBindingSource.RemoveFilter();
                     }
@@ -702,7 +702,7 @@ namespace Loop_Calculator
                         imgright.Visible = true;
                         imgwrong.Visible = false;
                         lacoBindingSource.Filter = "idsistema=" + siscol0linha.ToString();
-                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString();
+                        lacoBindingSource.Filter = "numlaco=" + (tabLacos.SelectedIndex + 1).ToString() + " AND idsistema=" + siscol0linha.ToString();
                         lacoBindingSource.RemoveCurrent();
                         lacoBindingSource.RemoveFilter();
                     }

@@ -33,6 +33,7 @@ public class SystemTests
         DataGridView grid = main.Get<DataGridView>("sistemaDataGridView");
         grid.CurrentCell = grid[3, row];
         main.Call("sistemaDataGridView_CellClick", grid, new DataGridViewCellEventArgs(3, row));
+        main.Call("sistemaDataGridView_MouseClick", grid, null);
         Application.DoEvents();
     }
 
