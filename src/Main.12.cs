@@ -10,11 +10,14 @@ namespace Loop_Calculator {
     public partial class Main : Form {
         /// <summary>
         /// Reassigning Text raises TextChanged again, so the second pass finds the text within the
-        /// cap and still marks the project as changed.
+        /// cap and still marks the project as changed. The caret goes back to the end, where the
+        /// next key is typed.
         /// </summary>
         private void refTextBox_TextChanged(object sender, EventArgs e) {
-            if (refTextBox.Text.Length > 18)
+            if (refTextBox.Text.Length > 18) {
                 refTextBox.Text = refTextBox.Text.Substring(0, 18);
+                refTextBox.SelectionStart = 18;
+            }
             altera = true;
         }
 
@@ -22,8 +25,10 @@ namespace Loop_Calculator {
         /// The name is capped at 70 characters, like the place, author and installer fields below.
         /// </summary>
         private void nomeTextBox_TextChanged(object sender, EventArgs e) {
-            if (nomeTextBox.Text.Length > 70)
+            if (nomeTextBox.Text.Length > 70) {
                 nomeTextBox.Text = nomeTextBox.Text.Substring(0, 70);
+                nomeTextBox.SelectionStart = 70;
+            }
             altera = true;
         }
 
@@ -32,20 +37,26 @@ namespace Loop_Calculator {
         }
 
         private void localTextBox_TextChanged(object sender, EventArgs e) {
-            if (localTextBox.Text.Length > 70)
+            if (localTextBox.Text.Length > 70) {
                 localTextBox.Text = localTextBox.Text.Substring(0, 70);
+                localTextBox.SelectionStart = 70;
+            }
             altera = true;
         }
 
         private void autorTextBox_TextChanged(object sender, EventArgs e) {
-            if (autorTextBox.Text.Length > 70)
+            if (autorTextBox.Text.Length > 70) {
                 autorTextBox.Text = autorTextBox.Text.Substring(0, 70);
+                autorTextBox.SelectionStart = 70;
+            }
             altera = true;
         }
 
         private void instTextBox_TextChanged(object sender, EventArgs e) {
-            if (instTextBox.Text.Length > 70)
+            if (instTextBox.Text.Length > 70) {
                 instTextBox.Text = instTextBox.Text.Substring(0, 70);
+                instTextBox.SelectionStart = 70;
+            }
             altera = true;
         }
 

@@ -21,7 +21,7 @@ namespace Loop_Calculator
                     // The system id is read before the row is removed, because the filter
                     // reapplied below needs it.
                     siscol0linha = Convert.ToInt32(sistemaDataGridView.CurrentRow.Cells[0].Value);
-                    mensage = mensagem(1, " " + sistemaInterfaceDataGridView.CurrentCell.Value.ToString() + " ?");
+                    mensage = mensagem(1, " " + sistemaInterfaceDataGridView.CurrentRow.Cells[2].Value.ToString() + " ?");
                     if (mensage == 0)
                     {
                         // Se a interface a eliminar for uma internal
@@ -159,6 +159,7 @@ namespace Loop_Calculator
                         altera = true;
 
                         versirenes();
+                        verificar_limites();
                     }
                 }
             }
@@ -290,6 +291,7 @@ namespace Loop_Calculator
                     {
                         acessoriosBindingSource.RemoveCurrent();
                         altera = true;
+                        verificar_limites();
                     }
                 }
             }

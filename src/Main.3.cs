@@ -608,7 +608,9 @@ namespace Loop_Calculator
                             #endregion
 
                             // The outer while runs at most once: exceeded_slot_dg is set true
-                            // inside it, and that ends the condition.
+                            // inside it, and that ends the condition. Like the INT flag below, it
+                            // is cleared first.
+                            system_vars[id_sis].exceeded_slot_dg = false;
                             while ((system_vars[id_sis].used_dg > system_vars[id_sis].limit_dg && protect_dg == false && system_vars[id_sis].exceeded_slot_dg==false))
                             {
                                 system_vars[id_sis].full_slot_dg = true;//Pode não estar excedido mas está cheio

@@ -396,7 +396,7 @@ namespace Loop_Calculator
 
             foreach (DataRow dr in loopDataSet.Sistema.Rows)
             {
-                if (check_for_psu(dr[3].ToString()))
+                if (dr[3].ToString() != "" && check_for_psu(dr[3].ToString()))
                 {
                     limite = Convert.ToInt16(bd_data.get_panel_data_field(loopDataSet, dr[3].ToString(), 6));
                     // Row index i is used as the system index, so Sistema rows must stay in the
@@ -598,7 +598,8 @@ namespace Loop_Calculator
             {
                 if (check_for_psu(drsis[3].ToString())) ++psu_count;
 
-                if (sistemaBindingSource.Count > 0)
+                // The empty main panel placeholder (no name) is passed over.
+                if (sistemaBindingSource.Count > 0 && loopDataSet.Sistema.Rows[i][3].ToString() != "")
                 {
                     device_list[i] = "";
                     quistotalparc[i] = alarmtotalparc[i] = quisauxpanel[i] = alarmauxpanel[i] = quissounderparc[i] = alarmsounderparc[i] = panelauxparc[i] = timemanut[i] = timealarme[i] = 0;

@@ -581,14 +581,14 @@ namespace Loop_Calculator
                     SW.WriteLine();
 
                     numInterfaces = 0;
-                    // Every SistemaInterface row whose name starts with "INT", from all systems,
-                    // is counted. interint keeps the last such name, and the whole count is priced
-                    // at that one model's price.
+                    // The quantities of every SistemaInterface row whose name starts with "INT",
+                    // from all systems, are counted. interint keeps the last such name, and the
+                    // whole count is priced at that one model's price.
                     foreach (DataRow ii in loopDataSet.SistemaInterface.Rows)
                     {
                         if (ii[2].ToString().StartsWith("INT"))
                         {
-                            numInterfaces++;
+                            numInterfaces += Convert.ToInt16(ii[1]);
                             interint = ii[2].ToString();
                         }
                     }

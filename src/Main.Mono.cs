@@ -54,9 +54,25 @@ namespace Loop_Calculator
                     printDocument1.PrintController = new StandardPrintController();
                     printDocument1.Print();
                 };
+            sistemaDataGridView.CellValueChanged -= new DataGridViewCellEventHandler(sistemaDataGridView_CellValueChanged);
+            sistemaDataGridView.CellValueChanged += new DataGridViewCellEventHandler(value_changed);
             tabulador.ControlRemoved += new ControlEventHandler(page_removed);
             tabLacos.ControlRemoved += new ControlEventHandler(page_removed);
             base.OnLoad(e);
+        }
+
+        /// <summary>
+        /// Mono's DataGridViewCell raises CellValueChanged on every write, .NET only when the value
+        /// changes; the system grid's handler writes the battery hours back to every PSU row, its
+        /// own included, so under Mono it would call itself without end. A write of the value the
+        /// cell last passed on (kept in its Tag) goes no further.
+        /// </summary>
+        private void value_changed(object sender, DataGridViewCellEventArgs e)
+        {
+            DataGridViewCell cell = e.RowIndex < 0 ? null : sistemaDataGridView[e.ColumnIndex, e.RowIndex];
+            if (cell != null && Equals(cell.Tag, cell.Value)) return;
+            if (cell != null) cell.Tag = cell.Value;
+            sistemaDataGridView_CellValueChanged(sender, e);
         }
 
         /// <summary>
