@@ -76,7 +76,8 @@ namespace Loop_Calculator
 
             public byte[] foto
             {
-                get { return IsNull("foto") ? null : (byte[])this["foto"]; }
+                // A refill (ClearBeforeFill) takes the bound row out of its table: it then has no picture.
+                get { return RowState == DataRowState.Detached || IsNull("foto") ? null : (byte[])this["foto"]; }
                 set { this["foto"] = value; }
             }
         }

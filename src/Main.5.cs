@@ -155,7 +155,6 @@ namespace Loop_Calculator
                         manage_buttons(state_t.SYSTEM_TAB);
                     else if (tabulador.SelectedIndex == 2)
                         manage_buttons(state_t.LOOP_TAB);
-                    altera = false;
                 #endregion
                     break;
                 case state_t.NEW_PROJ:
@@ -177,6 +176,8 @@ namespace Loop_Calculator
                         = openFileDialog1.FileName = "";
                     manage_buttons(state_t.PROJECT_TAB);
                     rdbjuno.Show();
+                    // Clearing the details marked the empty project as changed.
+                    altera = false;
                 #endregion
                     break;
                 case state_t.HOME:

@@ -624,7 +624,10 @@ namespace Loop_Calculator
             if (lacosBindingSource.Count > 0)
             {
                 // Only the first Laco row is checked. A length under 3 picks the first cable
-                // option (79), over 3 picks the second (80), and exactly 3 changes neither.
+                // option (79), over 3 picks the second (80), and exactly 3 changes neither. The
+                // radio handlers write their default section into the current loop: the rows as
+                // read are put back after them.
+                object[][] lido = loopDataSet.Laco.Rows.Cast<DataRow>().Select(r => r.ItemArray).ToArray();
                 foreach (DataRow coluna in loopDataSet.Laco.Rows)
                 {
                     if (Convert.ToSingle(coluna[2]) < 3)
@@ -639,6 +642,7 @@ namespace Loop_Calculator
                     }
                     break;
                 }
+                for (int i = 0; i < lido.Length; i++) loopDataSet.Laco.Rows[i].ItemArray = lido[i];
             }
             //--------------------
 
@@ -705,13 +709,14 @@ namespace Loop_Calculator
                             saveFileDialog1.FileName = "";
                             saveFileDialog1.Filter = textos(109, lang);
                             saveFileDialog1.DefaultExt = "lcl";
-                            // If the save dialog is cancelled, e.Cancel stays false and the form
-                            // still closes without saving.
+                            // If the save dialog is cancelled, the close is cancelled too, as
+                            // File > Exit keeps the window open.
                             if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                             {
                                 escrever();
                                 Application.Exit();
                             }
+                            else e.Cancel = true;
                         }
                     }
                 }

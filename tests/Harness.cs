@@ -60,7 +60,8 @@ static class Dialogs
                     continue;
                 }
                 said.Add((string)text.GetValue(f));
-                Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer || b.Text == answer.ToString());
+                // Mono's message box gives its No button the DialogResult Cancel: the text decides first.
+                Button button = f.Controls.OfType<Button>().FirstOrDefault(b => b.Text == answer.ToString()) ?? f.Controls.OfType<Button>().FirstOrDefault(b => b.DialogResult == answer);
                 if (button != null) button.PerformClick(); else f.Close();
             }
         };

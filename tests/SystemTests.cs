@@ -61,7 +61,7 @@ public class SystemTests
             .Select(t => t.TableName + ": " + string.Join(" / ", t.Rows.Cast<DataRow>().Select(Row))));
     }
 
-    static void Pick(FileDialog dialog, string path)
+    internal static void Pick(FileDialog dialog, string path)
     {
         BindingFlags any = BindingFlags.NonPublic | BindingFlags.Instance;
         ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(dialog)).Text = path;
