@@ -752,6 +752,8 @@ namespace Loop_Calculator
 			grpboxcurrent.Text = textos(arr_sistemas, a);
 			lblquisloop.Text = textos(101, a);
 			lblalarmeloop.Text = textos(102, a);
+			// The loop status text that verdispositivos puts back follows the language too.
+			backup = textos(136, a);
 			// locstring and traduzcoluna run after the fixed captions, and before altera is
 			// restored.
 			locstring();

@@ -56,6 +56,14 @@ namespace Loop_Calculator
                 };
             sistemaDataGridView.CellValueChanged -= new DataGridViewCellEventHandler(sistemaDataGridView_CellValueChanged);
             sistemaDataGridView.CellValueChanged += new DataGridViewCellEventHandler(value_changed);
+            foreach (DataGridView grid in new[] { laco1dataGridView, laco2dataGridView, laco3dataGridView, laco4dataGridView, laco5dataGridView, laco6dataGridView, laco7dataGridView, laco8dataGridView, laco9dataGridView, laco10dataGridView, laco11dataGridView, laco12dataGridView, laco13dataGridView })
+            {
+                grid.DataError += new DataGridViewDataErrorEventHandler(quantity_error);
+                grid.VisibleChanged += new EventHandler(fill_columns);
+                grid.AutoSizeColumnsModeChanged += (s, mode) => fill_columns(s, mode);
+            }
+            tabLacos.SelectedIndexChanged -= new EventHandler(tabLacos_SelectedIndexChanged);
+            tabLacos.SelectedIndexChanged += new EventHandler(loop_page_changed);
             tabulador.ControlRemoved += new ControlEventHandler(page_removed);
             tabLacos.ControlRemoved += new ControlEventHandler(page_removed);
             base.OnLoad(e);
@@ -73,6 +81,48 @@ namespace Loop_Calculator
             if (cell != null && Equals(cell.Tag, cell.Value)) return;
             if (cell != null) cell.Tag = cell.Value;
             sistemaDataGridView_CellValueChanged(sender, e);
+        }
+
+        /// <summary>
+        /// .NET stores an emptied quantity cell as DBNull, which the loop grids' handlers turn into
+        /// 1; Mono fails to parse the empty text and, like any text that is not a number, raises
+        /// DataError and leaves the cell open with the text, so the next insert finds no current
+        /// row. Here the cell gets its old value back, and an empty one DBNull.
+        /// </summary>
+        private void quantity_error(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            DataGridView grid = (DataGridView)sender;
+            if (!grid.IsCurrentCellInEditMode) return;
+            bool empty = grid.EditingControl.Text.Trim() == "";
+            grid.CancelEdit();
+            grid.EndEdit();
+            if (empty) grid[e.ColumnIndex, e.RowIndex].Value = DBNull.Value;
+        }
+
+        /// <summary>
+        /// Mono lays out a grid's Fill columns only at its next layout, which a grid that is shown
+        /// or switched to Fill does not get: the columns keep their designed widths, past the
+        /// grid's edge. The layout is asked for once the grid is shown.
+        /// </summary>
+        private void fill_columns(object sender, EventArgs e)
+        {
+            Control grid = (Control)sender;
+            if (grid.Visible && grid.IsHandleCreated) grid.BeginInvoke(new MethodInvoker(grid.PerformLayout));
+        }
+
+        private TabPage loop_page;
+
+        /// <summary>
+        /// Mono's TabControl raises SelectedIndexChanged when colocarlacos clears its pages and adds
+        /// them again; .NET raises it when another page is selected, and the loop tab handler is
+        /// written for that (it reads the system grid's current row, which a project without a
+        /// panel does not have yet).
+        /// </summary>
+        private void loop_page_changed(object sender, EventArgs e)
+        {
+            if (tabLacos.SelectedTab == null || tabLacos.SelectedTab == loop_page) return;
+            loop_page = tabLacos.SelectedTab;
+            tabLacos_SelectedIndexChanged(sender, e);
         }
 
         /// <summary>
