@@ -72,6 +72,20 @@ static class Dialogs
     }
 }
 
+static class Grids
+{
+    /// <summary>Types text into a cell of the first row and ends the edit, as the user does.</summary>
+    public static void Type(DataGridView grid, int column, string text)
+    {
+        grid.Focus();
+        grid.CurrentCell = grid[column, 0];
+        grid.BeginEdit(true);
+        grid.EditingControl.Text = text;
+        grid.EndEdit();
+        Application.DoEvents();
+    }
+}
+
 /// <summary>Puts Loop.xml back as it was when a test that writes to it ends.</summary>
 sealed class StoreKept : IDisposable
 {

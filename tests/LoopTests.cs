@@ -4,7 +4,7 @@ using Xunit;
 /// <summary>The loop-only calculation, as the loop start button opens it.</summary>
 public class LoopTests
 {
-    static Started LoopMode()
+    internal static Started LoopMode()
     {
         Started main = new Started();
         main.Click("btnlacos_Click");
@@ -23,7 +23,7 @@ public class LoopTests
         }
     }
 
-    static void Loop(Started main, int index)
+    internal static void Loop(Started main, int index)
     {
         main.Get<TabControl>("tabLacos").SelectedIndex = index;
         Application.DoEvents();

@@ -68,13 +68,11 @@ public class SystemEditTests
             SystemTests.SelectSystem(main, 0);
             string battery = main.Get<TextBox>("txtbattotal").Text;
             DataGridView grid = main.Get<DataGridView>("sistemaDataGridView");
-            grid[7, 0].Value = 80;
-            Application.DoEvents();
+            Grids.Type(grid, 7, "80");
             Assert.Equal(72f, System.Convert.ToSingle(grid[7, 0].Value));
             Assert.Equal(72f, System.Convert.ToSingle(grid[7, 1].Value));
             Assert.NotEqual(battery, main.Get<TextBox>("txtbattotal").Text);
-            grid[8, 0].Value = 90;
-            Application.DoEvents();
+            Grids.Type(grid, 8, "90");
             Assert.Equal(60f, System.Convert.ToSingle(grid[8, 1].Value));
         }
     }
