@@ -599,7 +599,7 @@ namespace Loop_Calculator
                 if (check_for_psu(drsis[3].ToString())) ++psu_count;
 
                 // The empty main panel placeholder (no name) is passed over.
-                if (sistemaBindingSource.Count > 0 && loopDataSet.Sistema.Rows[i][3].ToString() != "")
+                if (sistemaBindingSource.Count > 0 && drsis[3].ToString() != "")
                 {
                     device_list[i] = "";
                     quistotalparc[i] = alarmtotalparc[i] = quisauxpanel[i] = alarmauxpanel[i] = quissounderparc[i] = alarmsounderparc[i] = panelauxparc[i] = timemanut[i] = timealarme[i] = 0;

@@ -18,8 +18,8 @@ namespace Loop_Calculator
                 for (int b = 0; b < baterias.Length; b++)
                 {
                     // Takes the first battery that covers the need, so baterias must be sorted
-                    // ascending for this to be the smallest fit; a need above its battery_limit never
-                    // matches.
+                    // ascending for this to be the smallest fit; a need above the system's
+                    // battery_limit never matches.
                     if (baterias[b] >= bateriatotal[index_sistema] && bateriatotal[index_sistema] <= battery_limit[index_sistema])
                     {
                         cond[10] = false;

@@ -77,9 +77,12 @@ namespace Loop_Calculator
         /// </summary>
         private void value_changed(object sender, DataGridViewCellEventArgs e)
         {
-            DataGridViewCell cell = e.RowIndex < 0 ? null : sistemaDataGridView[e.ColumnIndex, e.RowIndex];
-            if (cell != null && Equals(cell.Tag, cell.Value)) return;
-            if (cell != null) cell.Tag = cell.Value;
+            if (e.RowIndex >= 0)
+            {
+                DataGridViewCell cell = sistemaDataGridView[e.ColumnIndex, e.RowIndex];
+                if (Equals(cell.Tag, cell.Value)) return;
+                cell.Tag = cell.Value;
+            }
             sistemaDataGridView_CellValueChanged(sender, e);
         }
 
