@@ -89,7 +89,7 @@ static class Grids
 /// <summary>Puts Loop.xml back as it was when a test that writes to it ends.</summary>
 sealed class StoreKept : IDisposable
 {
-    static readonly string Store = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Loop.xml");
+    internal static readonly string Store = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Loop.xml");
     readonly byte[] before = File.ReadAllBytes(Store);
 
     public void Dispose() { File.WriteAllBytes(Store, before); }

@@ -21,23 +21,11 @@ public class NetworkTests
         return main;
     }
 
-    static void LoopTab(Started main)
-    {
-        main.Get<TabControl>("tabulador").SelectedIndex = 2;
-        Application.DoEvents();
-    }
-
     static void LoopSystem(Started main, int row)
     {
         DataGridView grid = main.Get<DataGridView>("sistemaDataGridView1");
         grid.CurrentCell = grid[3, row];
         main.Call("sistemaDataGridView1_CellClick", grid, new DataGridViewCellEventArgs(3, row));
-        Application.DoEvents();
-    }
-
-    static void Loop(Started main, int index)
-    {
-        main.Get<TabControl>("tabLacos").SelectedIndex = index;
         Application.DoEvents();
     }
 
@@ -58,9 +46,9 @@ public class NetworkTests
     {
         using (Started main = TwoPanels())
         {
-            LoopTab(main);
+            SystemTests.LoopTab(main);
             for (int i = 0; i < 5; i++) SystemTests.Add(main, "btncallpoint_Click", "GEN-CALLPOINT");
-            Loop(main, 1);
+            LoopTests.Loop(main, 1);
             SystemTests.Add(main, "btndetector_Click", "ZEOS-MULTI");
             string first = Devices(main, 1);
 
@@ -71,7 +59,7 @@ public class NetworkTests
             Assert.Equal("0", main.Get<TextBox>("txtgrupo1").Text);
             Assert.Equal("1", main.Get<TextBox>("txtgrupo2").Text);
             Assert.Equal(2, main.Get<DataGridView>("laco1dataGridView").Rows.Count);
-            Loop(main, 1);
+            LoopTests.Loop(main, 1);
             SystemTests.Add(main, "btndetector_Click", "QUANOMEX-AD-OPT");
             Assert.Equal(first, Devices(main, 1));
             Assert.Equal("1 2", Loops(main, 2));
@@ -91,7 +79,7 @@ public class NetworkTests
         using (Started main = TwoPanels())
         {
             SystemTests.SelectSystem(main, 1);
-            LoopTab(main);
+            SystemTests.LoopTab(main);
             SystemTests.Add(main, "btnsounder_Click", "GEN-SOUNDER-SB");
             Assert.Equal("1:GEN-SOUNDER-SBx1", Devices(main, 1));
             Assert.Equal("", Devices(main, 2));
@@ -115,10 +103,10 @@ public class NetworkTests
         using (Started main = SystemTests.Project())
         {
             SystemTests.Add(main, "btnpainel_Click", "GEN-PANEL-4L");
-            LoopTab(main);
+            SystemTests.LoopTab(main);
             for (int loop = 0; loop < 2; loop++)
             {
-                Loop(main, loop);
+                LoopTests.Loop(main, loop);
                 SystemTests.Add(main, "btnmodule_Click", "GEN-IO-MODULE");
                 main.Get<DataGridView>("laco" + (loop + 1) + "dataGridView")[2, 0].Value = 65;
                 Application.DoEvents();

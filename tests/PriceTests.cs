@@ -7,8 +7,6 @@ using Xunit;
 /// <summary>Edit > Edit Prices: the Price dialog and the currency kept in Lang.</summary>
 public class PriceTests
 {
-    static readonly string Store = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Loop.xml");
-
     static void SetPrice(Form price, string table, string model, decimal value)
     {
         DataGridView grid = (DataGridView)price.Controls.Find(table, true).Single();
@@ -57,13 +55,13 @@ public class PriceTests
         string before;
         using (Started main = ReportTests.SystemWithLoop())
         {
-            before = File.ReadAllText(Store);
+            before = File.ReadAllText(StoreKept.Store);
             EditPrices(main, "btncancel");
             Assert.Equal("EUR", main.Get<string>("moeda"));
             string report = ReportTests.Preview(main);
             Assert.Contains("1800,00", report);
             Assert.Contains("EUR", report);
         }
-        Assert.Equal(before, File.ReadAllText(Store));
+        Assert.Equal(before, File.ReadAllText(StoreKept.Store));
     }
 }

@@ -31,8 +31,7 @@ public class ProjectFileTests
     /// <summary>The loop tab, as its click shows it: loop 1's section and length, in the table and on screen.</summary>
     static string LoopTab(Started main)
     {
-        main.Get<TabControl>("tabulador").SelectedIndex = 2;
-        Application.DoEvents();
+        SystemTests.LoopTab(main);
         DataRow row = main.Get<LoopDataSet>("loopDataSet").Laco.Rows[0];
         return row[2] + " " + row[3] + " " + main.Get<ComboBox>("cmbseccao").SelectedItem + " " + main.Get<Label>("lblcomp").Text;
     }

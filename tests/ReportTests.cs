@@ -18,8 +18,7 @@ public class ReportTests
     internal static Started SystemWithLoop()
     {
         Started main = SystemTests.SmallSystem();
-        main.Get<TabControl>("tabulador").SelectedIndex = 2;
-        Application.DoEvents();
+        SystemTests.LoopTab(main);
         SystemTests.Add(main, "btndetector_Click", "ZEOS-MULTI");
         return main;
     }

@@ -37,6 +37,13 @@ public class SystemTests
         Application.DoEvents();
     }
 
+    /// <summary>The loop tab, as its click opens it.</summary>
+    internal static void LoopTab(Started main)
+    {
+        main.Get<TabControl>("tabulador").SelectedIndex = 2;
+        Application.DoEvents();
+    }
+
     /// <summary>A main panel with a PSU, and an interface, a conventional sounder and an accessory on the panel.</summary>
     internal static Started SmallSystem()
     {
@@ -140,8 +147,7 @@ public class SystemTests
             main.Get<TextBox>("refTextBox").Text = "R-1";
             main.Get<TextBox>("nomeTextBox").Text = "Depot";
             SelectSystem(main, 0);
-            main.Get<TabControl>("tabulador").SelectedIndex = 2;
-            Application.DoEvents();
+            LoopTab(main);
             Add(main, "btndetector_Click", "ZEOS-MULTI");
             saved = Tables(main);
             main.Get<SaveFileDialog>("saveFileDialog1").FileName = file;
