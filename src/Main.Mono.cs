@@ -56,6 +56,11 @@ namespace Loop_Calculator
                 };
             sistemaDataGridView.CellValueChanged -= new DataGridViewCellEventHandler(sistemaDataGridView_CellValueChanged);
             sistemaDataGridView.CellValueChanged += new DataGridViewCellEventHandler(value_changed);
+            sistemaDataGridView.CellClick += new DataGridViewCellEventHandler(grid_focus);
+            // Mono's grid refuses an edit in a ReadOnly column even where the cell's own ReadOnly is
+            // false, which .NET lets win; sistemaDataGridView_CellEnter sets the aux output cell's
+            // ReadOnly on every entry, so the column leaves it to the cell.
+            dataGridViewTextBoxColumn25.ReadOnly = false;
             foreach (DataGridView grid in new[] { laco1dataGridView, laco2dataGridView, laco3dataGridView, laco4dataGridView, laco5dataGridView, laco6dataGridView, laco7dataGridView, laco8dataGridView, laco9dataGridView, laco10dataGridView, laco11dataGridView, laco12dataGridView, laco13dataGridView })
             {
                 grid.DataError += new DataGridViewDataErrorEventHandler(quantity_error);
@@ -84,6 +89,17 @@ namespace Loop_Calculator
                 cell.Tag = cell.Value;
             }
             sistemaDataGridView_CellValueChanged(sender, e);
+        }
+
+        /// <summary>
+        /// The system grid's click handler selects the other grid and then this one. Under Mono that
+        /// closes the editor a click on the current cell has opened and leaves the grid as the
+        /// form's active control without the keyboard focus, so the keys typed next reach no
+        /// control; on .NET the grid has the focus and a key starts an edit. The focus is given back.
+        /// </summary>
+        private void grid_focus(object sender, DataGridViewCellEventArgs e)
+        {
+            sistemaDataGridView.Focus();
         }
 
         /// <summary>

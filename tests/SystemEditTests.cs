@@ -78,6 +78,42 @@ public class SystemEditTests
     }
 
     [Fact]
+    public void MainPanelAuxOutputIsEditedAndCappedAtThePanelsMaximum()
+    {
+        using (Started main = SystemTests.SmallSystem())
+        {
+            SystemTests.SelectSystem(main, 0);
+            DataGridView grid = main.Get<DataGridView>("sistemaDataGridView");
+            System.Data.DataRow system = main.Get<LoopDataSet>("loopDataSet").Sistema.Rows[0];
+            string totals = Totals(main);
+            Grids.Type(grid, 6, "100");
+            Assert.Equal(100f, System.Convert.ToSingle(system["panelaux"]));
+            Assert.NotEqual(totals, Totals(main));
+            Assert.Equal(new[] { "IAux. Out max = 500mA" }, Dialogs.Answer(() => Grids.Type(grid, 6, "900")));
+            Assert.Equal(500f, System.Convert.ToSingle(system["panelaux"]));
+            Assert.Equal("677 905 20,04", Totals(main));
+            SystemTests.Add(main, "btnrepeater_Click", "GEN-REPEATER");
+            grid.CurrentCell = grid[6, 2];
+            Assert.Equal("GEN-REPEATER", grid[3, 2].Value);
+            Assert.False(grid.BeginEdit(true));
+        }
+    }
+
+    [Fact]
+    public void AClickOnTheCellBeingEditedLeavesTheKeyboardFocusOnTheGrid()
+    {
+        using (Started main = SystemTests.SmallSystem())
+        {
+            DataGridView grid = main.Get<DataGridView>("sistemaDataGridView");
+            grid.Focus();
+            grid.CurrentCell = grid[7, 0];
+            grid.BeginEdit(true);
+            typeof(DataGridView).GetMethod("OnCellClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(grid, new object[] { new DataGridViewCellEventArgs(7, 0) });
+            Assert.True(grid.Focused);
+        }
+    }
+
+    [Fact]
     public void SlotWarningClearsWhenTheAccessoriesFitAgain()
     {
         using (Started main = SystemTests.SmallSystem())
