@@ -350,6 +350,7 @@ namespace Loop_Calculator {
                 this.lstequipment.SelectedIndex = 0;
                 btnlocal = this.lstequipment.Items.Count;
                 lstlocal = 18 * btnlocal;
+                lstequipment.ScrollAlwaysVisible = false;
                 if (lstlocal > 198) {
                     lstlocal = 198;
                     lstequipment.ScrollAlwaysVisible = true;
@@ -686,8 +687,8 @@ namespace Loop_Calculator {
         /// </summary>
         private void remover_repetidor() {
             int cont = 0;
-            cont = Convert.ToInt16(this.sistemaDataGridView.CurrentRow.Cells[0].Value);
             if (this.sistemaBindingSource.Count > 0) {
+                cont = Convert.ToInt16(this.sistemaDataGridView.CurrentRow.Cells[0].Value);
                 siscol0linha = Convert.ToInt32(this.sistemaDataGridView.CurrentRow.Cells[0].Value);
                 if (this.sistemaDataGridView[3, this.sistemaDataGridView.CurrentRow.Index].Value.ToString() == "") {
                     this.message(0);

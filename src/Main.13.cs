@@ -178,9 +178,8 @@ namespace Loop_Calculator
                     {
                         if (r[2].ToString() == lstequipment.SelectedItem.ToString())
                         {
-                            // The add is attempted first; the catch path treats any failure of the
-                            // add or the grid selection after it as "row already exists" and
-                            // raises the quantity instead.
+                            // The add is attempted first; when the key refuses it, the row
+                            // already exists and its quantity is raised instead.
                             try
                             {
                                 DataRow r2 = loopDataSet.Sirenes.NewRow();
@@ -195,7 +194,7 @@ namespace Loop_Calculator
                                 sirenesDataGridView.Rows[sirenesBindingSource.Count - 1].Cells[1].Selected = true;
                                 break;
                             }
-                            catch
+                            catch (ConstraintException)
                             {
                                 foreach (DataRow r2 in loopDataSet.Sirenes.Rows)
                                 {

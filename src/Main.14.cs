@@ -48,15 +48,15 @@ namespace Loop_Calculator
                         }
                         else if (sistemaInterfaceBindingSource.Count == 1)
                         {
-                            if (sistemaInterfaceDataGridView[1, 0].Value.ToString().StartsWith("J-NET-ADV"))
+                            if (sistemaInterfaceDataGridView[2, 0].Value.ToString().StartsWith("J-NET-ADV"))
                             {
                                 intermain = false;
                                 mainterface = "";
                             }
-                            else if (sistemaInterfaceDataGridView[1, 0].Value.ToString().StartsWith("INT"))
+                            else if (sistemaInterfaceDataGridView[2, 0].Value.ToString().StartsWith("INT"))
                             {
                                 intermain = true;
-                                mainterface = sistemaInterfaceDataGridView[1, 0].Value.ToString();
+                                mainterface = sistemaInterfaceDataGridView[2, 0].Value.ToString();
                             }
                         }
 

@@ -112,14 +112,14 @@ namespace Loop_Calculator
                     }
                     else if (botao == 2)
                     {
-                        // Choosing a repeater with Enter also adds the third tab, even when
-                        // message 0 is shown afterwards.
-                        if (tabulador.TabCount == 2) tabulador.TabPages.Add(tabPage3);
+                        // Choosing a repeater with Enter adds the third tab only beside a main
+                        // panel.
+                        if (tabulador.TabCount == 2 && panelmain) tabulador.TabPages.Add(tabPage3);
                         if (sistemaBindingSource.Count == 0) message(0);
                         else if (sistemaBindingSource.Count > 0)
                         {
-                            // With Enter, only repeaters check panelmain. Interfaces, sirens and
-                            // accessories need only a system row.
+                            // With Enter, as with the double-click, repeaters, interfaces, sirens
+                            // and accessories need a main panel.
                             if (panelmain)
                             {
                                 inserirrepetidor();
@@ -129,8 +129,7 @@ namespace Loop_Calculator
                     }
                     else if (botao == 3)
                     {
-                        // With Enter, an interface is inserted whenever a system row exists.
-                        if (sistemaBindingSource.Count == 0) message(0);
+                        if (sistemaBindingSource.Count == 0 || !panelmain) message(0);
                         else if (sistemaBindingSource.Count > 0)
                         {
                             inseririnterface();
@@ -140,7 +139,7 @@ namespace Loop_Calculator
                     }
                     else if (botao == 4)
                     {
-                        if (sistemaBindingSource.Count == 0) message(0);
+                        if (sistemaBindingSource.Count == 0 || !panelmain) message(0);
                         else if (sistemaBindingSource.Count > 0)
                         {
                             inserirsirene();
@@ -150,7 +149,7 @@ namespace Loop_Calculator
                     }
                     else if (botao == 5)
                     {
-                        if (sistemaBindingSource.Count == 0) message(0);
+                        if (sistemaBindingSource.Count == 0 || !panelmain) message(0);
                         else if (sistemaBindingSource.Count > 0)
                         {
                             inseriracessorio();

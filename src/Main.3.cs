@@ -487,8 +487,8 @@ namespace Loop_Calculator
         /// </summary>
         private void verificar_limites()
         {
-            // protect_dg and protect_int are declared once for all systems. After one system uses
-            // mixed slots, later systems skip their own DG and INT overflow loops.
+            // protect_dg and protect_int end a system's DG and INT overflow loops once its mixed
+            // slots are handed out. They are cleared for each system.
             bool protect_dg = false, protect_int = false;
             for (int i = 0; i < loopDataSet.Sistema.Rows.Count; i++)
             {
@@ -604,6 +604,7 @@ namespace Loop_Calculator
                             // Mixed slots can be used by either DG or INT overflow. DG overflow is
                             // handled first, so INT only gets what DG leaves.
                             system_vars[id_sis].remain_slot_mix = system_vars[id_sis].limit_slot_mix; //Inicializa os slots mistos!
+                            protect_dg = protect_int = false;
                             
                             #endregion
 
@@ -647,9 +648,9 @@ namespace Loop_Calculator
                                         //CASO PASSE AO LIMITE E TIVER MIX RESTANTE, COLOCA SE COMO CHEIO, MAS NÃO CHEIO COMO EXCEDIDO
                                         system_vars[id_sis].exceeded_slot_dg = false;
                                         system_vars[id_sis].full_slot_dg = false;
-                                        //SUBTRAI UMA POSIÇÃO MIX E ACTUALIZA O MIX COUNT PARA VERIFICAR AS DEF DOS EQUIPAMENTOS!
-                                        system_vars[id_sis].remain_slot_mix--;
-                                        system_vars[id_sis].mix_count_dg++;
+                                        //SUBTRAI AS POSIÇÕES MIX EM EXCESSO E ACTUALIZA O MIX COUNT PARA VERIFICAR AS DEF DOS EQUIPAMENTOS!
+                                        system_vars[id_sis].remain_slot_mix -= (system_vars[id_sis].used_dg - system_vars[id_sis].limit_dg);
+                                        system_vars[id_sis].mix_count_dg += (system_vars[id_sis].used_dg - system_vars[id_sis].limit_dg);
 
                                         break;
 
@@ -689,10 +690,10 @@ namespace Loop_Calculator
                                             system_vars[id_sis].mix_count_int += (system_vars[id_sis].used_int - system_vars[id_sis].limit_int);
                                             break;
                                         }
-                                        system_vars[id_sis].remain_slot_mix--;
-                                        system_vars[id_sis].mix_count_int ++;
-                                        //Retira a posição do slot mix!
-                                        //Ocupa a posição do slot mix!
+                                        system_vars[id_sis].remain_slot_mix -= (system_vars[id_sis].used_int - system_vars[id_sis].limit_int);
+                                        system_vars[id_sis].mix_count_int += (system_vars[id_sis].used_int - system_vars[id_sis].limit_int);
+                                        //Retira as posições do slot mix!
+                                        //Ocupa as posições do slot mix!
                                         system_vars[id_sis].exceeded_slot_int = false;
                                         system_vars[id_sis].full_slot_int = false;
                                         break;
@@ -887,7 +888,7 @@ namespace Loop_Calculator
                 if (bd_data.get_panel_data_field(loopDataSet, rows[3].ToString(), 16) != "PSU")
                 {
                     system_vars[id_system].used_ioaux += (value_to_add);
-                    io_aux = 0;
+                    io_aux = id_system;
                     break;
 
                 }
@@ -941,7 +942,7 @@ namespace Loop_Calculator
             foreach (DataRow rows in loopDataSet.SistemaInterface.Rows)
             {
                     that_panel = bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[index_sistema][3].ToString(), 16);
-                if (!bd_data.is_psu(loopDataSet, loopDataSet.Sistema[index_sistema][3].ToString()))
+                if (cod_painel == Convert.ToInt16(rows[0]) && !bd_data.is_psu(loopDataSet, loopDataSet.Sistema[index_sistema][3].ToString()))
                 {
                     add_io_aux(index_main,Convert.ToInt16(rows[3]) * Convert.ToInt16(rows[1]));                
                 }

@@ -141,9 +141,9 @@ namespace Loop_Calculator
                 imgwrong.Visible = true;
             }
 
-            // This test leaves out cond 9, 12 and 13. If only those are set, the text is put back
-            // to backup and the right icon is shown.
-            if (cond[0] == false && cond[1] == false && cond[2] == false && cond[3] == false && cond[4] == false && cond[7] == false && cond[8] == false)
+            // This test leaves out cond 12 and 13. If only those are set, the text is put back to
+            // backup and the right icon is shown.
+            if (cond[0] == false && cond[1] == false && cond[2] == false && cond[3] == false && cond[4] == false && cond[7] == false && cond[8] == false && cond[9] == false)
             {
                 txtcomentlaco.ForeColor = Color.Black;
                 txtcomentlaco.Text = backup;
@@ -225,9 +225,7 @@ namespace Loop_Calculator
                 cond[3] = true;
                 return;
             }
-            // This compares against sirloop[0], loop 1's sounder count, not against loop l's own
-            // count.
-            if ((disendloop[l] - sirloop[0] == 0) && sirloop[l] > 32)
+            if ((disendloop[l] - sirloop[l] == 0) && sirloop[l] > 32)
             {
                 cond[8] = true;
                 return;
@@ -678,7 +676,7 @@ namespace Loop_Calculator
                                 {
                                     if (check_for_psu(dr[3].ToString()))
                                         quisintermain[i] += Convert.ToSingle(drr[3]) * Convert.ToSingle(drr[1]); //sempre soma ao principal por ser PSU
-                                    else if (Convert.ToSingle(drr[3]) <= (battery_output_aux - quis_output_aux[i]) && Convert.ToSingle(drr[3]) <= (battery_output_aux - alarm_output_aux[i]))
+                                    else if (Convert.ToSingle(drr[3]) * Convert.ToSingle(drr[1]) <= (battery_output_aux - quis_output_aux[i]) && Convert.ToSingle(drr[3]) * Convert.ToSingle(drr[1]) <= (battery_output_aux - alarm_output_aux[i]))
                                     {
                                         quis_output_aux[i] += Convert.ToSingle(drr[3]) * Convert.ToSingle(drr[1]);
                                         alarm_output_aux[i] += Convert.ToSingle(drr[3]) * Convert.ToSingle(drr[1]);

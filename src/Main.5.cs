@@ -293,11 +293,12 @@ namespace Loop_Calculator
                         // empty.
                         saveFileDialog1.FileName = "";
                         saveFileDialog1.Filter = textos(109, lang);
-                        // The file is read even when this dialog is cancelled, so the unsaved work
-                        // is discarded unlike in the New handler.
+                        // The file is read only when the project was saved, as in the New handler.
                         if (saveFileDialog1.ShowDialog() == DialogResult.OK)
+                        {
                             app_navigation(state_t.SAVE_FILE);
-                        app_navigation(state_t.READ_FILE);
+                            app_navigation(state_t.READ_FILE);
+                        }
                     }
                 }
                 else if (mensage == 2)

@@ -497,10 +497,9 @@ namespace Loop_Calculator
                                             else if (Convert.ToBoolean(il[7]))
                                                 SW.WriteLine(textos(169, lang));
 
-                                            // When any condition from 0 to 13 is set, the loop's
-                                            // stored notes in column 10 are printed under heading
-                                            // 175.
-                                            if ((cond[0]) || (cond[1]) || (cond[2]) || (cond[3]) || (cond[4]) || (cond[5]) || (cond[6]) || (cond[7]) || (cond[8]) || (cond[9]) || (cond[10]) || (cond[11]) || (cond[12]) || (cond[13]))
+                                            // When the loop's stored notes in column 10 are not the
+                                            // no-remarks text, they are printed under heading 175.
+                                            if (il[10].ToString() != backup)
                                             {
                                                 SW.WriteLine(textos(175, lang));
                                                 SW.WriteLine(il[10].ToString());
@@ -784,7 +783,7 @@ namespace Loop_Calculator
                     SW.WriteLine($"{textos(195, lang),37}{totalFinal,16:0.00}{currency,6}");
                 }
                 // The loops filter saved before the loop listing is written back.
-                lacosBindingSource.Filter = filtro;
+                if (loopDataSet.Lacos.Count > 0) lacosBindingSource.Filter = filtro;
                 // The writer must be closed before ReadDocument reopens Report.doc. Closing
                 // flushes the buffered text, so the preview shows the whole report, and it
                 // releases the file so FileMode.Open can read it.

@@ -38,6 +38,7 @@ namespace Loop_Calculator
             // Draws the string within the bounds of the page
             e.Graphics.DrawString(stringToPrint, printFont, Brushes.Black, e.MarginBounds,
                 StringFormat.GenericTypographic);
+            printFont.Dispose();
 
             // Remove the portion of the string that has been printed.
             stringToPrint = stringToPrint.Substring(charactersOnPage);

@@ -538,7 +538,7 @@ namespace Loop_Calculator
         {
             // Disables every device button, empties the list's height and puts the buttons back in
             // a fixed stack before the device panel is hidden.
-            lstequipment.SelectedIndex = 0;
+            if (lstequipment.Items.Count > 0) lstequipment.SelectedIndex = 0;
             btnpainel.Enabled = btnrepeater.Enabled = btninterface.Enabled = btnsirene.Enabled = btnacessories.Enabled = btndetector.Enabled = btncallpoint.Enabled = btnsounder.Enabled = btnmodule.Enabled = false;
 
             lstequipment.ScrollAlwaysVisible = false;

@@ -8,7 +8,7 @@ using Xunit;
 public class NetworkTests
 {
     /// <summary>A main GEN-PANEL-4L and a second GEN-PANEL-2L, each with an INT-NET, on the loop tab.</summary>
-    static Started TwoPanels()
+    internal static Started TwoPanels()
     {
         Started main = SystemTests.Project();
         SystemTests.Add(main, "btnpainel_Click", "GEN-PANEL-4L");
@@ -21,7 +21,7 @@ public class NetworkTests
         return main;
     }
 
-    static void LoopSystem(Started main, int row)
+    internal static void LoopSystem(Started main, int row)
     {
         DataGridView grid = main.Get<DataGridView>("sistemaDataGridView1");
         grid.CurrentCell = grid[3, row];

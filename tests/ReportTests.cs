@@ -78,6 +78,23 @@ public class ReportTests
     }
 
     [Fact]
+    public void EachLoopsRemarksFollowThatLoopsOwnResult()
+    {
+        using (Started main = NetworkTests.TwoPanels())
+        {
+            SystemTests.LoopTab(main);
+            SystemTests.Add(main, "btnmodule_Click", "GEN-IO-MODULE");
+            main.Get<DataGridView>("laco1dataGridView")[2, 0].Value = 63;
+            Application.DoEvents();
+            NetworkTests.LoopSystem(main, 1);
+            SystemTests.Add(main, "btndetector_Click", "ZEOS-MULTI");
+            string report = Preview(main);
+            Assert.Contains(Texts.Row(175) + "\n" + Texts.Row(117), report);
+            Assert.DoesNotContain(Texts.Row(136), report);
+        }
+    }
+
+    [Fact]
     public void NoReportWithoutAMainPanel()
     {
         using (Started main = SystemTests.Project())

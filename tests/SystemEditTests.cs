@@ -41,7 +41,7 @@ public class SystemEditTests
     }
 
     [Fact]
-    public void DeletingTheMainPanelBesideARepeaterLeavesThePlaceholderAndRefusesAPsu()
+    public void DeletingTheMainPanelBesideARepeaterLeavesThePlaceholderAndRefusesAPsuAndAnInterface()
     {
         using (Started main = SystemTests.Project())
         {
@@ -57,6 +57,13 @@ public class SystemEditTests
             SystemTests.SelectSystem(main, 0);
             Assert.Equal(new[] { Texts.Row(145) }, Dialogs.Answer(() => SystemTests.Add(main, "btnrepeater_Click", "GEN-PSU-5A")));
             Assert.Equal(2, grid.Rows.Count);
+            // Enter refuses an interface on the repeater as the double-click does.
+            SystemTests.SelectSystem(main, 1);
+            main.Click("btninterface_Click");
+            ListBox list = main.Get<ListBox>("lstequipment");
+            list.SelectedItem = "INT-NET";
+            Assert.Equal(new[] { Texts.Row(145) }, Dialogs.Answer(() => main.Call("lstequipment_KeyDown", list, new KeyEventArgs(Keys.Return))));
+            Assert.Equal(0, main.Get<LoopDataSet>("loopDataSet").SistemaInterface.Rows.Count);
         }
     }
 
@@ -114,7 +121,7 @@ public class SystemEditTests
     }
 
     [Fact]
-    public void SlotWarningClearsWhenTheAccessoriesFitAgain()
+    public void SlotWarningClearsWhenTheAccessoriesFitAgainAndEachSystemIsJudgedOnItsOwnSlots()
     {
         using (Started main = SystemTests.SmallSystem())
         {
@@ -126,11 +133,16 @@ public class SystemEditTests
             accessories[1, 0].Value = 2;
             Application.DoEvents();
             Assert.DoesNotContain(Texts.Row(205), grid[3, 0].ErrorText);
+            // The main panel's mixed slot is taken; a repeater with no DG slot still gets its own warning.
+            SystemTests.Add(main, "btnrepeater_Click", "GEN-REPEATER");
+            SystemTests.SelectSystem(main, 2);
+            SystemTests.Add(main, "btnacessories_Click", "GEN-RELAY-BOARD");
+            Assert.Contains(Texts.Row(205), grid[3, 2].ErrorText);
         }
     }
 
     [Fact]
-    public void InterfaceDeleteQuestionNamesTheInterface()
+    public void InterfaceDeleteQuestionNamesTheInterfaceAndTheMainInterfaceFollowsWhatIsLeft()
     {
         using (Started main = SystemTests.SmallSystem())
         {
@@ -138,6 +150,28 @@ public class SystemEditTests
             DataGridView view = main.Get<DataGridView>("sistemaInterfaceDataGridView");
             view.CurrentCell = view[1, 0];
             Assert.Equal(new[] { Texts.Row(125) + " INT-NET ?" }, Dialogs.Answer(() => main.Call("sistemaInterfaceDataGridView_KeyUp", view, new KeyEventArgs(Keys.Delete)), DialogResult.No));
+            // With a J-NET-ADV beside it, deleting the INT leaves the panel with no main interface.
+            SystemTests.Add(main, "btninterface_Click", "J-NET-ADV-NET");
+            Delete(main, "sistemaInterfaceDataGridView", 1);
+            Assert.Equal("J-NET-ADV-NET", view[2, 0].Value);
+            Assert.False(main.Get<bool>("intermain"));
+            Assert.Equal("", main.Get<string>("mainterface"));
+        }
+    }
+
+    [Fact]
+    public void InterfacesPastTheAuxOutputOfTheirPanelAreReportedAsNotSupplied()
+    {
+        using (Started main = SystemTests.Project())
+        {
+            SystemTests.Add(main, "btnpainel_Click", "GEN-PANEL-4L");
+            SystemTests.Add(main, "btnrepeater_Click", "GEN-REPEATER");
+            SystemTests.SelectSystem(main, 1);
+            SystemTests.Add(main, "btninterface_Click", "INT-NET");
+            // 17 x 25 mA does not fit in the 410 mA that the repeater leaves on the 500 mA output.
+            main.Get<DataGridView>("sistemaInterfaceDataGridView")[1, 0].Value = 17;
+            Application.DoEvents();
+            Assert.Contains(Texts.Row(210), ReportTests.Preview(main));
         }
     }
 
