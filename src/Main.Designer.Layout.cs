@@ -11,7 +11,7 @@ namespace Loop_Calculator
         /// <summary>
         /// Must run last; it ends the init and layout suspended earlier.
         /// </summary>
-        private void InitializeComponentPart5()
+        private void InitializeLayout()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Main));
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle20 = new System.Windows.Forms.DataGridViewCellStyle();

@@ -8,7 +8,7 @@ namespace Loop_Calculator
 {
 	public partial class Main : System.Windows.Forms.Form
 	{
-		private void InitializeComponentPart4()
+		private void InitializeButtonsAndMenus()
 		{
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle1 = new System.Windows.Forms.DataGridViewCellStyle();
 			System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle2 = new System.Windows.Forms.DataGridViewCellStyle();

@@ -3,7 +3,7 @@ namespace Loop_Calculator {
         /// <summary>
         /// All ten loop grids bind lacosBindingSource, so they share one current row.
         /// </summary>
-        void InitializeComponentPart3() {
+        void InitializeLoopTabs() {
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle91 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle92 = new System.Windows.Forms.DataGridViewCellStyle();
             System.Windows.Forms.DataGridViewCellStyle dataGridViewCellStyle93 = new System.Windows.Forms.DataGridViewCellStyle();

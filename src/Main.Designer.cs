@@ -17,8 +17,8 @@ namespace Loop_Calculator
 	public partial class Main : System.Windows.Forms.Form
 	{
 		/// <summary>
-		/// Creates and lays out the form's controls; InitializeComponentPart2 to Part5 run last to
-		/// continue setup.
+		/// Creates and lays out the form's controls; InitializeSystemTab, InitializeLoopTabs,
+		/// InitializeButtonsAndMenus and InitializeLayout run last to continue setup.
 		/// </summary>
 		private void InitializeComponent()
 		{
@@ -1047,10 +1047,10 @@ namespace Loop_Calculator
 			this.grpBoxLacosTotal.Font = new System.Drawing.Font("Calibri", 10.125F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.grpBoxLacosTotal.Location = new System.Drawing.Point(487, 434);
 			this.grpBoxLacosTotal.Name = "grpBoxLacosTotal";
-			this.InitializeComponentPart2();
-			this.InitializeComponentPart3();
-			this.InitializeComponentPart4();
-			this.InitializeComponentPart5();
+			this.InitializeSystemTab();
+			this.InitializeLoopTabs();
+			this.InitializeButtonsAndMenus();
+			this.InitializeLayout();
 		}
 	}
 }
