@@ -768,10 +768,10 @@ namespace Loop_Calculator
                 {
                     foreach (System.Data.DataRow x in loopDataSet.Dispositivos.Rows)
                     {
-                        if (laco1dataGridView[4, e.RowIndex].Value.ToString() == x[2].ToString() && Convert.ToInt16(laco1dataGridView[2, e.RowIndex].Value) <= Convert.ToInt16(x[3])) break;
-                        else if (laco1dataGridView[4, e.RowIndex].Value.ToString() == x[2].ToString() && Convert.ToInt16(laco1dataGridView[2, e.RowIndex].Value) > Convert.ToInt16(x[3]))
+                        if (laco1dataGridView[4, e.RowIndex].Value.ToString() == x[index_bd.Dispositivo_id_nome].ToString() && Convert.ToInt16(laco1dataGridView[2, e.RowIndex].Value) <= Convert.ToInt16(x[index_bd.Dispositivo_maxdis])) break;
+                        else if (laco1dataGridView[4, e.RowIndex].Value.ToString() == x[index_bd.Dispositivo_id_nome].ToString() && Convert.ToInt16(laco1dataGridView[2, e.RowIndex].Value) > Convert.ToInt16(x[index_bd.Dispositivo_maxdis]))
                         {
-                            (laco1dataGridView[2, e.RowIndex].Value) = Convert.ToInt16(x[3]);
+                            (laco1dataGridView[2, e.RowIndex].Value) = Convert.ToInt16(x[index_bd.Dispositivo_maxdis]);
                             break;
                         }
                     }
@@ -793,10 +793,10 @@ namespace Loop_Calculator
                 {
                     foreach (System.Data.DataRow x in loopDataSet.Dispositivos.Rows)
                     {
-                        if (laco2dataGridView[4, e.RowIndex].Value.ToString() == x[2].ToString() && Convert.ToInt16(laco2dataGridView[2, e.RowIndex].Value) <= Convert.ToInt16(x[3])) break;
-                        else if (laco2dataGridView[4, e.RowIndex].Value.ToString() == x[2].ToString() && Convert.ToInt16(laco2dataGridView[2, e.RowIndex].Value) > Convert.ToInt16(x[3]))
+                        if (laco2dataGridView[4, e.RowIndex].Value.ToString() == x[index_bd.Dispositivo_id_nome].ToString() && Convert.ToInt16(laco2dataGridView[2, e.RowIndex].Value) <= Convert.ToInt16(x[index_bd.Dispositivo_maxdis])) break;
+                        else if (laco2dataGridView[4, e.RowIndex].Value.ToString() == x[index_bd.Dispositivo_id_nome].ToString() && Convert.ToInt16(laco2dataGridView[2, e.RowIndex].Value) > Convert.ToInt16(x[index_bd.Dispositivo_maxdis]))
                         {
-                            (laco2dataGridView[2, e.RowIndex].Value) = Convert.ToInt16(x[3]);
+                            (laco2dataGridView[2, e.RowIndex].Value) = Convert.ToInt16(x[index_bd.Dispositivo_maxdis]);
                             break;
                         }
                     }
@@ -817,10 +817,10 @@ namespace Loop_Calculator
                 {
                     foreach (System.Data.DataRow x in loopDataSet.Dispositivos.Rows)
                     {
-                        if (laco3dataGridView[4, e.RowIndex].Value.ToString() == x[2].ToString() && Convert.ToInt16(laco3dataGridView[2, e.RowIndex].Value) <= Convert.ToInt16(x[3])) break;
-                        else if (laco3dataGridView[4, e.RowIndex].Value.ToString() == x[2].ToString() && Convert.ToInt16(laco3dataGridView[2, e.RowIndex].Value) > Convert.ToInt16(x[3]))
+                        if (laco3dataGridView[4, e.RowIndex].Value.ToString() == x[index_bd.Dispositivo_id_nome].ToString() && Convert.ToInt16(laco3dataGridView[2, e.RowIndex].Value) <= Convert.ToInt16(x[index_bd.Dispositivo_maxdis])) break;
+                        else if (laco3dataGridView[4, e.RowIndex].Value.ToString() == x[index_bd.Dispositivo_id_nome].ToString() && Convert.ToInt16(laco3dataGridView[2, e.RowIndex].Value) > Convert.ToInt16(x[index_bd.Dispositivo_maxdis]))
                         {
-                            (laco3dataGridView[2, e.RowIndex].Value) = Convert.ToInt16(x[3]);
+                            (laco3dataGridView[2, e.RowIndex].Value) = Convert.ToInt16(x[index_bd.Dispositivo_maxdis]);
                             break;
                         }
                     }
@@ -841,10 +841,10 @@ namespace Loop_Calculator
                 {
                     foreach (System.Data.DataRow x in loopDataSet.Dispositivos.Rows)
                     {
-                        if (laco4dataGridView[4, e.RowIndex].Value.ToString() == x[2].ToString() && Convert.ToInt16(laco4dataGridView[2, e.RowIndex].Value) <= Convert.ToInt16(x[3])) break;
-                        else if (laco4dataGridView[4, e.RowIndex].Value.ToString() == x[2].ToString() && Convert.ToInt16(laco4dataGridView[2, e.RowIndex].Value) > Convert.ToInt16(x[3]))
+                        if (laco4dataGridView[4, e.RowIndex].Value.ToString() == x[index_bd.Dispositivo_id_nome].ToString() && Convert.ToInt16(laco4dataGridView[2, e.RowIndex].Value) <= Convert.ToInt16(x[index_bd.Dispositivo_maxdis])) break;
+                        else if (laco4dataGridView[4, e.RowIndex].Value.ToString() == x[index_bd.Dispositivo_id_nome].ToString() && Convert.ToInt16(laco4dataGridView[2, e.RowIndex].Value) > Convert.ToInt16(x[index_bd.Dispositivo_maxdis]))
                         {
-                            (laco4dataGridView[2, e.RowIndex].Value) = Convert.ToInt16(x[3]);
+                            (laco4dataGridView[2, e.RowIndex].Value) = Convert.ToInt16(x[index_bd.Dispositivo_maxdis]);
                             break;
                         }
                     }
@@ -865,10 +865,10 @@ namespace Loop_Calculator
                 {
                     foreach (System.Data.DataRow x in loopDataSet.Dispositivos.Rows)
                     {
-                        if (laco5dataGridView[4, e.RowIndex].Value.ToString() == x[2].ToString() && Convert.ToInt16(laco5dataGridView[2, e.RowIndex].Value) <= Convert.ToInt16(x[3])) break;
-                        else if (laco5dataGridView[4, e.RowIndex].Value.ToString() == x[2].ToString() && Convert.ToInt16(laco5dataGridView[2, e.RowIndex].Value) > Convert.ToInt16(x[3]))
+                        if (laco5dataGridView[4, e.RowIndex].Value.ToString() == x[index_bd.Dispositivo_id_nome].ToString() && Convert.ToInt16(laco5dataGridView[2, e.RowIndex].Value) <= Convert.ToInt16(x[index_bd.Dispositivo_maxdis])) break;
+                        else if (laco5dataGridView[4, e.RowIndex].Value.ToString() == x[index_bd.Dispositivo_id_nome].ToString() && Convert.ToInt16(laco5dataGridView[2, e.RowIndex].Value) > Convert.ToInt16(x[index_bd.Dispositivo_maxdis]))
                         {
-                            (laco5dataGridView[2, e.RowIndex].Value) = Convert.ToInt16(x[3]);
+                            (laco5dataGridView[2, e.RowIndex].Value) = Convert.ToInt16(x[index_bd.Dispositivo_maxdis]);
                             break;
                         }
                     }
@@ -889,10 +889,10 @@ namespace Loop_Calculator
                 {
                     foreach (System.Data.DataRow x in loopDataSet.Dispositivos.Rows)
                     {
-                        if (laco6dataGridView[4, e.RowIndex].Value.ToString() == x[2].ToString() && Convert.ToInt16(laco6dataGridView[2, e.RowIndex].Value) <= Convert.ToInt16(x[3])) break;
-                        else if (laco6dataGridView[4, e.RowIndex].Value.ToString() == x[2].ToString() && Convert.ToInt16(laco6dataGridView[2, e.RowIndex].Value) > Convert.ToInt16(x[3]))
+                        if (laco6dataGridView[4, e.RowIndex].Value.ToString() == x[index_bd.Dispositivo_id_nome].ToString() && Convert.ToInt16(laco6dataGridView[2, e.RowIndex].Value) <= Convert.ToInt16(x[index_bd.Dispositivo_maxdis])) break;
+                        else if (laco6dataGridView[4, e.RowIndex].Value.ToString() == x[index_bd.Dispositivo_id_nome].ToString() && Convert.ToInt16(laco6dataGridView[2, e.RowIndex].Value) > Convert.ToInt16(x[index_bd.Dispositivo_maxdis]))
                         {
-                            (laco6dataGridView[2, e.RowIndex].Value) = Convert.ToInt16(x[3]);
+                            (laco6dataGridView[2, e.RowIndex].Value) = Convert.ToInt16(x[index_bd.Dispositivo_maxdis]);
                             break;
                         }
                     }

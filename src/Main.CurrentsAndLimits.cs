@@ -269,11 +269,11 @@ namespace Loop_Calculator
                     {
                         foreach (DataRow rows in loopDataSet.Dispositivos.Rows)
                         {
-                            if (lacos_vet[l][3, i].Value.ToString().Contains(textos(95, lang)) && rows[2].ToString() == lacos_vet[l][4, i].Value.ToString())
+                            if (lacos_vet[l][3, i].Value.ToString().Contains(textos(95, lang)) && rows[index_bd.Dispositivo_id_nome].ToString() == lacos_vet[l][4, i].Value.ToString())
                             {
                                 alarmloop[l] += Convert.ToInt16(lacos_vet[l][2, i].Value)*Convert.ToSingle(lacos_vet[l][6, i].Value);
-                                alarm_tolerance [l] += Convert.ToInt16(lacos_vet[l][2, i].Value) * Convert.ToSingle(  rows[5]) * Convert.ToSingle(rows[21]);
-                                ipeak_tolerance[l] += Convert.ToInt16(lacos_vet[l][2, i].Value) * Convert.ToSingle(rows[16]) * Convert.ToSingle(rows[21]);
+                                alarm_tolerance [l] += Convert.ToInt16(lacos_vet[l][2, i].Value) * Convert.ToSingle(  rows[index_bd.Dispositivo_ialarm]) * Convert.ToSingle(rows[index_bd.Dispositivo_itolerance]);
+                                ipeak_tolerance[l] += Convert.ToInt16(lacos_vet[l][2, i].Value) * Convert.ToSingle(rows[index_bd.Dispositivo_ipeak]) * Convert.ToSingle(rows[index_bd.Dispositivo_itolerance]);
                             }
                         }
 
@@ -287,26 +287,26 @@ namespace Loop_Calculator
                     {
                         foreach (DataRow rows in loopDataSet.Dispositivos.Rows)
                         {
-                            if (rows[2].ToString() == lacos_vet[l][4, i].Value.ToString() && rows[11].ToString()=="True")
+                            if (rows[index_bd.Dispositivo_id_nome].ToString() == lacos_vet[l][4, i].Value.ToString() && rows[index_bd.Dispositivo_alarm_pwm].ToString()=="True")
                             {
                                 alarmpwm[l] += Convert.ToInt16(lacos_vet[l][2, i].Value) * Convert.ToSingle(lacos_vet[l][6,i].Value);
                                 iquiscient_to_increment_due_alarmpwm[l]+=    Convert.ToInt16(lacos_vet[l][2, i].Value) * Convert.ToSingle(lacos_vet[l][5, i].Value); 
 
                             }
 
-                            if (lacos_vet[l][3, i].Value.ToString().Contains(textos(96, lang)) && rows[2].ToString() == lacos_vet[l][4, i].Value.ToString())
+                            if (lacos_vet[l][3, i].Value.ToString().Contains(textos(96, lang)) && rows[index_bd.Dispositivo_id_nome].ToString() == lacos_vet[l][4, i].Value.ToString())
                             {
                                 // For group 96, Dispositivos column 12 is a per-type cap on how
                                 // many devices are counted at alarm current. Example: cap 4,
                                 // quantity 6, alarm 10, standby 1 gives 4×10 + 2×1 = 42. An empty
                                 // cap means all of them count at alarm.
-                                if (rows[12].ToString() != "")
+                                if (rows[index_bd.Dispositivo_simultaneously_in_alarm].ToString() != "")
                                 {
-                                    if (Convert.ToInt16(lacos_vet[l][2, i].Value) > Convert.ToInt16(rows[12]))
+                                    if (Convert.ToInt16(lacos_vet[l][2, i].Value) > Convert.ToInt16(rows[index_bd.Dispositivo_simultaneously_in_alarm]))
                                     {
 
-                                        alarmloop[l] += Convert.ToInt16(rows[12]) * Convert.ToSingle(lacos_vet[l][6, i].Value);
-                                        alarmloop[l] += (Convert.ToInt16(lacos_vet[l][2, i].Value) - Convert.ToInt16(rows[12])) * Convert.ToSingle(lacos_vet[l][5, i].Value);
+                                        alarmloop[l] += Convert.ToInt16(rows[index_bd.Dispositivo_simultaneously_in_alarm]) * Convert.ToSingle(lacos_vet[l][6, i].Value);
+                                        alarmloop[l] += (Convert.ToInt16(lacos_vet[l][2, i].Value) - Convert.ToInt16(rows[index_bd.Dispositivo_simultaneously_in_alarm])) * Convert.ToSingle(lacos_vet[l][5, i].Value);
 
                                     }
                                     else { alarmloop[l] += Convert.ToInt16(lacos_vet[l][2, i].Value) * Convert.ToSingle(lacos_vet[l][6, i].Value); }
@@ -366,11 +366,11 @@ namespace Loop_Calculator
             {
                 // Laco rows are keyed by system id (siscol0linha) and a one-based loop number,
                 // which is why l + 1 is used.
-                if (Convert.ToInt32(Rows[0]) == siscol0linha && Convert.ToInt16(Rows[1]) == l + 1)
+                if (Convert.ToInt32(Rows[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(Rows[index_bd.Laco_numlaco]) == l + 1)
                 {
-                    Rows[8] = quisloop[l];
-                    Rows[9] = alarmloop[l];
-                    Rows[11] = alarmloop[l] + ipeak[l] - ialarm_to_decremeant_due_peak[l];
+                    Rows[index_bd.Laco_iquis] = quisloop[l];
+                    Rows[index_bd.Laco_ialarm] = alarmloop[l];
+                    Rows[index_bd.Laco_ipeak] = alarmloop[l] + ipeak[l] - ialarm_to_decremeant_due_peak[l];
                     break;
                 }
             }
@@ -498,7 +498,7 @@ namespace Loop_Calculator
             }
             if (sistemaBindingSource.Count > 0)
             {
-                lblselectedpanel.Text = loopDataSet.Sistema[sistemaDataGridView.CurrentCell.RowIndex][3].ToString();
+                lblselectedpanel.Text = loopDataSet.Sistema[sistemaDataGridView.CurrentCell.RowIndex][index_bd.Sistema_nome_painel].ToString();
                 int id_sis = 0;
                 // id_sis goes up only on a Sistema–Painel match, so system_vars indices follow the
                 // matched order, not the order of the Sistema rows.
@@ -508,17 +508,17 @@ namespace Loop_Calculator
                     {
                         //Verifica se o id do painel e do do sistema é igual
                         //Possibilitando a adição de multiplos sistemas (para painéis de led)
-                        if (Convert.ToInt16(row_sis[13]) == Convert.ToInt16(row_panel[0]))
+                        if (Convert.ToInt16(row_sis[index_bd.Sistema_id_painel]) == Convert.ToInt16(row_panel[index_bd.Painel_id_painel]))
                         {
                             system_vars[id_sis].main_panel = mainpanel;
-                            system_vars[id_sis].limit_ioaux = Convert.ToInt16(row_panel[6]);
-                            system_vars[id_sis].limit_repeaters = Convert.ToInt16(row_panel[8]);
-                            system_vars[id_sis].panel_type = row_panel[16].ToString();
-                            system_vars[id_sis].actual_panel = row_panel[1].ToString();
-                            system_vars[id_sis].limit_channels = Convert.ToInt16(row_panel[11]);
-                            system_vars[id_sis].limit_dg = Convert.ToInt16(row_panel[12]);
-                            system_vars[id_sis].limit_int = Convert.ToInt16(row_panel[13]);
-                            system_vars[id_sis].limit_slot_mix = Convert.ToInt16(row_panel[14]);
+                            system_vars[id_sis].limit_ioaux = Convert.ToInt16(row_panel[index_bd.Painel_imaxaux]);
+                            system_vars[id_sis].limit_repeaters = Convert.ToInt16(row_panel[index_bd.Painel_nmaxrep]);
+                            system_vars[id_sis].panel_type = row_panel[index_bd.Painel_type].ToString();
+                            system_vars[id_sis].actual_panel = row_panel[index_bd.Painel_nome].ToString();
+                            system_vars[id_sis].limit_channels = Convert.ToInt16(row_panel[index_bd.Painel_channels]);
+                            system_vars[id_sis].limit_dg = Convert.ToInt16(row_panel[index_bd.Painel_slot_dg]);
+                            system_vars[id_sis].limit_int = Convert.ToInt16(row_panel[index_bd.Painel_slot_int]);
+                            system_vars[id_sis].limit_slot_mix = Convert.ToInt16(row_panel[index_bd.Painel_mixed_slot]);
 
                             //Passar dados do painel e adicionar acessórios
                             ver_canais_disponiveis_s(row_sis, id_sis);
@@ -528,7 +528,7 @@ namespace Loop_Calculator
                             // and stores the total on this one index.
                             ver_repetidores_s(id_sis);
                             ver_interfaces(id_sis);
-                            if (mainpanel == row_sis[3].ToString())
+                            if (mainpanel == row_sis[index_bd.Sistema_nome_painel].ToString())
                             {
 
                                 #region INTERFACES/INTERFACES AUX
@@ -864,11 +864,11 @@ namespace Loop_Calculator
             {
                 foreach (DataRow row_panel in loopDataSet.Painel.Rows)
                 {
-                    if (row_sis[13].ToString() == row_panel[0].ToString())
+                    if (row_sis[index_bd.Sistema_id_painel].ToString() == row_panel[index_bd.Painel_id_painel].ToString())
                     {
-                        if(row_panel[16].ToString()=="REPEATER")
+                        if(row_panel[index_bd.Painel_type].ToString()=="REPEATER")
                         {system_vars[index_sistema].used_repeaters++;}
-                        else if (row_panel[16].ToString() == "DISPLAY")
+                        else if (row_panel[index_bd.Painel_type].ToString() == "DISPLAY")
                         { system_vars[index_sistema].used_displays++; }
                     }
                 }
@@ -885,7 +885,7 @@ namespace Loop_Calculator
             foreach (DataRow rows in loopDataSet.Sistema.Rows)
             {
                 // get_panel_data_field column 16 is the panel type, as in row_panel[16] above.
-                if (bd_data.get_panel_data_field(loopDataSet, rows[3].ToString(), 16) != "PSU")
+                if (bd_data.get_panel_data_field(loopDataSet, rows[index_bd.Sistema_nome_painel].ToString(), index_bd.Painel_type) != "PSU")
                 {
                     system_vars[id_system].used_ioaux += (value_to_add);
                     io_aux = id_system;
@@ -900,7 +900,7 @@ namespace Loop_Calculator
                 {
                     foreach (DataRow rows in loopDataSet.Sistema.Rows)
                     {
-                        if (bd_data.get_panel_data_field(loopDataSet, rows[3].ToString(), 16) == "PSU")
+                        if (bd_data.get_panel_data_field(loopDataSet, rows[index_bd.Sistema_nome_painel].ToString(), index_bd.Painel_type) == "PSU")
                         {
                             if (system_vars[io_aux].used_ioaux > system_vars[io_aux].limit_ioaux)
                             {
@@ -926,33 +926,33 @@ namespace Loop_Calculator
             string that_panel;
             int index_main = 0,cod_painel;
             //CONTAGEM DE IO_AUX
-            that_panel = bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[index_sistema][3].ToString(), 16);
+            that_panel = bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[index_sistema][index_bd.Sistema_nome_painel].ToString(), index_bd.Painel_type);
             if (that_panel != "PANEL" && that_panel !="PSU")
             {//Inserido no sistema aux!
                 index_main = 0;
-                add_io_aux(index_main, Convert.ToInt16(loopDataSet.Sistema.Rows[index_sistema][5]));
+                add_io_aux(index_main, Convert.ToInt16(loopDataSet.Sistema.Rows[index_sistema][index_bd.Sistema_ialarm_painel]));
 
             }
             else
             {//Sistema AUX
                 index_main = index_sistema;
             }
-            cod_painel = Convert.ToInt16(loopDataSet.Sistema.Rows[index_sistema][0]);
+            cod_painel = Convert.ToInt16(loopDataSet.Sistema.Rows[index_sistema][index_bd.Sistema_id_sistema]);
 
             foreach (DataRow rows in loopDataSet.SistemaInterface.Rows)
             {
-                    that_panel = bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[index_sistema][3].ToString(), 16);
-                if (cod_painel == Convert.ToInt16(rows[0]) && !bd_data.is_psu(loopDataSet, loopDataSet.Sistema[index_sistema][3].ToString()))
+                    that_panel = bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[index_sistema][index_bd.Sistema_nome_painel].ToString(), index_bd.Painel_type);
+                if (cod_painel == Convert.ToInt16(rows[index_bd.SistemaInterface_id_sistema]) && !bd_data.is_psu(loopDataSet, loopDataSet.Sistema[index_sistema][index_bd.Sistema_nome_painel].ToString()))
                 {
-                    add_io_aux(index_main,Convert.ToInt16(rows[3]) * Convert.ToInt16(rows[1]));                
+                    add_io_aux(index_main,Convert.ToInt16(rows[index_bd.SistemaInterface_iquis]) * Convert.ToInt16(rows[index_bd.SistemaInterface_quant]));                
                 }
 
             }
             foreach (DataRow rows in loopDataSet.Acessorios.Rows)
             {
-                if (Convert.ToInt16(loopDataSet.Sistema.Rows[index_sistema][0]) == Convert.ToInt16(rows[0]))
+                if (Convert.ToInt16(loopDataSet.Sistema.Rows[index_sistema][index_bd.Sistema_id_sistema]) == Convert.ToInt16(rows[index_bd.Acessorios_id_sistema]))
                 {                
-                         add_io_aux(index_main,Convert.ToInt16(rows[7]) * Convert.ToInt16(rows[1]));
+                         add_io_aux(index_main,Convert.ToInt16(rows[index_bd.Acessorios_ialarm_aux]) * Convert.ToInt16(rows[index_bd.Acessorios_quant]));
 
                 }
             }
@@ -967,22 +967,22 @@ namespace Loop_Calculator
             
             foreach (DataRow s_rows in loopDataSet.SistemaInterface.Rows)
             {
-                if (Convert.ToInt16(s_rows[0]) == Convert.ToInt16(rows[0]))
+                if (Convert.ToInt16(s_rows[index_bd.SistemaInterface_id_sistema]) == Convert.ToInt16(rows[index_bd.Sistema_id_sistema]))
                 {
                     
                     foreach (DataRow i_rows in loopDataSet.Interface.Rows)
                     {
 
-                        if (Convert.ToInt16(s_rows[4]) == Convert.ToInt16(i_rows[0]))
+                        if (Convert.ToInt16(s_rows[index_bd.SistemaInterface_id_interface]) == Convert.ToInt16(i_rows[index_bd.Interface_id_interface]))
                         {
-                            if (i_rows[5].ToString() == "DG")
+                            if (i_rows[index_bd.Interface_slot].ToString() == "DG")
                             {
-                                system_vars[index_sistema].used_dg += Convert.ToInt16(s_rows[1]);
+                                system_vars[index_sistema].used_dg += Convert.ToInt16(s_rows[index_bd.SistemaInterface_quant]);
                                 break;
                             }
-                            else if (i_rows[5].ToString() == "INT")
+                            else if (i_rows[index_bd.Interface_slot].ToString() == "INT")
                             {
-                                system_vars[index_sistema].used_int += Convert.ToInt16(s_rows[1]);
+                                system_vars[index_sistema].used_int += Convert.ToInt16(s_rows[index_bd.SistemaInterface_quant]);
                                 break;
                             }
                         }
@@ -990,21 +990,21 @@ namespace Loop_Calculator
                 }  }
             foreach (DataRow rows_d in loopDataSet.Acessorios.Rows)
             {
-                if (Convert.ToInt16(rows_d[0]) == Convert.ToInt16(rows[0]))
+                if (Convert.ToInt16(rows_d[index_bd.Acessorios_id_sistema]) == Convert.ToInt16(rows[index_bd.Sistema_id_sistema]))
                 {
                     foreach (DataRow d_rows in loopDataSet.Dispositivos.Rows)
                     {
 
-                        if (Convert.ToInt16(rows_d[5]) == Convert.ToInt16(d_rows[0]))
+                        if (Convert.ToInt16(rows_d[index_bd.Acessorios_id_dispositivo]) == Convert.ToInt16(d_rows[index_bd.Dispositivo_id_dispositivo]))
                         {
-                            if (d_rows[8].ToString() == "DG")
+                            if (d_rows[index_bd.Dispositivo_slot].ToString() == "DG")
                             {
-                                system_vars[index_sistema].used_dg += Convert.ToInt16(rows_d[1]);
+                                system_vars[index_sistema].used_dg += Convert.ToInt16(rows_d[index_bd.Acessorios_quant]);
                                 break;
                             }
-                            else if (d_rows[8].ToString() == "INT")
+                            else if (d_rows[index_bd.Dispositivo_slot].ToString() == "INT")
                             {
-                                system_vars[index_sistema].used_int += Convert.ToInt16(rows_d[1]);
+                                system_vars[index_sistema].used_int += Convert.ToInt16(rows_d[index_bd.Acessorios_quant]);
                                 break;
                             }
                         }
@@ -1018,22 +1018,22 @@ namespace Loop_Calculator
         /// </summary>
         private void ver_interfaces(int index_sistema)
         {
-            int chave_id = Convert.ToInt16(loopDataSet.Sistema[index_sistema][0]);
+            int chave_id = Convert.ToInt16(loopDataSet.Sistema[index_sistema][index_bd.Sistema_id_sistema]);
             foreach (DataRow i in loopDataSet.SistemaInterface.Rows)
             {
-                if (Convert.ToInt16(i[0]) == chave_id)
+                if (Convert.ToInt16(i[index_bd.SistemaInterface_id_sistema]) == chave_id)
                 {
                     foreach (DataRow i_rows in loopDataSet.Interface.Rows)
                     {
-                        if (Convert.ToInt16(i_rows[0]) == Convert.ToInt16(i[4]))
+                        if (Convert.ToInt16(i_rows[index_bd.Interface_id_interface]) == Convert.ToInt16(i[index_bd.SistemaInterface_id_interface]))
                         {//OCUPA SPACE DE I_BOARD PELA QUANTIDADE QUE OCUPA!
                             if(system_vars[index_sistema].panel_type=="PANEL" && mainpanel == system_vars[index_sistema].actual_panel)
                             {
-                            system_vars[index_sistema].main_panel_int_count += Convert.ToInt16(i[1])*Convert.ToInt16(i_rows[6]);
+                            system_vars[index_sistema].main_panel_int_count += Convert.ToInt16(i[index_bd.SistemaInterface_quant])*Convert.ToInt16(i_rows[index_bd.Interface_channels]);
                             }
                             else if (system_vars[index_sistema].panel_type != "PSU")
                             {
-                                system_vars[index_sistema].aux_panel_int_count  += Convert.ToInt16(i[1]);
+                                system_vars[index_sistema].aux_panel_int_count  += Convert.ToInt16(i[index_bd.SistemaInterface_quant]);
                             }
                         }
                     }
@@ -1048,18 +1048,18 @@ namespace Loop_Calculator
             int ocupado = 1;
             foreach (DataRow s_rows in loopDataSet.SistemaInterface.Rows)
             {
-                if (Convert.ToInt16(rows[0]) == Convert.ToInt16(s_rows[0]))
+                if (Convert.ToInt16(rows[index_bd.Sistema_id_sistema]) == Convert.ToInt16(s_rows[index_bd.SistemaInterface_id_sistema]))
                 {
                     foreach (DataRow i_rows in loopDataSet.Interface.Rows)
                     {
-                        if (Convert.ToInt16(i_rows[0]) == Convert.ToInt16(s_rows[4]))
+                        if (Convert.ToInt16(i_rows[index_bd.Interface_id_interface]) == Convert.ToInt16(s_rows[index_bd.SistemaInterface_id_interface]))
                         {
-                            ocupado = Convert.ToInt16(i_rows[6]);
+                            ocupado = Convert.ToInt16(i_rows[index_bd.Interface_channels]);
                             break;
                         }
                     }
                     // Example: 2 interfaces at 5 channels each add 10 used channels.
-                    system_vars[index_sistema].used_channels += ocupado * Convert.ToInt16(s_rows[1]);
+                    system_vars[index_sistema].used_channels += ocupado * Convert.ToInt16(s_rows[index_bd.SistemaInterface_quant]);
                     //CASO A INTERFACE OCUPE POR EXEMPLO 5 CANAIS, SOMA 5 AOS CANAIS USADOS!
                 }
             }

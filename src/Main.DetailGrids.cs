@@ -116,14 +116,14 @@ namespace Loop_Calculator
                 {
                     foreach (DataRow row in loopDataSet.SirenesConv.Rows)
                     {
-                        if (row[2].ToString() == sirenesDataGridView[2, e.RowIndex].Value.ToString())
+                        if (row[index_bd.SirenesConv_nome].ToString() == sirenesDataGridView[2, e.RowIndex].Value.ToString())
                         {
                             // Column 3 receives quantity times the per-unit figure in row[4], and
                             // column 4 receives quantity times row[5], each rounded to two
                             // decimals; for example, 3 units at 0.45 gives 1.35.
                             int quantidade = Math.Abs(Convert.ToInt16(sirenesDataGridView[1, e.RowIndex].Value));
-                            sirenesDataGridView[3, e.RowIndex].Value = Math.Round(quantidade * Convert.ToSingle(row[4]), 2);    // Alterar os valores da loop em contidades
-                            sirenesDataGridView[4, e.RowIndex].Value = Math.Round(quantidade * Convert.ToSingle(row[5]), 2);    // Alterar os valores da loop em segundos
+                            sirenesDataGridView[3, e.RowIndex].Value = Math.Round(quantidade * Convert.ToSingle(row[index_bd.SirenesConv_iquis]), 2);    // Alterar os valores da loop em contidades
+                            sirenesDataGridView[4, e.RowIndex].Value = Math.Round(quantidade * Convert.ToSingle(row[index_bd.SirenesConv_ialarm]), 2);    // Alterar os valores da loop em segundos
                             break;
                         }
                     }
@@ -195,34 +195,34 @@ namespace Loop_Calculator
             {
                 foreach (DataRow row in loopDataSet.Dispositivos.Rows)
                 {
-                    if (row[2].ToString() == acessoriosDataGridView[2, x].Value.ToString())
+                    if (row[index_bd.Dispositivo_id_nome].ToString() == acessoriosDataGridView[2, x].Value.ToString())
                     {
                         int quantidade = Math.Abs(Convert.ToInt16(acessoriosDataGridView[1, x].Value));
 
                         // In this grid the load columns hold per-unit values from the device table
                         // rather than values multiplied by the quantity.
-                        if (quantidade > Convert.ToInt16(row[3]))
+                        if (quantidade > Convert.ToInt16(row[index_bd.Dispositivo_maxdis]))
                         {
-                            acessoriosDataGridView[1, x].Value = Convert.ToInt16(row[3]);   // Alterar os valores da quantidade
-                            acessoriosDataGridView[3, x].Value = Convert.ToSingle(row[4]);  // Alterar os valores da loop em quantidade
-                            acessoriosDataGridView[4, x].Value = Convert.ToSingle(row[5]);  // Alterar os valores da loop em segundos
+                            acessoriosDataGridView[1, x].Value = Convert.ToInt16(row[index_bd.Dispositivo_maxdis]);   // Alterar os valores da quantidade
+                            acessoriosDataGridView[3, x].Value = Convert.ToSingle(row[index_bd.Dispositivo_iquis]);  // Alterar os valores da loop em quantidade
+                            acessoriosDataGridView[4, x].Value = Convert.ToSingle(row[index_bd.Dispositivo_ialarm]);  // Alterar os valores da loop em segundos
 
-                            acessoriosDataGridView[6, x].Value = Convert.ToSingle(row[17]);
-                            acessoriosDataGridView[7, x].Value = Convert.ToSingle(row[18]);
-                            acessoriosDataGridView[8, x].Value = Convert.ToSingle(row[19]);
-                            acessoriosDataGridView[9, x].Value = Convert.ToSingle(row[20]);
+                            acessoriosDataGridView[6, x].Value = Convert.ToSingle(row[index_bd.Dispositivo_iquis_aux]);
+                            acessoriosDataGridView[7, x].Value = Convert.ToSingle(row[index_bd.Dispositivo_ialarm_aux]);
+                            acessoriosDataGridView[8, x].Value = Convert.ToSingle(row[index_bd.Dispositivo_iquis_molex]);
+                            acessoriosDataGridView[9, x].Value = Convert.ToSingle(row[index_bd.Dispositivo_ialarm_molex]);
 
                             break;
                         }
-                        else if (quantidade <= Convert.ToInt16(row[3]))
+                        else if (quantidade <= Convert.ToInt16(row[index_bd.Dispositivo_maxdis]))
                         {
-                            acessoriosDataGridView[3, x].Value = Convert.ToSingle(row[4]);  // Alterar os valores da loop em quantidade
-                            acessoriosDataGridView[4, x].Value = Convert.ToSingle(row[5]);  // Alterar os valores da loop em segundos
+                            acessoriosDataGridView[3, x].Value = Convert.ToSingle(row[index_bd.Dispositivo_iquis]);  // Alterar os valores da loop em quantidade
+                            acessoriosDataGridView[4, x].Value = Convert.ToSingle(row[index_bd.Dispositivo_ialarm]);  // Alterar os valores da loop em segundos
 
-                            acessoriosDataGridView[6, x].Value = Convert.ToSingle(row[17]);
-                            acessoriosDataGridView[7, x].Value = Convert.ToSingle(row[18]);
-                            acessoriosDataGridView[8, x].Value = Convert.ToSingle(row[19]);
-                            acessoriosDataGridView[9, x].Value = Convert.ToSingle(row[20]);
+                            acessoriosDataGridView[6, x].Value = Convert.ToSingle(row[index_bd.Dispositivo_iquis_aux]);
+                            acessoriosDataGridView[7, x].Value = Convert.ToSingle(row[index_bd.Dispositivo_ialarm_aux]);
+                            acessoriosDataGridView[8, x].Value = Convert.ToSingle(row[index_bd.Dispositivo_iquis_molex]);
+                            acessoriosDataGridView[9, x].Value = Convert.ToSingle(row[index_bd.Dispositivo_ialarm_molex]);
 
                             break;
                         }
@@ -337,13 +337,13 @@ namespace Loop_Calculator
                 {
                     // The loop number stored in column 1 is one-based while the tab index is
                     // zero-based, so tab 0 holds loop 1.
-                    if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == tabLacos.SelectedIndex + 1)
+                    if (Convert.ToInt32(row[index_bd.Lacos_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Lacos_numlaco]) == tabLacos.SelectedIndex + 1)
                         lacoscopy.ImportRow(row);
                 }
 
                 foreach (DataRow row in loopDataSet.Laco.Rows)
                 {
-                    if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == tabLacos.SelectedIndex + 1)
+                    if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == tabLacos.SelectedIndex + 1)
                         lacocopy.ImportRow(row);
                 }
 
@@ -377,19 +377,19 @@ namespace Loop_Calculator
                     // The pasted rows take the target system and loop number, while every other
                     // column comes from the copied rows, so a loop can be copied into another loop
                     // or another system.
-                    dv[0] = siscol0linha;
-                    dv[1] = numloop;
-                    dv[2] = row[2];
-                    dv[3] = row[3];
-                    dv[4] = row[4];
-                    dv[5] = row[5];
-                    dv[6] = row[6];
-                    dv[7] = row[7];
-                    dv[8] = row[8];
-                    dv[9] = row[9];
-                    dv[10] = row[10];
-                    dv[11] = row[11];
-                    dv[12] = row[12];
+                    dv[index_bd.Lacos_id_sistema] = siscol0linha;
+                    dv[index_bd.Lacos_numlaco] = numloop;
+                    dv[index_bd.Lacos_quant] = row[index_bd.Lacos_quant];
+                    dv[index_bd.Lacos_grupo] = row[index_bd.Lacos_grupo];
+                    dv[index_bd.Lacos_dispo] = row[index_bd.Lacos_dispo];
+                    dv[index_bd.Lacos_iquisloop] = row[index_bd.Lacos_iquisloop];
+                    dv[index_bd.Lacos_ialarmloop] = row[index_bd.Lacos_ialarmloop];
+                    dv[index_bd.Lacos_obs] = row[index_bd.Lacos_obs];
+                    dv[index_bd.Lacos_iquis_molex] = row[index_bd.Lacos_iquis_molex];
+                    dv[index_bd.Lacos_ialarm_molex] = row[index_bd.Lacos_ialarm_molex];
+                    dv[index_bd.Lacos_iquis_aux] = row[index_bd.Lacos_iquis_aux];
+                    dv[index_bd.Lacos_ialarm_aux] = row[index_bd.Lacos_ialarm_aux];
+                    dv[index_bd.Lacos_itolerance] = row[index_bd.Lacos_itolerance];
 
                     loopDataSet.Lacos.Rows.Add(dv);
                 }
@@ -398,18 +398,18 @@ namespace Loop_Calculator
                 {
                     DataRow l = loopDataSet.Laco.NewRow();
 
-                    l[0] = siscol0linha;
-                    l[1] = numloop;
-                    l[2] = row[2];
-                    l[3] = row[3];
-                    l[4] = row[4];
-                    l[5] = row[5];
-                    l[6] = row[6];
-                    l[7] = row[7];
-                    l[8] = row[8];
-                    l[9] = row[9];
-                    l[10] = row[10];
-                    l[11] = row[11];
+                    l[index_bd.Laco_id_sistema] = siscol0linha;
+                    l[index_bd.Laco_numlaco] = numloop;
+                    l[index_bd.Laco_seccao] = row[index_bd.Laco_seccao];
+                    l[index_bd.Laco_comp] = row[index_bd.Laco_comp];
+                    l[index_bd.Laco_dist] = row[index_bd.Laco_dist];
+                    l[index_bd.Laco_classe] = row[index_bd.Laco_classe];
+                    l[index_bd.Laco_caixa] = row[index_bd.Laco_caixa];
+                    l[index_bd.Laco_result] = row[index_bd.Laco_result];
+                    l[index_bd.Laco_iquis] = row[index_bd.Laco_iquis];
+                    l[index_bd.Laco_ialarm] = row[index_bd.Laco_ialarm];
+                    l[index_bd.Laco_obs] = row[index_bd.Laco_obs];
+                    l[index_bd.Laco_ipeak] = row[index_bd.Laco_ipeak];
 
                     loopDataSet.Laco.Rows.Add(l);
                 }
@@ -423,10 +423,10 @@ namespace Loop_Calculator
                 // controls keep their current values.
                 foreach (DataRow row in loopDataSet.Laco.Rows)
                 {
-                    if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == numloop)
+                    if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == numloop)
                     {
-                        cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                        lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                        cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                        lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                         break;
                     }
                 }

@@ -177,9 +177,9 @@ namespace Loop_Calculator
                 {
                     // Rows are matched by their display text, and the first row with equal text
                     // wins.
-                    if (c[1].ToString() == lstequipment.SelectedItem.ToString()) {
-                        txtiquisdispo.Text = c[3].ToString();
-                        txtialarmdispo.Text = c[4].ToString();
+                    if (c[index_bd.Painel_nome].ToString() == lstequipment.SelectedItem.ToString()) {
+                        txtiquisdispo.Text = c[index_bd.Painel_iquis].ToString();
+                        txtialarmdispo.Text = c[index_bd.Painel_ialarm].ToString();
                         // Clear the old binding before adding a new one. Binding "Image" twice on
                         // the same control throws ArgumentException.
                         picBoxprod.DataBindings.Clear();
@@ -195,10 +195,10 @@ namespace Loop_Calculator
                 // Repeaters are looked up in the Painel table and read the same columns as panels.
                 foreach (System.Data.DataRow line in loopDataSet.Painel.Rows)
                 {
-                    if (line[1].ToString() == lstequipment.SelectedItem.ToString())
+                    if (line[index_bd.Painel_nome].ToString() == lstequipment.SelectedItem.ToString())
                     {
-                        txtiquisdispo.Text = line[3].ToString();
-                        txtialarmdispo.Text = line[4].ToString();
+                        txtiquisdispo.Text = line[index_bd.Painel_iquis].ToString();
+                        txtialarmdispo.Text = line[index_bd.Painel_ialarm].ToString();
                         picBoxprod.DataBindings.Clear();
                         picBoxprod.DataBindings.Add("Image", line, "foto", true);
                         break;
@@ -208,11 +208,11 @@ namespace Loop_Calculator
             else if (botao == 3) {
                 foreach (System.Data.DataRow line2 in loopDataSet.Interface.Rows)
                 {
-                    if (line2[1].ToString() == lstequipment.SelectedItem.ToString())
+                    if (line2[index_bd.Interface_nome].ToString() == lstequipment.SelectedItem.ToString())
                     {
                         // Interfaces store a single current in column 2, so the quiescent and
                         // alarm boxes both show that one value.
-                        txtiquisdispo.Text = txtialarmdispo.Text = line2[2].ToString();
+                        txtiquisdispo.Text = txtialarmdispo.Text = line2[index_bd.Interface_iquis].ToString();
                         picBoxprod.DataBindings.Clear();
                         picBoxprod.DataBindings.Add("Image", line2, "foto", true);
                         break;
@@ -225,10 +225,10 @@ namespace Loop_Calculator
                 {
                     // Sirens and devices match on column 2, while panels and interfaces match on
                     // column 1.
-                    if (var[2].ToString() == lstequipment.SelectedItem.ToString())
+                    if (var[index_bd.SirenesConv_nome].ToString() == lstequipment.SelectedItem.ToString())
                     {
-                        txtiquisdispo.Text = var[4].ToString();
-                        txtialarmdispo.Text = var[5].ToString();
+                        txtiquisdispo.Text = var[index_bd.SirenesConv_iquis].ToString();
+                        txtialarmdispo.Text = var[index_bd.SirenesConv_ialarm].ToString();
                         picBoxprod.DataBindings.Clear();
                         picBoxprod.DataBindings.Add("Image", var, "foto", true);
                         break;
@@ -239,14 +239,14 @@ namespace Loop_Calculator
             {
                 foreach (System.Data.DataRow var in loopDataSet.Dispositivos.Rows)
                 {
-                    if (var[2].ToString() == lstequipment.SelectedItem.ToString())
+                    if (var[index_bd.Dispositivo_id_nome].ToString() == lstequipment.SelectedItem.ToString())
                     {
                         // Accessories show the larger of two current pairs: columns 4 and 17 for
                         // quiescent, and 5 and 18 for alarm. For example, 0.3 against 0.5 shows
                         // 0.5. Convert.ToSingle needs both cells to hold numbers, because a DBNull
                         // cell throws InvalidCastException.
-                        txtiquisdispo.Text = Convert.ToSingle(var[4]) >= Convert.ToSingle(var[17]) ? var[4].ToString() : var[17].ToString();
-                        txtialarmdispo.Text = Convert.ToSingle(var[5]) >= Convert.ToSingle(var[18]) ? var[5].ToString() : var[18].ToString();
+                        txtiquisdispo.Text = Convert.ToSingle(var[index_bd.Dispositivo_iquis]) >= Convert.ToSingle(var[index_bd.Dispositivo_iquis_aux]) ? var[index_bd.Dispositivo_iquis].ToString() : var[index_bd.Dispositivo_iquis_aux].ToString();
+                        txtialarmdispo.Text = Convert.ToSingle(var[index_bd.Dispositivo_ialarm]) >= Convert.ToSingle(var[index_bd.Dispositivo_ialarm_aux]) ? var[index_bd.Dispositivo_ialarm].ToString() : var[index_bd.Dispositivo_ialarm_aux].ToString();
                         picBoxprod.DataBindings.Clear();
                         picBoxprod.DataBindings.Add("Image", var, "foto", true);
                         break;
@@ -256,7 +256,7 @@ namespace Loop_Calculator
             else if (botao == 6 || botao == 7 || botao == 8 || botao == 9) {
                 foreach (System.Data.DataRow var in loopDataSet.Dispositivos.Rows)
                 {
-                    if (var[2].ToString() == lstequipment.SelectedItem.ToString())
+                    if (var[index_bd.Dispositivo_id_nome].ToString() == lstequipment.SelectedItem.ToString())
                     {
                         // Only loop devices fill the maximum-devices box. Every other kind leaves
                         // it with its previous value.

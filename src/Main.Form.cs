@@ -485,20 +485,20 @@ namespace Loop_Calculator
                 {
                     DataRow dr = this.loopDataSet.Sistema.NewRow();
 
-                    dr[0] = Convert.ToInt32(SR.ReadLine()); //codigo do dispositivo
-                    dr[1] = Convert.ToInt32(SR.ReadLine()); //numero de ordem na lista
-                    dr[2] = Convert.ToInt16(SR.ReadLine()); //tipo de dispositivo/ tipo de pergunta
-                    dr[3] = SR.ReadLine(); //descriçao
-                    dr[4] = Convert.ToSingle(SR.ReadLine()); //QC
-                    dr[5] = Convert.ToSingle(SR.ReadLine()); //IA
-                    dr[6] = Convert.ToSingle(SR.ReadLine()); //qdc3
-                    dr[7] = Convert.ToSingle(SR.ReadLine()); //qac3
-                    dr[8] = Convert.ToSingle(SR.ReadLine()); //iqac
-                    dr[9] = Convert.ToSingle(SR.ReadLine()); //iqdc
-                    dr[10] = Convert.ToBoolean(SR.ReadLine()); //rele1
-                    dr[11] = Convert.ToBoolean(SR.ReadLine()); //rele2
-                    dr[12] = Convert.ToBoolean(SR.ReadLine()); //rele3
-                    dr[13] = Convert.ToSingle(SR.ReadLine()); //preco
+                    dr[index_bd.Sistema_id_sistema] = Convert.ToInt32(SR.ReadLine()); //codigo do dispositivo
+                    dr[index_bd.Sistema_id_projecto] = Convert.ToInt32(SR.ReadLine()); //numero de ordem na lista
+                    dr[index_bd.Sistema_id_ref] = Convert.ToInt16(SR.ReadLine()); //tipo de dispositivo/ tipo de pergunta
+                    dr[index_bd.Sistema_nome_painel] = SR.ReadLine(); //descriçao
+                    dr[index_bd.Sistema_iquis_painel] = Convert.ToSingle(SR.ReadLine()); //QC
+                    dr[index_bd.Sistema_ialarm_painel] = Convert.ToSingle(SR.ReadLine()); //IA
+                    dr[index_bd.Sistema_panel_aux] = Convert.ToSingle(SR.ReadLine()); //qdc3
+                    dr[index_bd.Sistema_time_manut] = Convert.ToSingle(SR.ReadLine()); //qac3
+                    dr[index_bd.Sistema_time_alarm] = Convert.ToSingle(SR.ReadLine()); //iqac
+                    dr[index_bd.Sistema_bat] = Convert.ToSingle(SR.ReadLine()); //iqdc
+                    dr[index_bd.Sistema_result_psu] = Convert.ToBoolean(SR.ReadLine()); //rele1
+                    dr[index_bd.Sistema_result_sounder] = Convert.ToBoolean(SR.ReadLine()); //rele2
+                    dr[index_bd.Sistema_result_acessory] = Convert.ToBoolean(SR.ReadLine()); //rele3
+                    dr[index_bd.Sistema_id_painel] = Convert.ToSingle(SR.ReadLine()); //preco
                     this.loopDataSet.Sistema.Rows.Add(dr);
                 }
                 // siscol0linha is the code of the first system row and is used as the default
@@ -518,11 +518,11 @@ namespace Loop_Calculator
                 {
                     DataRow dr = this.loopDataSet.SistemaInterface.NewRow();
 
-                    dr[0] = Convert.ToInt32(SR.ReadLine()); //codigo do dispositivo
-                    dr[1] = Convert.ToSingle(SR.ReadLine()); //estado seguro
-                    dr[2] = SR.ReadLine(); //local instalacao
-                    dr[3] = Convert.ToSingle(SR.ReadLine());
-                    dr[4] = Convert.ToSingle(SR.ReadLine());
+                    dr[index_bd.SistemaInterface_id_sistema] = Convert.ToInt32(SR.ReadLine()); //codigo do dispositivo
+                    dr[index_bd.SistemaInterface_quant] = Convert.ToSingle(SR.ReadLine()); //estado seguro
+                    dr[index_bd.SistemaInterface_nome_interface] = SR.ReadLine(); //local instalacao
+                    dr[index_bd.SistemaInterface_iquis] = Convert.ToSingle(SR.ReadLine());
+                    dr[index_bd.SistemaInterface_id_interface] = Convert.ToSingle(SR.ReadLine());
                     loopDataSet.SistemaInterface.Rows.Add(dr);
                 }
                 // Interfaces, sounders and accessories are filtered to the first system only when
@@ -537,11 +537,11 @@ namespace Loop_Calculator
                 {
                     DataRow dr = this.loopDataSet.Sirenes.NewRow();
 
-                    dr[0] = Convert.ToInt32(SR.ReadLine()); // codigo do dispositivo
-                    dr[1] = Convert.ToInt16(SR.ReadLine()); //tipo de sireneo / evauacao
-                    dr[2] = SR.ReadLine(); // localizacao
-                    dr[3] = Convert.ToSingle(SR.ReadLine()); // qdc
-                    dr[4] = Convert.ToSingle(SR.ReadLine()); //qac
+                    dr[index_bd.Sirenes_id_sistema] = Convert.ToInt32(SR.ReadLine()); // codigo do dispositivo
+                    dr[index_bd.Sirenes_quant] = Convert.ToInt16(SR.ReadLine()); //tipo de sireneo / evauacao
+                    dr[index_bd.Sirenes_sirene] = SR.ReadLine(); // localizacao
+                    dr[index_bd.Sirenes_iquis] = Convert.ToSingle(SR.ReadLine()); // qdc
+                    dr[index_bd.Sirenes_ialarm] = Convert.ToSingle(SR.ReadLine()); //qac
                     loopDataSet.Sirenes.Rows.Add(dr);
                 }
 
@@ -557,16 +557,16 @@ namespace Loop_Calculator
                 {
                     DataRow dr = this.loopDataSet.Acessorios.NewRow();
 
-                    dr[0] = Convert.ToInt32(SR.ReadLine()); // codigo do dispositivo
-                    dr[1] = Convert.ToInt16(SR.ReadLine()); // tipo de acessorio qdc
-                    dr[2] = SR.ReadLine(); // localizacao
-                    dr[3] = Convert.ToSingle(SR.ReadLine()); // qdc
-                    dr[4] = Convert.ToSingle(SR.ReadLine()); // qac
-                    dr[5] = Convert.ToSingle(SR.ReadLine()); //IQDC
-                    dr[6] = Convert.ToSingle(SR.ReadLine()); // IQAC
-                    dr[7] = Convert.ToSingle(SR.ReadLine()); // QDC3
-                    dr[8] = Convert.ToSingle(SR.ReadLine()); // QAC3
-                    dr[9] = Convert.ToSingle(SR.ReadLine()); // PREÇO
+                    dr[index_bd.Acessorios_id_sistema] = Convert.ToInt32(SR.ReadLine()); // codigo do dispositivo
+                    dr[index_bd.Acessorios_quant] = Convert.ToInt16(SR.ReadLine()); // tipo de acessorio qdc
+                    dr[index_bd.Acessorios_nome] = SR.ReadLine(); // localizacao
+                    dr[index_bd.Acessorios_iquis] = Convert.ToSingle(SR.ReadLine()); // qdc
+                    dr[index_bd.Acessorios_ialarm] = Convert.ToSingle(SR.ReadLine()); // qac
+                    dr[index_bd.Acessorios_id_dispositivo] = Convert.ToSingle(SR.ReadLine()); //IQDC
+                    dr[index_bd.Acessorios_iquis_aux] = Convert.ToSingle(SR.ReadLine()); // IQAC
+                    dr[index_bd.Acessorios_ialarm_aux] = Convert.ToSingle(SR.ReadLine()); // QDC3
+                    dr[index_bd.Acessorios_iquis_molex] = Convert.ToSingle(SR.ReadLine()); // QAC3
+                    dr[index_bd.Acessorios_ialarm_molex] = Convert.ToSingle(SR.ReadLine()); // PREÇO
                     loopDataSet.Acessorios.Rows.Add(dr);
                 }
 
@@ -581,19 +581,19 @@ namespace Loop_Calculator
                 for (int i = 0; i < total; i++)
                 {
                     DataRow dr = this.loopDataSet.Lacos.NewRow();
-                    dr[0] = Convert.ToInt32(SR.ReadLine()); // codigo do laco
-                    dr[1] = Convert.ToInt16(SR.ReadLine()); //numero de sp
-                    dr[2] = Convert.ToInt16(SR.ReadLine()); // numero de sirines
-                    dr[3] = SR.ReadLine(); // sp
-                    dr[4] = SR.ReadLine(); // sirenes
-                    dr[5] = Convert.ToSingle(SR.ReadLine()); //comprimento
-                    dr[6] = Convert.ToSingle(SR.ReadLine()); //videa util de manutençao
+                    dr[index_bd.Lacos_id_sistema] = Convert.ToInt32(SR.ReadLine()); // codigo do laco
+                    dr[index_bd.Lacos_numlaco] = Convert.ToInt16(SR.ReadLine()); //numero de sp
+                    dr[index_bd.Lacos_quant] = Convert.ToInt16(SR.ReadLine()); // numero de sirines
+                    dr[index_bd.Lacos_grupo] = SR.ReadLine(); // sp
+                    dr[index_bd.Lacos_dispo] = SR.ReadLine(); // sirenes
+                    dr[index_bd.Lacos_iquisloop] = Convert.ToSingle(SR.ReadLine()); //comprimento
+                    dr[index_bd.Lacos_ialarmloop] = Convert.ToSingle(SR.ReadLine()); //videa util de manutençao
                     // Column 7 of Lacos is not stored in the file and stays at its default.
-                    dr[8] = Convert.ToSingle(SR.ReadLine()); //qdcsp
-                    dr[9] = Convert.ToSingle(SR.ReadLine()); //qdcsir
-                    dr[10] = Convert.ToSingle(SR.ReadLine()); //qacsp
-                    dr[11] = Convert.ToSingle(SR.ReadLine());//qacsir
-                    dr[12] = Convert.ToSingle(SR.ReadLine());//seccao
+                    dr[index_bd.Lacos_iquis_molex] = Convert.ToSingle(SR.ReadLine()); //qdcsp
+                    dr[index_bd.Lacos_ialarm_molex] = Convert.ToSingle(SR.ReadLine()); //qdcsir
+                    dr[index_bd.Lacos_iquis_aux] = Convert.ToSingle(SR.ReadLine()); //qacsp
+                    dr[index_bd.Lacos_ialarm_aux] = Convert.ToSingle(SR.ReadLine());//qacsir
+                    dr[index_bd.Lacos_itolerance] = Convert.ToSingle(SR.ReadLine());//seccao
                     this.loopDataSet.Lacos.Rows.Add(dr);
                 }
             }
@@ -604,18 +604,18 @@ namespace Loop_Calculator
                 for (int i = 0; i < total; i++)
                 {
                     DataRow dr = this.loopDataSet.Laco.NewRow();
-                    dr[0] = Convert.ToInt32(SR.ReadLine()); // codigo do laco
-                    dr[1] = Convert.ToInt16(SR.ReadLine()); // cod dispositivo 
-                    dr[2] = Convert.ToSingle(SR.ReadLine());// comprimento
-                    dr[3] = Convert.ToInt16(SR.ReadLine());//ordem nalista sp
-                    dr[4] = Convert.ToInt16(SR.ReadLine());// ordem lista sirenes
-                    dr[5] = Convert.ToBoolean(SR.ReadLine());//sp
-                    dr[6] = Convert.ToBoolean(SR.ReadLine());//sirene
-                    dr[7] = Convert.ToBoolean(SR.ReadLine());// isolador
-                    dr[8] = Convert.ToSingle(SR.ReadLine());//qdans
-                    dr[9] = Convert.ToSingle(SR.ReadLine());//qdanq
-                    dr[10] = SR.ReadLine(); //localizacao
-                    dr[11] = Convert.ToSingle(SR.ReadLine());
+                    dr[index_bd.Laco_id_sistema] = Convert.ToInt32(SR.ReadLine()); // codigo do laco
+                    dr[index_bd.Laco_numlaco] = Convert.ToInt16(SR.ReadLine()); // cod dispositivo 
+                    dr[index_bd.Laco_seccao] = Convert.ToSingle(SR.ReadLine());// comprimento
+                    dr[index_bd.Laco_comp] = Convert.ToInt16(SR.ReadLine());//ordem nalista sp
+                    dr[index_bd.Laco_dist] = Convert.ToInt16(SR.ReadLine());// ordem lista sirenes
+                    dr[index_bd.Laco_classe] = Convert.ToBoolean(SR.ReadLine());//sp
+                    dr[index_bd.Laco_caixa] = Convert.ToBoolean(SR.ReadLine());//sirene
+                    dr[index_bd.Laco_result] = Convert.ToBoolean(SR.ReadLine());// isolador
+                    dr[index_bd.Laco_iquis] = Convert.ToSingle(SR.ReadLine());//qdans
+                    dr[index_bd.Laco_ialarm] = Convert.ToSingle(SR.ReadLine());//qdanq
+                    dr[index_bd.Laco_obs] = SR.ReadLine(); //localizacao
+                    dr[index_bd.Laco_ipeak] = Convert.ToSingle(SR.ReadLine());
                     this.loopDataSet.Laco.Rows.Add(dr);
 
                 }
@@ -630,12 +630,12 @@ namespace Loop_Calculator
                 object[][] lido = loopDataSet.Laco.Rows.Cast<DataRow>().Select(r => r.ItemArray).ToArray();
                 foreach (DataRow coluna in loopDataSet.Laco.Rows)
                 {
-                    if (Convert.ToSingle(coluna[2]) < 3)
+                    if (Convert.ToSingle(coluna[index_bd.Laco_seccao]) < 3)
                     {
                         rdButtom1.Checked = true;
                         seccao = 79;
                     }
-                    else if (Convert.ToSingle(coluna[2]) > 3)
+                    else if (Convert.ToSingle(coluna[index_bd.Laco_seccao]) > 3)
                     {
                         rdButtom2.Checked = true;
                         seccao = 80;

@@ -28,7 +28,7 @@ namespace Loop_Calculator
             {
                 for (int coluna = 0; coluna < lacosBindingSource.Count; ++coluna)
                 {
-                    if (laco[l][4, coluna].Value.ToString() == dr[2].ToString())
+                    if (laco[l][4, coluna].Value.ToString() == dr[index_bd.Dispositivo_id_nome].ToString())
                     {
                         distotalloop[l] += Convert.ToInt16(laco[l][2, coluna].Value); //dispositivos presentes
 
@@ -38,23 +38,23 @@ namespace Loop_Calculator
                         if (laco[l][3, coluna].Value.ToString().StartsWith(textos(95, lang)))
                         {
                             sirloop[l] += Convert.ToInt16(laco[l][2, coluna].Value); //sirenes presentes
-                            if (dr[14].ToString() == "SB" || dr[14].ToString() == "ISO + SB") vulcanb[l] += Convert.ToInt16(laco[l][2, coluna].Value);
-                            else if (dr[14].ToString() == "S" || dr[14].ToString() == "ISO + S") vulcan[l] += Convert.ToInt16(laco[l][2, coluna].Value);
-                            else if (dr[14].ToString() == "B" || dr[14].ToString() == "ISO + B") beacon_only[l] += Convert.ToInt16(laco[l][2, coluna].Value);
+                            if (dr[index_bd.Dispositivo_features].ToString() == "SB" || dr[index_bd.Dispositivo_features].ToString() == "ISO + SB") vulcanb[l] += Convert.ToInt16(laco[l][2, coluna].Value);
+                            else if (dr[index_bd.Dispositivo_features].ToString() == "S" || dr[index_bd.Dispositivo_features].ToString() == "ISO + S") vulcan[l] += Convert.ToInt16(laco[l][2, coluna].Value);
+                            else if (dr[index_bd.Dispositivo_features].ToString() == "B" || dr[index_bd.Dispositivo_features].ToString() == "ISO + B") beacon_only[l] += Convert.ToInt16(laco[l][2, coluna].Value);
 
-                            ipeak[l] += Convert.ToInt16(laco[l][2, coluna].Value) * Convert.ToSingle(dr[16]);
-                            ialarm_to_decremeant_due_peak[l] += Convert.ToInt16(laco[l][2, coluna].Value) * Convert.ToSingle(dr[5]);
-                            iquis_to_increment_due_peak[l] += Convert.ToInt16(laco[l][2, coluna].Value) * Convert.ToSingle(dr[4]);
+                            ipeak[l] += Convert.ToInt16(laco[l][2, coluna].Value) * Convert.ToSingle(dr[index_bd.Dispositivo_ipeak]);
+                            ialarm_to_decremeant_due_peak[l] += Convert.ToInt16(laco[l][2, coluna].Value) * Convert.ToSingle(dr[index_bd.Dispositivo_ialarm]);
+                            iquis_to_increment_due_peak[l] += Convert.ToInt16(laco[l][2, coluna].Value) * Convert.ToSingle(dr[index_bd.Dispositivo_iquis]);
                         }
 
-                        if ((dr[14].ToString() == "ISO") || (dr[14].ToString() == "ISO + S") || (dr[14].ToString() == "ISO + B") || dr[14].ToString() == "ISO + SB")
+                        if ((dr[index_bd.Dispositivo_features].ToString() == "ISO") || (dr[index_bd.Dispositivo_features].ToString() == "ISO + S") || (dr[index_bd.Dispositivo_features].ToString() == "ISO + B") || dr[index_bd.Dispositivo_features].ToString() == "ISO + SB")
                         {
                             isolador2[l] += Convert.ToInt16(laco[l][2, coluna].Value);//isoladores presentes
                         }
 
                         // Catalogue column 15 is how many end-of-loop units one device takes, so
                         // quantity 3 with weight 2 adds 6.
-                        disendloop[l] += Convert.ToInt16(laco[l][2, coluna].Value) * Convert.ToInt16(dr[15]); //dispositivos end_of_loop
+                        disendloop[l] += Convert.ToInt16(laco[l][2, coluna].Value) * Convert.ToInt16(dr[index_bd.Dispositivo_address]); //dispositivos end_of_loop
                     }
                 }
             }
@@ -158,10 +158,10 @@ namespace Loop_Calculator
                 if (workspace) siscol0linha = Convert.ToInt32(sistemaDataGridView.CurrentRow.Cells[0].Value);
                 foreach (DataRow dr in loopDataSet.Laco.Rows)
                 {
-                    if (Convert.ToInt32(dr[0]) == siscol0linha && Convert.ToInt16(dr[1]) == l + 1)
+                    if (Convert.ToInt32(dr[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(dr[index_bd.Laco_numlaco]) == l + 1)
                     {
-                        dr[7] = Convert.ToBoolean(true);
-                        dr[10] = txtcomentlaco.Text;
+                        dr[index_bd.Laco_result] = Convert.ToBoolean(true);
+                        dr[index_bd.Laco_obs] = txtcomentlaco.Text;
                     }
                 }
             }
@@ -170,10 +170,10 @@ namespace Loop_Calculator
                 if (workspace) siscol0linha = Convert.ToInt32(sistemaDataGridView.CurrentRow.Cells[0].Value);
                 foreach (DataRow dr in loopDataSet.Laco.Rows)
                 {
-                    if (Convert.ToInt32(dr[0]) == siscol0linha && Convert.ToInt16(dr[1]) == l + 1)
+                    if (Convert.ToInt32(dr[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(dr[index_bd.Laco_numlaco]) == l + 1)
                     {
-                        dr[7] = Convert.ToBoolean(false);
-                        dr[10] = txtcomentlaco.Text;
+                        dr[index_bd.Laco_result] = Convert.ToBoolean(false);
+                        dr[index_bd.Laco_obs] = txtcomentlaco.Text;
                     }
                 }
             }  
@@ -307,9 +307,9 @@ namespace Loop_Calculator
 
                 foreach (DataRow dr in loopDataSet.Laco.Rows)
                 {
-                    if (Convert.ToInt32(dr[0]) == siscol0linha && Convert.ToInt16(dr[1]) == l + 1)
+                    if (Convert.ToInt32(dr[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(dr[index_bd.Laco_numlaco]) == l + 1)
                     {
-                        dr[3] = Convert.ToInt16(length[l]);
+                        dr[index_bd.Laco_comp] = Convert.ToInt16(length[l]);
                     }
                 }
 
@@ -394,9 +394,9 @@ namespace Loop_Calculator
 
             foreach (DataRow dr in loopDataSet.Sistema.Rows)
             {
-                if (dr[3].ToString() != "" && check_for_psu(dr[3].ToString()))
+                if (dr[index_bd.Sistema_nome_painel].ToString() != "" && check_for_psu(dr[index_bd.Sistema_nome_painel].ToString()))
                 {
-                    limite = Convert.ToInt16(bd_data.get_panel_data_field(loopDataSet, dr[3].ToString(), 6));
+                    limite = Convert.ToInt16(bd_data.get_panel_data_field(loopDataSet, dr[index_bd.Sistema_nome_painel].ToString(), index_bd.Painel_imaxaux));
                     // Row index i is used as the system index, so Sistema rows must stay in the
                     // same order as the per-system arrays.
                     realocar_excesso_aux(i, limite);
@@ -594,10 +594,10 @@ namespace Loop_Calculator
 
             foreach (DataRow drsis in loopDataSet.Sistema.Rows)
             {
-                if (check_for_psu(drsis[3].ToString())) ++psu_count;
+                if (check_for_psu(drsis[index_bd.Sistema_nome_painel].ToString())) ++psu_count;
 
                 // The empty main panel placeholder (no name) is passed over.
-                if (sistemaBindingSource.Count > 0 && drsis[3].ToString() != "")
+                if (sistemaBindingSource.Count > 0 && drsis[index_bd.Sistema_nome_painel].ToString() != "")
                 {
                     device_list[i] = "";
                     quistotalparc[i] = alarmtotalparc[i] = quisauxpanel[i] = alarmauxpanel[i] = quissounderparc[i] = alarmsounderparc[i] = panelauxparc[i] = timemanut[i] = timealarme[i] = 0;
@@ -606,24 +606,24 @@ namespace Loop_Calculator
 
                     // The panel's own auxiliary load (column 6) counts toward both the quiescent
                     // and alarm use of its output before any devices are added to it.
-                    quis_output_aux[i] += Convert.ToSingle(loopDataSet.Sistema.Rows[i][6]);
-                    alarm_output_aux[i] += Convert.ToSingle(loopDataSet.Sistema.Rows[i][6]);
+                    quis_output_aux[i] += Convert.ToSingle(loopDataSet.Sistema.Rows[i][index_bd.Sistema_panel_aux]);
+                    alarm_output_aux[i] += Convert.ToSingle(loopDataSet.Sistema.Rows[i][index_bd.Sistema_panel_aux]);
 
-                    int battery_output_aux = Convert.ToInt16(bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[i][3].ToString(), 6));
-                    id_system = Convert.ToInt16(loopDataSet.Sistema.Rows[i][0]);
-                    type = bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[i][3].ToString(), 16);
+                    int battery_output_aux = Convert.ToInt16(bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[i][index_bd.Sistema_nome_painel].ToString(), index_bd.Painel_imaxaux));
+                    id_system = Convert.ToInt16(loopDataSet.Sistema.Rows[i][index_bd.Sistema_id_sistema]);
+                    type = bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[i][index_bd.Sistema_nome_painel].ToString(), index_bd.Painel_type);
                                    
                     if (type == "PANEL")
                     {
-                        panelauxparc[i] = Convert.ToSingle(loopDataSet.Sistema.Rows[i][6]);
-                        timemanut[i] = Convert.ToSingle(loopDataSet.Sistema.Rows[i][7]);
+                        panelauxparc[i] = Convert.ToSingle(loopDataSet.Sistema.Rows[i][index_bd.Sistema_panel_aux]);
+                        timemanut[i] = Convert.ToSingle(loopDataSet.Sistema.Rows[i][index_bd.Sistema_time_manut]);
                         // Column 8 is stored in minutes and becomes hours here, so 30 becomes 0.5
                         // h.
-                        timealarme[i] = Convert.ToSingle(loopDataSet.Sistema.Rows[i][8]) / 60;
+                        timealarme[i] = Convert.ToSingle(loopDataSet.Sistema.Rows[i][index_bd.Sistema_time_alarm]) / 60;
 
                         try
                         {
-                            battery_limit[i] = Convert.ToSingle(bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[i][3].ToString(), 15));
+                            battery_limit[i] = Convert.ToSingle(bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[i][index_bd.Sistema_nome_painel].ToString(), index_bd.Painel_bat_threshold));
                         }
                         catch
                         {
@@ -631,10 +631,10 @@ namespace Loop_Calculator
 
                         foreach (DataRow dr in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(dr[0]) == id_system)
+                            if (Convert.ToInt32(dr[index_bd.Laco_id_sistema]) == id_system)
                             {
-                                quisloopt[i] += Convert.ToSingle(dr[8]);
-                                alarmloopt[i] += Convert.ToSingle(dr[9]);
+                                quisloopt[i] += Convert.ToSingle(dr[index_bd.Laco_iquis]);
+                                alarmloopt[i] += Convert.ToSingle(dr[index_bd.Laco_ialarm]);
                             }
                         }
 
@@ -642,85 +642,85 @@ namespace Loop_Calculator
                         // whole installation, except for what belongs to power supplies.
                         foreach (DataRow dr in loopDataSet.Sistema.Rows)
                         {
-                            panel = bd_data.get_panel_data_field(loopDataSet, dr[3].ToString(), 16);
-                            id_panel = Convert.ToInt16(dr[0]);
+                            panel = bd_data.get_panel_data_field(loopDataSet, dr[index_bd.Sistema_nome_painel].ToString(), index_bd.Painel_type);
+                            id_panel = Convert.ToInt16(dr[index_bd.Sistema_id_sistema]);
                             
                             if (panel == "PANEL")
                             {
-                                quistotalparc[i] += Convert.ToSingle(dr[4]);
-                                alarmtotalparc[i] += Convert.ToSingle(dr[5]);
+                                quistotalparc[i] += Convert.ToSingle(dr[index_bd.Sistema_iquis_painel]);
+                                alarmtotalparc[i] += Convert.ToSingle(dr[index_bd.Sistema_ialarm_painel]);
                             }
                             else if (panel != "PSU")
                             {
-                                quisauxpanel[i] += Convert.ToSingle(dr[4]);
-                                alarmauxpanel[i] += Convert.ToSingle(dr[5]);
+                                quisauxpanel[i] += Convert.ToSingle(dr[index_bd.Sistema_iquis_painel]);
+                                alarmauxpanel[i] += Convert.ToSingle(dr[index_bd.Sistema_ialarm_painel]);
 
                                 // A device goes on the auxiliary output only if both its quiescent
                                 // and alarm current fit in what is left. Otherwise it is recorded
                                 // as overflow to be moved to a power supply later.
-                                if (Convert.ToSingle(dr[4]) <= (battery_output_aux - quis_output_aux[i]) && Convert.ToSingle(dr[5]) <= (battery_output_aux - alarm_output_aux[i]))
+                                if (Convert.ToSingle(dr[index_bd.Sistema_iquis_painel]) <= (battery_output_aux - quis_output_aux[i]) && Convert.ToSingle(dr[index_bd.Sistema_ialarm_painel]) <= (battery_output_aux - alarm_output_aux[i]))
                                 {
-                                    quis_output_aux[i] += Convert.ToSingle(dr[4]);
-                                    alarm_output_aux[i] += Convert.ToSingle(dr[5]);
-                                    device_list[i] += dr[3] + "\n";
+                                    quis_output_aux[i] += Convert.ToSingle(dr[index_bd.Sistema_iquis_painel]);
+                                    alarm_output_aux[i] += Convert.ToSingle(dr[index_bd.Sistema_ialarm_painel]);
+                                    device_list[i] += dr[index_bd.Sistema_nome_painel] + "\n";
                                 }
                                 else
                                 {
-                                    acrescentar_dispositivo_em_excesso(dr[3].ToString(), Convert.ToSingle(dr[4]), Convert.ToSingle(dr[5]));
+                                    acrescentar_dispositivo_em_excesso(dr[index_bd.Sistema_nome_painel].ToString(), Convert.ToSingle(dr[index_bd.Sistema_iquis_painel]), Convert.ToSingle(dr[index_bd.Sistema_ialarm_painel]));
                                 }
                             }
 
                             foreach (DataRow drr in loopDataSet.SistemaInterface.Rows)
                             {
-                                if (id_panel == Convert.ToInt16(drr[0])) //se for do sistema
+                                if (id_panel == Convert.ToInt16(drr[index_bd.SistemaInterface_id_sistema])) //se for do sistema
                                 {
-                                    if (check_for_psu(dr[3].ToString()))
-                                        quisintermain[i] += Convert.ToSingle(drr[3]) * Convert.ToSingle(drr[1]); //sempre soma ao principal por ser PSU
-                                    else if (Convert.ToSingle(drr[3]) * Convert.ToSingle(drr[1]) <= (battery_output_aux - quis_output_aux[i]) && Convert.ToSingle(drr[3]) * Convert.ToSingle(drr[1]) <= (battery_output_aux - alarm_output_aux[i]))
+                                    if (check_for_psu(dr[index_bd.Sistema_nome_painel].ToString()))
+                                        quisintermain[i] += Convert.ToSingle(drr[index_bd.SistemaInterface_iquis]) * Convert.ToSingle(drr[index_bd.SistemaInterface_quant]); //sempre soma ao principal por ser PSU
+                                    else if (Convert.ToSingle(drr[index_bd.SistemaInterface_iquis]) * Convert.ToSingle(drr[index_bd.SistemaInterface_quant]) <= (battery_output_aux - quis_output_aux[i]) && Convert.ToSingle(drr[index_bd.SistemaInterface_iquis]) * Convert.ToSingle(drr[index_bd.SistemaInterface_quant]) <= (battery_output_aux - alarm_output_aux[i]))
                                     {
-                                        quis_output_aux[i] += Convert.ToSingle(drr[3]) * Convert.ToSingle(drr[1]);
-                                        alarm_output_aux[i] += Convert.ToSingle(drr[3]) * Convert.ToSingle(drr[1]);
+                                        quis_output_aux[i] += Convert.ToSingle(drr[index_bd.SistemaInterface_iquis]) * Convert.ToSingle(drr[index_bd.SistemaInterface_quant]);
+                                        alarm_output_aux[i] += Convert.ToSingle(drr[index_bd.SistemaInterface_iquis]) * Convert.ToSingle(drr[index_bd.SistemaInterface_quant]);
 
-                                        device_list[i] += drr[1] + "x     " + drr[2] + "\n";
+                                        device_list[i] += drr[index_bd.SistemaInterface_quant] + "x     " + drr[index_bd.SistemaInterface_nome_interface] + "\n";
                                     }
                                     else
                                     {
-                                        acrescentar_dispositivo_em_excesso(drr[2].ToString(), Convert.ToSingle(drr[3]) * Convert.ToSingle(drr[1]), Convert.ToSingle(drr[3]) * Convert.ToSingle(drr[1]));
+                                        acrescentar_dispositivo_em_excesso(drr[index_bd.SistemaInterface_nome_interface].ToString(), Convert.ToSingle(drr[index_bd.SistemaInterface_iquis]) * Convert.ToSingle(drr[index_bd.SistemaInterface_quant]), Convert.ToSingle(drr[index_bd.SistemaInterface_iquis]) * Convert.ToSingle(drr[index_bd.SistemaInterface_quant]));
                                     }
                                 }
                             }
                             foreach (DataRow drrr in loopDataSet.Sirenes.Rows)
                             {
-                                if (id_panel == Convert.ToInt16(drrr[0]) && bd_data.get_panel_data_field(loopDataSet, dr[3].ToString(), 16) != "PSU")
+                                if (id_panel == Convert.ToInt16(drrr[index_bd.Sirenes_id_sistema]) && bd_data.get_panel_data_field(loopDataSet, dr[index_bd.Sistema_nome_painel].ToString(), index_bd.Painel_type) != "PSU")
                                 {
-                                    quissounderparc[i] += Convert.ToSingle(drrr[3]);
-                                    alarmsounderparc[i] += Convert.ToSingle(drrr[4]);
+                                    quissounderparc[i] += Convert.ToSingle(drrr[index_bd.Sirenes_iquis]);
+                                    alarmsounderparc[i] += Convert.ToSingle(drrr[index_bd.Sirenes_ialarm]);
                                 }
                             }
                             foreach (DataRow drr5 in loopDataSet.Lacos.Rows)
                             {
-                                if (id_panel == Convert.ToInt16(drr5[0]))
+                                if (id_panel == Convert.ToInt16(drr5[index_bd.Lacos_id_sistema]))
                                 {
-                                    int cont = Convert.ToInt16(drr5[2]);
+                                    int cont = Convert.ToInt16(drr5[index_bd.Lacos_quant]);
                                     // Column 2 is a count. The loop repeats once per unit, so a
                                     // zero count adds nothing and a negative one never ends.
                                     while (cont != 0)
                                     {
-                                        quis_molex[i] += Convert.ToSingle(drr5[8]);
-                                        alarm_molex[i] += Convert.ToSingle(drr5[9]);
+                                        quis_molex[i] += Convert.ToSingle(drr5[index_bd.Lacos_iquis_molex]);
+                                        alarm_molex[i] += Convert.ToSingle(drr5[index_bd.Lacos_ialarm_molex]);
 
                                         // Only units with both auxiliary currents above zero are
                                         // placed on the output or sent to overflow.
-                                        if (Convert.ToSingle(drr5[10]) != 0 && Convert.ToSingle(drr5[11]) != 0)
+                                        if (Convert.ToSingle(drr5[index_bd.Lacos_iquis_aux]) != 0 && Convert.ToSingle(drr5[index_bd.Lacos_ialarm_aux]) != 0)
                                         {
-                                            if (Convert.ToSingle(drr5[10]) <= (battery_output_aux - quis_output_aux[i]) && Convert.ToSingle(drr5[11]) <= (battery_output_aux - alarm_output_aux[i]))
+                                            if (Convert.ToSingle(drr5[index_bd.Lacos_iquis_aux]) <= (battery_output_aux - quis_output_aux[i]) && Convert.ToSingle(drr5[index_bd.Lacos_ialarm_aux]) <= (battery_output_aux - alarm_output_aux[i]))
                                             {
-                                                quis_output_aux[i] += Convert.ToSingle(drr5[10]);
-                                                alarm_output_aux[i] += Convert.ToSingle(drr5[11]);
+                                                quis_output_aux[i] += Convert.ToSingle(drr5[index_bd.Lacos_iquis_aux]);
+                                                alarm_output_aux[i] += Convert.ToSingle(drr5[index_bd.Lacos_ialarm_aux]);
                                             }
                                             else
                                             {
-                                                acrescentar_dispositivo_em_excesso("", Convert.ToSingle(drr5[10]), Convert.ToSingle(drr5[11]));
+                                                acrescentar_dispositivo_em_excesso("", Convert.ToSingle(drr5[index_bd.Lacos_iquis_aux]), Convert.ToSingle(drr5[index_bd.Lacos_ialarm_aux]));
                                             }
                                         }
                                         --cont;
@@ -729,97 +729,97 @@ namespace Loop_Calculator
                             }
                             foreach (DataRow drr6 in loopDataSet.Acessorios.Rows)
                             {
-                                if (((type == "PANEL" && panel != "PSU") || type == "PSU") && id_panel == Convert.ToInt16(drr6[0]))
+                                if (((type == "PANEL" && panel != "PSU") || type == "PSU") && id_panel == Convert.ToInt16(drr6[index_bd.Acessorios_id_sistema]))
                                 {
-                                    int cont = Convert.ToInt16(drr6[1]);
+                                    int cont = Convert.ToInt16(drr6[index_bd.Acessorios_quant]);
                                     int name_exists = 0;
                                     while (cont != 0)
                                     {
-                                        quis_molex[i] += Convert.ToSingle(drr6[8]);
-                                        alarm_molex[i] += Convert.ToSingle(drr6[9]);
+                                        quis_molex[i] += Convert.ToSingle(drr6[index_bd.Acessorios_iquis_molex]);
+                                        alarm_molex[i] += Convert.ToSingle(drr6[index_bd.Acessorios_ialarm_molex]);
 
-                                        if (Convert.ToSingle(drr6[6]) != 0 && Convert.ToSingle(drr6[7]) != 0)
+                                        if (Convert.ToSingle(drr6[index_bd.Acessorios_iquis_aux]) != 0 && Convert.ToSingle(drr6[index_bd.Acessorios_ialarm_aux]) != 0)
                                         {
-                                            if (Convert.ToSingle(drr6[6]) <= (battery_output_aux - quis_output_aux[i]) && Convert.ToSingle(drr6[7]) <= (battery_output_aux - alarm_output_aux[i]))
+                                            if (Convert.ToSingle(drr6[index_bd.Acessorios_iquis_aux]) <= (battery_output_aux - quis_output_aux[i]) && Convert.ToSingle(drr6[index_bd.Acessorios_ialarm_aux]) <= (battery_output_aux - alarm_output_aux[i]))
                                             {
-                                                Console.WriteLine(drr6[0] + " | " + drr6[2] + " | " + drr6[1]);
-                                                quis_output_aux[i] += Convert.ToSingle(drr6[6]);
-                                                alarm_output_aux[i] += Convert.ToSingle(drr6[7]);
+                                                Console.WriteLine(drr6[index_bd.Acessorios_id_sistema] + " | " + drr6[index_bd.Acessorios_nome] + " | " + drr6[index_bd.Acessorios_quant]);
+                                                quis_output_aux[i] += Convert.ToSingle(drr6[index_bd.Acessorios_iquis_aux]);
+                                                alarm_output_aux[i] += Convert.ToSingle(drr6[index_bd.Acessorios_ialarm_aux]);
                                                 name_exists++;
                                             }
                                             else
                                             {
-                                                acrescentar_dispositivo_em_excesso(drr6[2].ToString(), Convert.ToSingle(drr6[6]), Convert.ToSingle(drr6[7]));
+                                                acrescentar_dispositivo_em_excesso(drr6[index_bd.Acessorios_nome].ToString(), Convert.ToSingle(drr6[index_bd.Acessorios_iquis_aux]), Convert.ToSingle(drr6[index_bd.Acessorios_ialarm_aux]));
                                             }
                                         }
                                         --cont;
                                     }
                                     // Only units that fitted are listed. Units that did not fit go
                                     // to the overflow list one by one.
-                                    if (name_exists > 0) device_list[i] += name_exists + "x     " + drr6[2] + "\n";
+                                    if (name_exists > 0) device_list[i] += name_exists + "x     " + drr6[index_bd.Acessorios_nome] + "\n";
                                 }
                             }
                         }
                     }
                     else if (type == "PSU")
                     {
-                        panelauxparc[i] = Convert.ToSingle(loopDataSet.Sistema.Rows[i][6]);
-                        timemanut[i] = Convert.ToSingle(loopDataSet.Sistema.Rows[i][7]);
-                        timealarme[i] = Convert.ToSingle(loopDataSet.Sistema.Rows[i][8]) / 60;
+                        panelauxparc[i] = Convert.ToSingle(loopDataSet.Sistema.Rows[i][index_bd.Sistema_panel_aux]);
+                        timemanut[i] = Convert.ToSingle(loopDataSet.Sistema.Rows[i][index_bd.Sistema_time_manut]);
+                        timealarme[i] = Convert.ToSingle(loopDataSet.Sistema.Rows[i][index_bd.Sistema_time_alarm]) / 60;
 
                         try
                         {
-                            battery_limit[i] = Convert.ToSingle(bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[i][3].ToString(), 15));
+                            battery_limit[i] = Convert.ToSingle(bd_data.get_panel_data_field(loopDataSet, loopDataSet.Sistema.Rows[i][index_bd.Sistema_nome_painel].ToString(), index_bd.Painel_bat_threshold));
                         }
                         catch
                         {
                         }
 
-                        quistotalparc[i] += Convert.ToSingle(loopDataSet.Sistema.Rows[i][4]);
-                        alarmtotalparc[i] += Convert.ToSingle(loopDataSet.Sistema.Rows[i][5]);
+                        quistotalparc[i] += Convert.ToSingle(loopDataSet.Sistema.Rows[i][index_bd.Sistema_iquis_painel]);
+                        alarmtotalparc[i] += Convert.ToSingle(loopDataSet.Sistema.Rows[i][index_bd.Sistema_ialarm_painel]);
 
                         foreach (DataRow dr in loopDataSet.SistemaInterface.Rows)
                         {
-                            if (id_system == Convert.ToInt16(loopDataSet.Sistema.Rows[i][0]) && Convert.ToInt16(loopDataSet.Sistema.Rows[i][0]) == Convert.ToInt16(dr[0]))
+                            if (id_system == Convert.ToInt16(loopDataSet.Sistema.Rows[i][index_bd.Sistema_id_sistema]) && Convert.ToInt16(loopDataSet.Sistema.Rows[i][index_bd.Sistema_id_sistema]) == Convert.ToInt16(dr[index_bd.SistemaInterface_id_sistema]))
                             {
-                                quisintermain[i] += Convert.ToSingle(dr[3]) * Convert.ToSingle(dr[1]);
+                                quisintermain[i] += Convert.ToSingle(dr[index_bd.SistemaInterface_iquis]) * Convert.ToSingle(dr[index_bd.SistemaInterface_quant]);
                             }
                         }
                         foreach (DataRow dr in loopDataSet.Sirenes.Rows)
                         {
-                            if (id_system == Convert.ToInt16(dr[0]))
+                            if (id_system == Convert.ToInt16(dr[index_bd.Sirenes_id_sistema]))
                             {
-                                quissounderparc[i] += Convert.ToSingle(dr[3]);
-                                alarmsounderparc[i] += Convert.ToSingle(dr[4]);
+                                quissounderparc[i] += Convert.ToSingle(dr[index_bd.Sirenes_iquis]);
+                                alarmsounderparc[i] += Convert.ToSingle(dr[index_bd.Sirenes_ialarm]);
                             }
                         }
                         foreach (DataRow dr in loopDataSet.Acessorios.Rows)
                         {
-                            if (id_system == Convert.ToInt16(dr[0]))
+                            if (id_system == Convert.ToInt16(dr[index_bd.Acessorios_id_sistema]))
                             {
-                                int cont = Convert.ToInt16(dr[1]);
+                                int cont = Convert.ToInt16(dr[index_bd.Acessorios_quant]);
                                 int name_exists = 0;
                                 while (cont != 0)
                                 {
-                                    quis_molex[i] += Convert.ToSingle(dr[8]);
-                                    alarm_molex[i] += Convert.ToSingle(dr[9]);
+                                    quis_molex[i] += Convert.ToSingle(dr[index_bd.Acessorios_iquis_molex]);
+                                    alarm_molex[i] += Convert.ToSingle(dr[index_bd.Acessorios_ialarm_molex]);
 
-                                    if (Convert.ToSingle(dr[6]) != 0 && Convert.ToSingle(dr[7]) != 0)
+                                    if (Convert.ToSingle(dr[index_bd.Acessorios_iquis_aux]) != 0 && Convert.ToSingle(dr[index_bd.Acessorios_ialarm_aux]) != 0)
                                     {
-                                        if (Convert.ToSingle(dr[6]) <= (battery_output_aux - quis_output_aux[i]) && Convert.ToSingle(dr[7]) <= (battery_output_aux - alarm_output_aux[i]))
+                                        if (Convert.ToSingle(dr[index_bd.Acessorios_iquis_aux]) <= (battery_output_aux - quis_output_aux[i]) && Convert.ToSingle(dr[index_bd.Acessorios_ialarm_aux]) <= (battery_output_aux - alarm_output_aux[i]))
                                         {
-                                            quis_output_aux[i] += Convert.ToSingle(dr[6]);
-                                            alarm_output_aux[i] += Convert.ToSingle(dr[7]);
+                                            quis_output_aux[i] += Convert.ToSingle(dr[index_bd.Acessorios_iquis_aux]);
+                                            alarm_output_aux[i] += Convert.ToSingle(dr[index_bd.Acessorios_ialarm_aux]);
                                             name_exists++;
                                         }
                                         else
                                         {
-                                            acrescentar_dispositivo_em_excesso(dr[2].ToString(), Convert.ToSingle(dr[6]), Convert.ToSingle(dr[7]));
+                                            acrescentar_dispositivo_em_excesso(dr[index_bd.Acessorios_nome].ToString(), Convert.ToSingle(dr[index_bd.Acessorios_iquis_aux]), Convert.ToSingle(dr[index_bd.Acessorios_ialarm_aux]));
                                         }
                                     }
                                     --cont;
                                 }
-                                if (name_exists > 0) device_list[i] += name_exists + "x     " + dr[2] + "\n";
+                                if (name_exists > 0) device_list[i] += name_exists + "x     " + dr[index_bd.Acessorios_nome] + "\n";
                             }
                         }
                     }
@@ -836,7 +836,7 @@ namespace Loop_Calculator
             bool more_psu = false;
             foreach (DataRow dr in loopDataSet.Sistema.Rows)
             {
-                if (Convert.ToInt16(dr[0]) > last_id_sistema && check_for_psu(dr[3].ToString()))
+                if (Convert.ToInt16(dr[index_bd.Sistema_id_sistema]) > last_id_sistema && check_for_psu(dr[index_bd.Sistema_nome_painel].ToString()))
                 {
                     more_psu = true;
                     break;

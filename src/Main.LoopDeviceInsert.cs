@@ -18,13 +18,13 @@ namespace Loop_Calculator
 
             foreach (System.Data.DataRow row in this.loopDataSet.Dispositivos.Rows)
             {
-                if (row[2].ToString() == lstequipment.SelectedItem.ToString())
+                if (row[index_bd.Dispositivo_id_nome].ToString() == lstequipment.SelectedItem.ToString())
                 {
-                    this.data_iquis_molex = Convert.ToSingle(row[19]);
-                    this.data_ialarm_molex = Convert.ToSingle(row[20]);
-                    this.data_iquis_aux = Convert.ToSingle(row[17]);
-                    this.data_ialarm_aux = Convert.ToSingle(row[18]);
-                    this.data_itolerance = Convert.ToSingle(row[21]);
+                    this.data_iquis_molex = Convert.ToSingle(row[index_bd.Dispositivo_iquis_molex]);
+                    this.data_ialarm_molex = Convert.ToSingle(row[index_bd.Dispositivo_ialarm_molex]);
+                    this.data_iquis_aux = Convert.ToSingle(row[index_bd.Dispositivo_iquis_aux]);
+                    this.data_ialarm_aux = Convert.ToSingle(row[index_bd.Dispositivo_ialarm_aux]);
+                    this.data_itolerance = Convert.ToSingle(row[index_bd.Dispositivo_itolerance]);
                     break;
                 }
             }
@@ -36,17 +36,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 1;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 1;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -56,18 +56,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 1;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 1;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco1dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco1dataGridView.CurrentRow.Selected = false;
@@ -96,17 +96,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 2;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 2;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -116,18 +116,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 2;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 2;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco2dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco2dataGridView.CurrentRow.Selected = false;
@@ -156,17 +156,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 3;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 3;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -176,18 +176,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 3;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 3;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco3dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco3dataGridView.CurrentRow.Selected = false;
@@ -216,17 +216,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 4;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 4;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -236,18 +236,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 4;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 4;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco4dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco4dataGridView.CurrentRow.Selected = false;
@@ -276,17 +276,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 5;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 5;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -296,18 +296,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 5;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 5;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco5dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco5dataGridView.CurrentRow.Selected = false;
@@ -337,17 +337,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 6;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 6;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -357,18 +357,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 6;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 6;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco6dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco6dataGridView.CurrentRow.Selected = false;
@@ -398,17 +398,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 7;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 7;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -418,18 +418,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 7;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 7;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco7dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco7dataGridView.CurrentRow.Selected = false;
@@ -458,17 +458,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 8;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 8;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -478,18 +478,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 8;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 8;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco8dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco8dataGridView.CurrentRow.Selected = false;
@@ -518,17 +518,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 9;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 9;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -538,18 +538,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 9;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 9;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco9dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco9dataGridView.CurrentRow.Selected = false;
@@ -578,17 +578,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 10;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 10;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -598,18 +598,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 10;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 10;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco10dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco10dataGridView.CurrentRow.Selected = false;
@@ -638,17 +638,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 11;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 11;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -658,18 +658,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 11;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 11;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco11dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco11dataGridView.CurrentRow.Selected = false;
@@ -698,17 +698,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 12;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 12;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -718,18 +718,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 12;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 12;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco12dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco12dataGridView.CurrentRow.Selected = false;
@@ -758,17 +758,17 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IRL;
                         IRL = this.loopDataSet.Laco.NewRow();
-                        IRL[0] = this.siscol0linha;
-                        IRL[1] = 13;
-                        IRL[2] = this.cmbseccao.SelectedItem;
-                        IRL[3] = Convert.ToInt32(this.lblcomp.Text);
-                        IRL[4] = 0;
-                        IRL[5] = false;
-                        IRL[6] = false;
-                        IRL[7] = false;
-                        IRL[8] = 0;
-                        IRL[9] = 0;
-                        IRL[10] = "";
+                        IRL[index_bd.Laco_id_sistema] = this.siscol0linha;
+                        IRL[index_bd.Laco_numlaco] = 13;
+                        IRL[index_bd.Laco_seccao] = this.cmbseccao.SelectedItem;
+                        IRL[index_bd.Laco_comp] = Convert.ToInt32(this.lblcomp.Text);
+                        IRL[index_bd.Laco_dist] = 0;
+                        IRL[index_bd.Laco_classe] = false;
+                        IRL[index_bd.Laco_caixa] = false;
+                        IRL[index_bd.Laco_result] = false;
+                        IRL[index_bd.Laco_iquis] = 0;
+                        IRL[index_bd.Laco_ialarm] = 0;
+                        IRL[index_bd.Laco_obs] = "";
                         this.loopDataSet.Laco.Rows.Add(IRL);
                     }
                     catch
@@ -778,18 +778,18 @@ namespace Loop_Calculator
                     {
                         System.Data.DataRow IL;
                         IL = this.loopDataSet.Lacos.NewRow();
-                        IL[0] = this.siscol0linha;
-                        IL[1] = 13;
-                        IL[2] = 1;
-                        IL[3] = this.grupo;
-                        IL[4] = this.lstequipment.SelectedItem.ToString();
-                        IL[5] = Convert.ToSingle(this.txtiquisdispo.Text);
-                        IL[6] = Convert.ToSingle(this.txtialarmdispo.Text);
-                        IL[8] = Convert.ToSingle(this.data_iquis_molex);
-                        IL[9] = Convert.ToSingle(this.data_ialarm_molex);
-                        IL[10] = Convert.ToSingle(this.data_iquis_aux);
-                        IL[11] = Convert.ToSingle(this.data_ialarm_aux);
-                        IL[12] = Convert.ToSingle(this.data_itolerance);
+                        IL[index_bd.Lacos_id_sistema] = this.siscol0linha;
+                        IL[index_bd.Lacos_numlaco] = 13;
+                        IL[index_bd.Lacos_quant] = 1;
+                        IL[index_bd.Lacos_grupo] = this.grupo;
+                        IL[index_bd.Lacos_dispo] = this.lstequipment.SelectedItem.ToString();
+                        IL[index_bd.Lacos_iquisloop] = Convert.ToSingle(this.txtiquisdispo.Text);
+                        IL[index_bd.Lacos_ialarmloop] = Convert.ToSingle(this.txtialarmdispo.Text);
+                        IL[index_bd.Lacos_iquis_molex] = this.data_iquis_molex;
+                        IL[index_bd.Lacos_ialarm_molex] = this.data_ialarm_molex;
+                        IL[index_bd.Lacos_iquis_aux] = this.data_iquis_aux;
+                        IL[index_bd.Lacos_ialarm_aux] = this.data_ialarm_aux;
+                        IL[index_bd.Lacos_itolerance] = this.data_itolerance;
                         this.loopDataSet.Lacos.Rows.Add(IL);
                         this.laco13dataGridView[7, this.lacosBindingSource.Count - 1].Value = global::Loop_Calculator.Properties.Resources.Null;
                         laco13dataGridView.CurrentRow.Selected = false;

@@ -56,17 +56,17 @@ namespace Loop_Calculator
                         // read.
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 1)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 1)
                             {
                                 // The section is stored as a number but shown as the text of a
                                 // combo item. The float's ToString has to produce exactly the item
                                 // text for the selection to match. Under a culture that uses a
                                 // comma as decimal separator, 2.5 becomes "2,5", which matches the
                                 // list built in rdButtom1_CheckedChanged.
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
                                 // Column 3 holds the loop length. The conversion to Int16 throws
                                 // if the stored value is above 32767.
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -102,10 +102,10 @@ namespace Loop_Calculator
                         pnlloopinfo.Enabled = panelres.Enabled = true;
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 2)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 2)
                             {
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -137,10 +137,10 @@ namespace Loop_Calculator
                         pnlloopinfo.Enabled = panelres.Enabled = true;
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 3)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 3)
                             {
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -172,10 +172,10 @@ namespace Loop_Calculator
                         pnlloopinfo.Enabled = panelres.Enabled = true;
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 4)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 4)
                             {
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -207,10 +207,10 @@ namespace Loop_Calculator
                         pnlloopinfo.Enabled = panelres.Enabled = true;
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 5)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 5)
                             {
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -242,10 +242,10 @@ namespace Loop_Calculator
                         pnlloopinfo.Enabled = panelres.Enabled = true;
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 6)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 6)
                             {
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -277,10 +277,10 @@ namespace Loop_Calculator
                         pnlloopinfo.Enabled = panelres.Enabled = true;
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 7)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 7)
                             {
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -312,10 +312,10 @@ namespace Loop_Calculator
                         pnlloopinfo.Enabled = panelres.Enabled = true;
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 8)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 8)
                             {
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -347,10 +347,10 @@ namespace Loop_Calculator
                         pnlloopinfo.Enabled = panelres.Enabled = true;
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 9)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 9)
                             {
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -382,10 +382,10 @@ namespace Loop_Calculator
                         pnlloopinfo.Enabled = panelres.Enabled = true;
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 10)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 10)
                             {
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -417,10 +417,10 @@ namespace Loop_Calculator
                         pnlloopinfo.Enabled = panelres.Enabled = true;
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 11)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 11)
                             {
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -452,10 +452,10 @@ namespace Loop_Calculator
                         pnlloopinfo.Enabled = panelres.Enabled = true;
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 12)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 12)
                             {
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -487,10 +487,10 @@ namespace Loop_Calculator
                         pnlloopinfo.Enabled = panelres.Enabled = true;
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 13)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 13)
                             {
-                                cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                 break;
                             }
                         }
@@ -515,12 +515,12 @@ namespace Loop_Calculator
                 
                 foreach (DataRow row2 in loopDataSet.Painel.Rows)
                 {
-                    if (row2[1].ToString() == painel)
+                    if (row2[index_bd.Painel_nome].ToString() == painel)
                     {
                         // Column 2 of the panel row is its loop count. A count of 0 switches the
                         // buttons into the repeater-loop state, and any other value into the
                         // normal loop state.
-                        if (Convert.ToInt16(row2[2]) == 0)
+                        if (Convert.ToInt16(row2[index_bd.Painel_numlacos]) == 0)
                         {
                             disable_loop_buttons();
                             manage_buttons(state_t.REPEATER_LOOP_TAB);
@@ -533,7 +533,7 @@ namespace Loop_Calculator
 
                         // The loop tabs are rebuilt for this panel's loop count before the first
                         // tab is selected, so tab 0 exists when the next line runs.
-                        colocarlacos(Convert.ToInt16(row2[2]));
+                        colocarlacos(Convert.ToInt16(row2[index_bd.Painel_numlacos]));
                         // Setting the index raises tabLacos_SelectedIndexChanged only if the tab
                         // actually changes. For that reason the loop-1 setup is repeated below, so
                         // it also runs when tab 0 was already selected.
@@ -558,10 +558,10 @@ namespace Loop_Calculator
                             {
                                 // Here the system id is converted to Int16, so ids above 32767
                                 // make the conversion throw.
-                                if (Convert.ToInt16(rowloop[0]) == siscol0linha && Convert.ToInt16(rowloop[1]) == 1)
+                                if (Convert.ToInt16(rowloop[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(rowloop[index_bd.Laco_numlaco]) == 1)
                                 {
-                                    cmbseccao.SelectedItem = Convert.ToSingle(rowloop[2]).ToString();
-                                    lblcomp.Text = Convert.ToInt16(rowloop[3]).ToString();
+                                    cmbseccao.SelectedItem = Convert.ToSingle(rowloop[index_bd.Laco_seccao]).ToString();
+                                    lblcomp.Text = Convert.ToInt16(rowloop[index_bd.Laco_comp]).ToString();
                                     break;
                                 }
                             }
@@ -591,14 +591,14 @@ namespace Loop_Calculator
 
                     foreach (DataRow row2 in loopDataSet.Painel.Rows)
                     {
-                        if (row2[1].ToString() == painel)
+                        if (row2[index_bd.Painel_nome].ToString() == painel)
                         {
-                            if (Convert.ToInt16(row2[2]) == 0)
+                            if (Convert.ToInt16(row2[index_bd.Painel_numlacos]) == 0)
                                 disable_loop_buttons();
                             else
                                 enable_loop_buttons();
 
-                            colocarlacos(Convert.ToInt16(row2[2]));
+                            colocarlacos(Convert.ToInt16(row2[index_bd.Painel_numlacos]));
                             tabLacos.SelectedIndex = 0;
                             lacosBindingSource.Filter = "numlaco='1' AND idsistema=" + siscol0linha;
 
@@ -616,10 +616,10 @@ namespace Loop_Calculator
                             {
                                 foreach (DataRow row in loopDataSet.Laco.Rows)
                                 {
-                                    if (Convert.ToInt16(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 1)
+                                    if (Convert.ToInt16(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 1)
                                     {
-                                        cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                                        lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                                        cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                                        lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                                         break;
                                     }
                                 }
@@ -648,9 +648,9 @@ namespace Loop_Calculator
                         // with this system id and loop number gets the new section.
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 1)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 1)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         // secao is indexed by tab index, so slot 0 holds loop 1. It is kept in
@@ -661,9 +661,9 @@ namespace Loop_Calculator
                     case 1:
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 2)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 2)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         secao[1] = Convert.ToSingle(cmbseccao.SelectedItem);
@@ -672,9 +672,9 @@ namespace Loop_Calculator
                     case 2:
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 3)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 3)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         secao[2] = Convert.ToSingle(cmbseccao.SelectedItem);
@@ -683,9 +683,9 @@ namespace Loop_Calculator
                     case 3:
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 4)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 4)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         secao[3] = Convert.ToSingle(cmbseccao.SelectedItem);
@@ -694,9 +694,9 @@ namespace Loop_Calculator
                     case 4:
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 5)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 5)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         secao[4] = Convert.ToSingle(cmbseccao.SelectedItem);
@@ -705,9 +705,9 @@ namespace Loop_Calculator
                     case 5:
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 6)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 6)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         secao[5] = Convert.ToSingle(cmbseccao.SelectedItem);
@@ -716,9 +716,9 @@ namespace Loop_Calculator
                     case 6:
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 7)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 7)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         secao[6] = Convert.ToSingle(cmbseccao.SelectedItem);
@@ -727,9 +727,9 @@ namespace Loop_Calculator
                     case 7:
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 8)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 8)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         secao[7] = Convert.ToSingle(cmbseccao.SelectedItem);
@@ -738,9 +738,9 @@ namespace Loop_Calculator
                     case 8:
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 9)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 9)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         secao[8] = Convert.ToSingle(cmbseccao.SelectedItem);
@@ -749,9 +749,9 @@ namespace Loop_Calculator
                     case 9:
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 10)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 10)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         secao[9] = Convert.ToSingle(cmbseccao.SelectedItem);
@@ -760,9 +760,9 @@ namespace Loop_Calculator
                     case 10:
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 11)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 11)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         secao[10] = Convert.ToSingle(cmbseccao.SelectedItem);
@@ -771,9 +771,9 @@ namespace Loop_Calculator
                     case 11:
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 12)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 12)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         secao[11] = Convert.ToSingle(cmbseccao.SelectedItem);
@@ -782,9 +782,9 @@ namespace Loop_Calculator
                     case 12:
                         foreach (DataRow row in loopDataSet.Laco.Rows)
                         {
-                            if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 13)
+                            if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 13)
                             {
-                                row[2] = Convert.ToSingle(cmbseccao.SelectedItem);
+                                row[index_bd.Laco_seccao] = Convert.ToSingle(cmbseccao.SelectedItem);
                             }
                         }
                         secao[12] = Convert.ToSingle(cmbseccao.SelectedItem);

@@ -198,7 +198,7 @@ namespace Loop_Calculator
             // The Lang table is used as a single settings row. Row 0 has to exist, or this index
             // throws.
             linha = loopDataSet.Lang.Rows[0];
-            linha[3] = show_aux_out_devices;
+            linha[index_bd.Lang_show_aux] = show_aux_out_devices;
 
             langBindingSource.EndEdit();
             langTableAdapter.Update(loopDataSet.Lang);
@@ -226,7 +226,7 @@ namespace Loop_Calculator
 
             DataRow linha;
             linha = loopDataSet.Lang.Rows[0];
-            linha[2] = orca;
+            linha[index_bd.Lang_budget] = orca;
 
             langBindingSource.EndEdit();
             langTableAdapter.Update(loopDataSet.Lang);
@@ -261,7 +261,7 @@ namespace Loop_Calculator
                 linha = loopDataSet.Lang.Rows[0];
                 // Column 0 of the settings row holds the language code, so the choice is kept for
                 // the next start.
-                linha[0] = 0;
+                linha[index_bd.Lang_idioma] = 0;
 
                 langBindingSource.EndEdit();
                 langTableAdapter.Update(loopDataSet.Lang);
@@ -354,7 +354,7 @@ namespace Loop_Calculator
 
                 DataRow linha;
                 linha = loopDataSet.Lang.Rows[0];
-                linha[0] = 1;
+                linha[index_bd.Lang_idioma] = 1;
 
                 langBindingSource.EndEdit();
                 langTableAdapter.Update(loopDataSet.Lang);
@@ -434,7 +434,7 @@ namespace Loop_Calculator
 
                 DataRow linha;
                 linha = loopDataSet.Lang.Rows[0];
-                linha[0] = 2;
+                linha[index_bd.Lang_idioma] = 2;
 
                 langBindingSource.EndEdit();
                 langTableAdapter.Update(loopDataSet.Lang);
@@ -512,7 +512,7 @@ namespace Loop_Calculator
 
                 DataRow linha;
                 linha = loopDataSet.Lang.Rows[0];
-                linha[0] = 3;
+                linha[index_bd.Lang_idioma] = 3;
 
                 langBindingSource.EndEdit();
                 langTableAdapter.Update(loopDataSet.Lang);
@@ -591,7 +591,7 @@ namespace Loop_Calculator
 
                 DataRow linha;
                 linha = loopDataSet.Lang.Rows[0];
-                linha[0] = 4;
+                linha[index_bd.Lang_idioma] = 4;
 
                 langBindingSource.EndEdit();
                 langTableAdapter.Update(loopDataSet.Lang);
@@ -669,7 +669,7 @@ namespace Loop_Calculator
 
                 DataRow linha;
                 linha = loopDataSet.Lang.Rows[0];
-                linha[0] = 5;
+                linha[index_bd.Lang_idioma] = 5;
 
                 langBindingSource.EndEdit();
                 langTableAdapter.Update(loopDataSet.Lang);
@@ -747,7 +747,7 @@ namespace Loop_Calculator
 
                 DataRow linha;
                 linha = loopDataSet.Lang.Rows[0];
-                linha[0] = 6;
+                linha[index_bd.Lang_idioma] = 6;
 
                 langBindingSource.EndEdit();
                 langTableAdapter.Update(loopDataSet.Lang);
@@ -825,7 +825,7 @@ namespace Loop_Calculator
 
                 DataRow linha;
                 linha = loopDataSet.Lang.Rows[0];
-                linha[0] = 7;
+                linha[index_bd.Lang_idioma] = 7;
 
                 langBindingSource.EndEdit();
                 langTableAdapter.Update(loopDataSet.Lang);
@@ -983,20 +983,20 @@ namespace Loop_Calculator
                 // view.
                 foreach (DataRow linhaot in loopDataSet.Sistema.Rows)
                 {
-                    SW.WriteLine(linhaot[0]);
-                    SW.WriteLine(linhaot[1]);
-                    SW.WriteLine(linhaot[2]);
-                    SW.WriteLine(linhaot[3]);
-                    SW.WriteLine(linhaot[4]);
-                    SW.WriteLine(linhaot[5]);
-                    SW.WriteLine(linhaot[6]);
-                    SW.WriteLine(linhaot[7]);
-                    SW.WriteLine(linhaot[8]);
-                    SW.WriteLine(linhaot[9]);
-                    SW.WriteLine(linhaot[10]);
-                    SW.WriteLine(linhaot[11]);
-                    SW.WriteLine(linhaot[12]);
-                    SW.WriteLine(linhaot[13]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_id_sistema]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_id_projecto]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_id_ref]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_nome_painel]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_iquis_painel]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_ialarm_painel]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_panel_aux]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_time_manut]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_time_alarm]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_bat]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_result_psu]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_result_sounder]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_result_acessory]);
+                    SW.WriteLine(linhaot[index_bd.Sistema_id_painel]);
 
                 }
             }
@@ -1011,11 +1011,11 @@ namespace Loop_Calculator
 
                 foreach (DataRow linhaot in loopDataSet.SistemaInterface.Rows)
                 {
-                    SW.WriteLine(linhaot[0]);
-                    SW.WriteLine(linhaot[1]);
-                    SW.WriteLine(linhaot[2]);
-                    SW.WriteLine(linhaot[3]);
-                    SW.WriteLine(linhaot[4]);
+                    SW.WriteLine(linhaot[index_bd.SistemaInterface_id_sistema]);
+                    SW.WriteLine(linhaot[index_bd.SistemaInterface_quant]);
+                    SW.WriteLine(linhaot[index_bd.SistemaInterface_nome_interface]);
+                    SW.WriteLine(linhaot[index_bd.SistemaInterface_iquis]);
+                    SW.WriteLine(linhaot[index_bd.SistemaInterface_id_interface]);
                 }
             }
             sistemaInterfaceBindingSource.Filter = filtro;
@@ -1029,11 +1029,11 @@ namespace Loop_Calculator
 
                 foreach (DataRow linhaot in loopDataSet.Sirenes.Rows)
                 {
-                    SW.WriteLine(linhaot[0]);
-                    SW.WriteLine(linhaot[1]);
-                    SW.WriteLine(linhaot[2]);
-                    SW.WriteLine(linhaot[3]);
-                    SW.WriteLine(linhaot[4]);
+                    SW.WriteLine(linhaot[index_bd.Sirenes_id_sistema]);
+                    SW.WriteLine(linhaot[index_bd.Sirenes_quant]);
+                    SW.WriteLine(linhaot[index_bd.Sirenes_sirene]);
+                    SW.WriteLine(linhaot[index_bd.Sirenes_iquis]);
+                    SW.WriteLine(linhaot[index_bd.Sirenes_ialarm]);
                 }
             }
             sirenesBindingSource.Filter = filtro;
@@ -1048,16 +1048,16 @@ namespace Loop_Calculator
 
                 foreach (DataRow linhaot in loopDataSet.Acessorios.Rows)
                 {
-                    SW.WriteLine(linhaot[0]);
-                    SW.WriteLine(linhaot[1]);
-                    SW.WriteLine(linhaot[2]);
-                    SW.WriteLine(linhaot[3]);
-                    SW.WriteLine(linhaot[4]);
-                    SW.WriteLine(linhaot[5]);
-                    SW.WriteLine(linhaot[6]);
-                    SW.WriteLine(linhaot[7]);
-                    SW.WriteLine(linhaot[8]);
-                    SW.WriteLine(linhaot[9]);
+                    SW.WriteLine(linhaot[index_bd.Acessorios_id_sistema]);
+                    SW.WriteLine(linhaot[index_bd.Acessorios_quant]);
+                    SW.WriteLine(linhaot[index_bd.Acessorios_nome]);
+                    SW.WriteLine(linhaot[index_bd.Acessorios_iquis]);
+                    SW.WriteLine(linhaot[index_bd.Acessorios_ialarm]);
+                    SW.WriteLine(linhaot[index_bd.Acessorios_id_dispositivo]);
+                    SW.WriteLine(linhaot[index_bd.Acessorios_iquis_aux]);
+                    SW.WriteLine(linhaot[index_bd.Acessorios_ialarm_aux]);
+                    SW.WriteLine(linhaot[index_bd.Acessorios_iquis_molex]);
+                    SW.WriteLine(linhaot[index_bd.Acessorios_ialarm_molex]);
                 }
             }
             acessoriosBindingSource.Filter = filtro;
@@ -1071,20 +1071,20 @@ namespace Loop_Calculator
 
                 foreach (DataRow linhaot in loopDataSet.Lacos.Rows)
                 {
-                    SW.WriteLine(linhaot[0]);
-                    SW.WriteLine(linhaot[1]);
-                    SW.WriteLine(linhaot[2]);
-                    SW.WriteLine(linhaot[3]);
+                    SW.WriteLine(linhaot[index_bd.Lacos_id_sistema]);
+                    SW.WriteLine(linhaot[index_bd.Lacos_numlaco]);
+                    SW.WriteLine(linhaot[index_bd.Lacos_quant]);
+                    SW.WriteLine(linhaot[index_bd.Lacos_grupo]);
                     // Column 7 of Lacos is never written, so each Lacos record holds eleven
                     // values, not twelve, and a reader must consume exactly eleven lines per row.
-                    SW.WriteLine(linhaot[4]);
-                    SW.WriteLine(linhaot[5]);
-                    SW.WriteLine(linhaot[6]);
-                    SW.WriteLine(linhaot[8]);
-                    SW.WriteLine(linhaot[9]);
-                    SW.WriteLine(linhaot[10]);
-                    SW.WriteLine(linhaot[11]);
-                    SW.WriteLine(linhaot[12]);
+                    SW.WriteLine(linhaot[index_bd.Lacos_dispo]);
+                    SW.WriteLine(linhaot[index_bd.Lacos_iquisloop]);
+                    SW.WriteLine(linhaot[index_bd.Lacos_ialarmloop]);
+                    SW.WriteLine(linhaot[index_bd.Lacos_iquis_molex]);
+                    SW.WriteLine(linhaot[index_bd.Lacos_ialarm_molex]);
+                    SW.WriteLine(linhaot[index_bd.Lacos_iquis_aux]);
+                    SW.WriteLine(linhaot[index_bd.Lacos_ialarm_aux]);
+                    SW.WriteLine(linhaot[index_bd.Lacos_itolerance]);
                 }
             }
             lacosBindingSource.Filter = filtro;
@@ -1098,18 +1098,18 @@ namespace Loop_Calculator
 
                 foreach (DataRow linhaot in loopDataSet.Laco.Rows)
                 {
-                    SW.WriteLine(linhaot[0]);
-                    SW.WriteLine(linhaot[1]);
-                    SW.WriteLine(linhaot[2]);
-                    SW.WriteLine(linhaot[3]);
-                    SW.WriteLine(linhaot[4]);
-                    SW.WriteLine(linhaot[5]);
-                    SW.WriteLine(linhaot[6]);
-                    SW.WriteLine(linhaot[7]);
-                    SW.WriteLine(linhaot[8]);
-                    SW.WriteLine(linhaot[9]);
-                    SW.WriteLine(linhaot[10]);
-                    SW.WriteLine(linhaot[11]);
+                    SW.WriteLine(linhaot[index_bd.Laco_id_sistema]);
+                    SW.WriteLine(linhaot[index_bd.Laco_numlaco]);
+                    SW.WriteLine(linhaot[index_bd.Laco_seccao]);
+                    SW.WriteLine(linhaot[index_bd.Laco_comp]);
+                    SW.WriteLine(linhaot[index_bd.Laco_dist]);
+                    SW.WriteLine(linhaot[index_bd.Laco_classe]);
+                    SW.WriteLine(linhaot[index_bd.Laco_caixa]);
+                    SW.WriteLine(linhaot[index_bd.Laco_result]);
+                    SW.WriteLine(linhaot[index_bd.Laco_iquis]);
+                    SW.WriteLine(linhaot[index_bd.Laco_ialarm]);
+                    SW.WriteLine(linhaot[index_bd.Laco_obs]);
+                    SW.WriteLine(linhaot[index_bd.Laco_ipeak]);
                 }
             }
             lacoBindingSource.Filter = filtro;

@@ -134,7 +134,7 @@ namespace Loop_Calculator {
                 // The loop tab always opens on system id 1 and on the panel named in row 0 of
                 // Sistema, which becomes the current row of both system grids.
                 siscol0linha = 1;
-                painel = loopDataSet.Sistema.Rows[0][3].ToString();
+                painel = loopDataSet.Sistema.Rows[0][index_bd.Sistema_nome_painel].ToString();
                 for (int i = 0; i < this.sistemaBindingSource.Count; i++) {
                     if (sistemaDataGridView1[3, i].Value.ToString() == painel) {
                         this.sistemaBindingSource.Position = i;
@@ -164,8 +164,8 @@ namespace Loop_Calculator {
                 // Builds one loop grid for each loop of that panel model. Column 2 of Painel holds
                 // its loop count.
                 foreach (DataRow row in this.loopDataSet.Painel.Rows) {
-                    if (row[1].ToString() == painel) {
-                        colocarlacos(Convert.ToInt16(row[2]));
+                    if (row[index_bd.Painel_nome].ToString() == painel) {
+                        colocarlacos(Convert.ToInt16(row[index_bd.Painel_numlacos]));
                         break;
                     }
                 }
@@ -191,9 +191,9 @@ namespace Loop_Calculator {
                     // Loads the saved section and length of loop 1 for this system. Column 0 is
                     // the system id and column 1 the loop number.
                     foreach (DataRow row in loopDataSet.Laco.Rows) {
-                        if (Convert.ToInt32(row[0]) == siscol0linha && Convert.ToInt16(row[1]) == 1) {
-                            this.cmbseccao.SelectedItem = Convert.ToSingle(row[2]).ToString();
-                            lblcomp.Text = Convert.ToInt16(row[3]).ToString();
+                        if (Convert.ToInt32(row[index_bd.Laco_id_sistema]) == siscol0linha && Convert.ToInt16(row[index_bd.Laco_numlaco]) == 1) {
+                            this.cmbseccao.SelectedItem = Convert.ToSingle(row[index_bd.Laco_seccao]).ToString();
+                            lblcomp.Text = Convert.ToInt16(row[index_bd.Laco_comp]).ToString();
                             break;
                         }
                     }
@@ -342,7 +342,7 @@ namespace Loop_Calculator {
             this.btnpainel.ForeColor = Color.Blue;
             this.btnacessories.ForeColor = this.btnsirene.ForeColor = this.btninterface.ForeColor = this.btnrepeater.ForeColor = SystemColors.ControlText;
             foreach (DataRow row in this.loopDataSet.Painel.Rows) {
-                lstequipment.Items.Add(row[1].ToString());
+                lstequipment.Items.Add(row[index_bd.Painel_nome].ToString());
             }
             // The list height is derived from the item count. An empty list collapses to 0 so the
             // buttons below close up.
@@ -381,7 +381,7 @@ namespace Loop_Calculator {
             this.btnrepeater.ForeColor = Color.Blue;
             this.btnacessories.ForeColor = this.btnsirene.ForeColor = this.btninterface.ForeColor = this.btnpainel.ForeColor = SystemColors.ControlText;
             foreach (DataRow row in this.loopDataSet.Painel.Rows) {
-                lstequipment.Items.Add(row[1].ToString());
+                lstequipment.Items.Add(row[index_bd.Painel_nome].ToString());
             }
             if (lstequipment.Items.Count > 0) {
                 this.lstequipment.SelectedIndex = 0;
@@ -416,7 +416,7 @@ namespace Loop_Calculator {
             this.btninterface.ForeColor = Color.Blue;
             this.btnacessories.ForeColor = this.btnsirene.ForeColor = this.btnrepeater.ForeColor = this.btnpainel.ForeColor = SystemColors.ControlText;
             foreach (DataRow row in this.loopDataSet.Interface.Rows) {
-                lstequipment.Items.Add(row[1].ToString());
+                lstequipment.Items.Add(row[index_bd.Interface_nome].ToString());
             }
             if (lstequipment.Items.Count > 0) {
                 this.lstequipment.SelectedIndex = 0;
@@ -449,7 +449,7 @@ namespace Loop_Calculator {
             this.btnsirene.ForeColor = Color.Blue;
             this.btnacessories.ForeColor = this.btninterface.ForeColor = this.btnrepeater.ForeColor = this.btnpainel.ForeColor = SystemColors.ControlText;
             foreach (DataRow row in this.loopDataSet.SirenesConv.Rows) {
-                lstequipment.Items.Add(row[2].ToString());
+                lstequipment.Items.Add(row[index_bd.SirenesConv_nome].ToString());
             }
             if (lstequipment.Items.Count > 0) {
                 this.lstequipment.SelectedIndex = 0;
@@ -485,8 +485,8 @@ namespace Loop_Calculator {
             this.btnsirene.ForeColor = this.btninterface.ForeColor = this.btnrepeater.ForeColor = this.btnpainel.ForeColor = SystemColors.ControlText;
             grupo = textos(96, lang);
             foreach (DataRow row in this.loopDataSet.Dispositivos.Rows) {
-                if (row[1].ToString() == grupo && row[10].ToString() == device_connetion[0])
-                    lstequipment.Items.Add(row[2].ToString());
+                if (row[index_bd.Dispositivo_id_grupo].ToString() == grupo && row[index_bd.Dispositivo_connection].ToString() == device_connetion[0])
+                    lstequipment.Items.Add(row[index_bd.Dispositivo_id_nome].ToString());
             }
             if (lstequipment.Items.Count > 0) {
                 this.lstequipment.SelectedIndex = 0;
@@ -523,25 +523,25 @@ namespace Loop_Calculator {
                 // ids stay untouched. With no rows, a new row 0 is added.
                 if (this.sistemaBindingSource.Count > 1) {
                     foreach (DataRow row in loopDataSet.Painel.Rows) {
-                        if (row[1].ToString() == this.lstequipment.SelectedItem.ToString()) {
+                        if (row[index_bd.Painel_nome].ToString() == this.lstequipment.SelectedItem.ToString()) {
                             DataRow esteregisto = loopDataSet.Sistema.Rows[0];
-                            esteregisto[0] = 1;
-                            esteregisto[1] = 0;
-                            esteregisto[2] = 0;
-                            esteregisto[3] = this.lstequipment.SelectedItem.ToString();
-                            esteregisto[4] = Convert.ToSingle(row[3]);
-                            esteregisto[5] = Convert.ToSingle(row[4]);
-                            esteregisto[6] = 0;
-                            esteregisto[7] = 24;
-                            esteregisto[8] = 30;
-                            esteregisto[9] = 0;
-                            esteregisto[10] = false;
-                            esteregisto[11] = false;
-                            esteregisto[12] = false;
-                            esteregisto[13] = Convert.ToSingle(row[0]);
+                            esteregisto[index_bd.Sistema_id_sistema] = 1;
+                            esteregisto[index_bd.Sistema_id_projecto] = 0;
+                            esteregisto[index_bd.Sistema_id_ref] = 0;
+                            esteregisto[index_bd.Sistema_nome_painel] = this.lstequipment.SelectedItem.ToString();
+                            esteregisto[index_bd.Sistema_iquis_painel] = Convert.ToSingle(row[index_bd.Painel_iquis]);
+                            esteregisto[index_bd.Sistema_ialarm_painel] = Convert.ToSingle(row[index_bd.Painel_ialarm]);
+                            esteregisto[index_bd.Sistema_panel_aux] = 0;
+                            esteregisto[index_bd.Sistema_time_manut] = 24;
+                            esteregisto[index_bd.Sistema_time_alarm] = 30;
+                            esteregisto[index_bd.Sistema_bat] = 0;
+                            esteregisto[index_bd.Sistema_result_psu] = false;
+                            esteregisto[index_bd.Sistema_result_sounder] = false;
+                            esteregisto[index_bd.Sistema_result_acessory] = false;
+                            esteregisto[index_bd.Sistema_id_painel] = Convert.ToSingle(row[index_bd.Painel_id_painel]);
                             // The panel's loop count is added to the project total. It is shown
                             // with two digits, so 7 shows as "07".
-                            numlacostotal += Convert.ToInt16(row[2]);
+                            numlacostotal += Convert.ToInt16(row[index_bd.Painel_numlacos]);
                             if (numlacostotal < 10)
                                 lbltotalacos.Text = "0" + numlacostotal.ToString();
                             else lbltotalacos.Text = numlacostotal.ToString();
@@ -559,24 +559,24 @@ namespace Loop_Calculator {
                     altera = true;
                 } else if (this.sistemaBindingSource.Count == 0) {
                     foreach (DataRow row in loopDataSet.Painel.Rows) {
-                        if (row[1].ToString() == this.lstequipment.SelectedItem.ToString()) {
+                        if (row[index_bd.Painel_nome].ToString() == this.lstequipment.SelectedItem.ToString()) {
                             DataRow esteregisto = loopDataSet.Sistema.NewRow();
-                            esteregisto[0] = 1;
-                            esteregisto[1] = 0;
-                            esteregisto[2] = 0;
-                            esteregisto[3] = this.lstequipment.SelectedItem.ToString();
-                            esteregisto[4] = Convert.ToSingle(row[3]);
-                            esteregisto[5] = Convert.ToSingle(row[4]);
-                            esteregisto[6] = 0;
-                            esteregisto[7] = 24;
-                            esteregisto[8] = 30;
-                            esteregisto[9] = 0;
-                            esteregisto[10] = false;
-                            esteregisto[11] = false;
-                            esteregisto[12] = false;
-                            esteregisto[13] = Convert.ToSingle(row[0]);
+                            esteregisto[index_bd.Sistema_id_sistema] = 1;
+                            esteregisto[index_bd.Sistema_id_projecto] = 0;
+                            esteregisto[index_bd.Sistema_id_ref] = 0;
+                            esteregisto[index_bd.Sistema_nome_painel] = this.lstequipment.SelectedItem.ToString();
+                            esteregisto[index_bd.Sistema_iquis_painel] = Convert.ToSingle(row[index_bd.Painel_iquis]);
+                            esteregisto[index_bd.Sistema_ialarm_painel] = Convert.ToSingle(row[index_bd.Painel_ialarm]);
+                            esteregisto[index_bd.Sistema_panel_aux] = 0;
+                            esteregisto[index_bd.Sistema_time_manut] = 24;
+                            esteregisto[index_bd.Sistema_time_alarm] = 30;
+                            esteregisto[index_bd.Sistema_bat] = 0;
+                            esteregisto[index_bd.Sistema_result_psu] = false;
+                            esteregisto[index_bd.Sistema_result_sounder] = false;
+                            esteregisto[index_bd.Sistema_result_acessory] = false;
+                            esteregisto[index_bd.Sistema_id_painel] = Convert.ToSingle(row[index_bd.Painel_id_painel]);
                             loopDataSet.Sistema.Rows.Add(esteregisto);
-                            numlacostotal += Convert.ToInt16(row[2]);
+                            numlacostotal += Convert.ToInt16(row[index_bd.Painel_numlacos]);
                             if (numlacostotal < 10)
                                 lbltotalacos.Text = "0" + numlacostotal.ToString();
                             else lbltotalacos.Text = numlacostotal.ToString();
@@ -602,23 +602,23 @@ namespace Loop_Calculator {
         private void inserirrepetidor() {
             last_inserted_device_type = Main.botao_t.REPETIDOR;
             foreach (DataRow row in this.loopDataSet.Painel.Rows) {
-                if (row[1].ToString() == this.lstequipment.SelectedItem.ToString()) {
-                    if (row[16].ToString() == "PSU") {
+                if (row[index_bd.Painel_nome].ToString() == this.lstequipment.SelectedItem.ToString()) {
+                    if (row[index_bd.Painel_type].ToString() == "PSU") {
                         DataRow esteregisto = loopDataSet.Sistema.NewRow();
-                        esteregisto[0] = insiscol;
-                        esteregisto[1] = 0;
-                        esteregisto[2] = insiscol;
-                        esteregisto[3] = this.lstequipment.SelectedItem.ToString();
-                        esteregisto[4] = Convert.ToSingle(row[3]);
-                        esteregisto[5] = Convert.ToSingle(row[4]);
-                        esteregisto[6] = 0;
-                        esteregisto[7] = Convert.ToInt16(loopDataSet.Sistema[0][7]);
-                        esteregisto[8] = Convert.ToInt16(loopDataSet.Sistema[0][8]);
-                        esteregisto[9] = 0;
-                        esteregisto[10] = false;
-                        esteregisto[11] = false;
-                        esteregisto[12] = false;
-                        esteregisto[13] = Convert.ToSingle(row[0]);
+                        esteregisto[index_bd.Sistema_id_sistema] = insiscol;
+                        esteregisto[index_bd.Sistema_id_projecto] = 0;
+                        esteregisto[index_bd.Sistema_id_ref] = insiscol;
+                        esteregisto[index_bd.Sistema_nome_painel] = this.lstequipment.SelectedItem.ToString();
+                        esteregisto[index_bd.Sistema_iquis_painel] = Convert.ToSingle(row[index_bd.Painel_iquis]);
+                        esteregisto[index_bd.Sistema_ialarm_painel] = Convert.ToSingle(row[index_bd.Painel_ialarm]);
+                        esteregisto[index_bd.Sistema_panel_aux] = 0;
+                        esteregisto[index_bd.Sistema_time_manut] = Convert.ToInt16(loopDataSet.Sistema[0][index_bd.Sistema_time_manut]);
+                        esteregisto[index_bd.Sistema_time_alarm] = Convert.ToInt16(loopDataSet.Sistema[0][index_bd.Sistema_time_alarm]);
+                        esteregisto[index_bd.Sistema_bat] = 0;
+                        esteregisto[index_bd.Sistema_result_psu] = false;
+                        esteregisto[index_bd.Sistema_result_sounder] = false;
+                        esteregisto[index_bd.Sistema_result_acessory] = false;
+                        esteregisto[index_bd.Sistema_id_painel] = Convert.ToSingle(row[index_bd.Painel_id_painel]);
                         loopDataSet.Sistema.Rows.Add(esteregisto);
                         // Selecting the new row and raising the cell-click handler by hand syncs
                         // the detail grids to it. Null is passed as the event args.
@@ -628,22 +628,22 @@ namespace Loop_Calculator {
                         this.btninterface_Click(this, e1);
                         break;
                     } else {
-                        if (row[16].ToString() != "PANEL") {
+                        if (row[index_bd.Painel_type].ToString() != "PANEL") {
                             DataRow esteregisto = loopDataSet.Sistema.NewRow();
-                            esteregisto[0] = insiscol;
-                            esteregisto[1] = 0;
-                            esteregisto[2] = insiscol;
-                            esteregisto[3] = this.lstequipment.SelectedItem.ToString();
-                            esteregisto[4] = Convert.ToSingle(row[3]);
-                            esteregisto[5] = Convert.ToSingle(row[4]);
-                            esteregisto[6] = 0;
-                            esteregisto[7] = 0;
-                            esteregisto[8] = 0;
-                            esteregisto[9] = 0;
-                            esteregisto[10] = false;
-                            esteregisto[11] = false;
-                            esteregisto[12] = false;
-                            esteregisto[13] = Convert.ToSingle(row[0]);
+                            esteregisto[index_bd.Sistema_id_sistema] = insiscol;
+                            esteregisto[index_bd.Sistema_id_projecto] = 0;
+                            esteregisto[index_bd.Sistema_id_ref] = insiscol;
+                            esteregisto[index_bd.Sistema_nome_painel] = this.lstequipment.SelectedItem.ToString();
+                            esteregisto[index_bd.Sistema_iquis_painel] = Convert.ToSingle(row[index_bd.Painel_iquis]);
+                            esteregisto[index_bd.Sistema_ialarm_painel] = Convert.ToSingle(row[index_bd.Painel_ialarm]);
+                            esteregisto[index_bd.Sistema_panel_aux] = 0;
+                            esteregisto[index_bd.Sistema_time_manut] = 0;
+                            esteregisto[index_bd.Sistema_time_alarm] = 0;
+                            esteregisto[index_bd.Sistema_bat] = 0;
+                            esteregisto[index_bd.Sistema_result_psu] = false;
+                            esteregisto[index_bd.Sistema_result_sounder] = false;
+                            esteregisto[index_bd.Sistema_result_acessory] = false;
+                            esteregisto[index_bd.Sistema_id_painel] = Convert.ToSingle(row[index_bd.Painel_id_painel]);
                             loopDataSet.Sistema.Rows.Add(esteregisto);
                             this.sistemaDataGridView.CurrentCell = this.sistemaDataGridView.Rows[this.sistemaDataGridView.Rows.Count - 1].Cells[3];
                             EventArgs e1 = new System.EventArgs();
@@ -651,24 +651,24 @@ namespace Loop_Calculator {
                             this.btninterface_Click(this, e1);
 
                             break;
-                        } else if (Convert.ToInt16(row[2].ToString()) > 0) {
+                        } else if (Convert.ToInt16(row[index_bd.Painel_numlacos].ToString()) > 0) {
                             DataRow esteregisto = loopDataSet.Sistema.NewRow();
-                            esteregisto[0] = insiscol;
-                            esteregisto[1] = 0;
-                            esteregisto[2] = insiscol;
-                            esteregisto[3] = this.lstequipment.SelectedItem.ToString();
-                            esteregisto[4] = Convert.ToSingle(row[3]);
-                            esteregisto[5] = Convert.ToSingle(row[4]);
-                            esteregisto[6] = 0;
-                            esteregisto[7] = Convert.ToSingle(this.sistemaDataGridView[7, 0].Value);
-                            esteregisto[8] = Convert.ToSingle(this.sistemaDataGridView[8, 0].Value);
-                            esteregisto[9] = 0;
-                            esteregisto[10] = false;
-                            esteregisto[11] = false;
-                            esteregisto[12] = false;
-                            esteregisto[13] = Convert.ToSingle(row[0]);
+                            esteregisto[index_bd.Sistema_id_sistema] = insiscol;
+                            esteregisto[index_bd.Sistema_id_projecto] = 0;
+                            esteregisto[index_bd.Sistema_id_ref] = insiscol;
+                            esteregisto[index_bd.Sistema_nome_painel] = this.lstequipment.SelectedItem.ToString();
+                            esteregisto[index_bd.Sistema_iquis_painel] = Convert.ToSingle(row[index_bd.Painel_iquis]);
+                            esteregisto[index_bd.Sistema_ialarm_painel] = Convert.ToSingle(row[index_bd.Painel_ialarm]);
+                            esteregisto[index_bd.Sistema_panel_aux] = 0;
+                            esteregisto[index_bd.Sistema_time_manut] = Convert.ToSingle(this.sistemaDataGridView[7, 0].Value);
+                            esteregisto[index_bd.Sistema_time_alarm] = Convert.ToSingle(this.sistemaDataGridView[8, 0].Value);
+                            esteregisto[index_bd.Sistema_bat] = 0;
+                            esteregisto[index_bd.Sistema_result_psu] = false;
+                            esteregisto[index_bd.Sistema_result_sounder] = false;
+                            esteregisto[index_bd.Sistema_result_acessory] = false;
+                            esteregisto[index_bd.Sistema_id_painel] = Convert.ToSingle(row[index_bd.Painel_id_painel]);
                             loopDataSet.Sistema.Rows.Add(esteregisto);
-                            numlacostotal += Convert.ToInt16(row[2]);
+                            numlacostotal += Convert.ToInt16(row[index_bd.Painel_numlacos]);
                             if (numlacostotal < 10)
                                 lbltotalacos.Text = "0" + numlacostotal.ToString();
                             else lbltotalacos.Text = numlacostotal.ToString();
@@ -696,7 +696,7 @@ namespace Loop_Calculator {
                     this.btnpainel_Click(this, e1);
                 } else {
                     foreach (DataRow row in loopDataSet.Sistema.Rows) {
-                        if (Convert.ToInt16(row[0]) == cont) {
+                        if (Convert.ToInt16(row[index_bd.Sistema_id_sistema]) == cont) {
                             row.Delete();
                             break;
                         }

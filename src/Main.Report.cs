@@ -111,7 +111,7 @@ namespace Loop_Calculator
                 SW.WriteLine();
                 SW.WriteLine();
 
-                string sistMaster = loopDataSet.Sistema.Rows[0][3].ToString();
+                string sistMaster = loopDataSet.Sistema.Rows[0][index_bd.Sistema_nome_painel].ToString();
                 int k = 0;
                 foreach (DataRow l in loopDataSet.Sistema.Rows)
                 {
@@ -119,14 +119,14 @@ namespace Loop_Calculator
                     // fills quistotal, alarmtotal, bateriatotal, alarm_output_aux, device_list and
                     // cond for that row before they are printed below.
                     calcularbateria(true, k, false);
-                    if (check_for_psu(l[3].ToString()))
+                    if (check_for_psu(l[index_bd.Sistema_nome_painel].ToString()))
                     {
                         string output;
                         bool hideOutput;
                         string aux1 = "", aux2 = "";
                         foreach (DataRow pl in loopDataSet.Painel.Rows)
                         {
-                            if (pl[1].ToString() == l[3].ToString() && pl[16].ToString() == "PANEL")
+                            if (pl[index_bd.Painel_nome].ToString() == l[index_bd.Sistema_nome_painel].ToString() && pl[index_bd.Painel_type].ToString() == "PANEL")
                             {
                                 // The panel is marked with text 169 and its outputs are shown when
                                 // any of conditions 0, 1, 3, 4, 7, 9 or 11 is set, or when
@@ -181,9 +181,9 @@ namespace Loop_Calculator
                                     // Column 10 of the system row decides whether the panel's
                                     // value from column 9 is printed with an "A" suffix. Column 12
                                     // decides whether text 123 is added.
-                                    if (Convert.ToBoolean(l[10]))
-                                        SW.WriteLine(textos(122, lang) + pl[9].ToString() + "A");
-                                    if (Convert.ToBoolean(l[12]))
+                                    if (Convert.ToBoolean(l[index_bd.Sistema_result_psu]))
+                                        SW.WriteLine(textos(122, lang) + pl[index_bd.Painel_psu].ToString() + "A");
+                                    if (Convert.ToBoolean(l[index_bd.Sistema_result_acessory]))
                                         SW.WriteLine(textos(123, lang));
                                 }
 
@@ -205,14 +205,14 @@ namespace Loop_Calculator
                         SW.WriteLine();
                         SW.WriteLine();
                         introduzir_linha_completa("_");
-                        SW.WriteLine("# " + l[3].ToString());
+                        SW.WriteLine("# " + l[index_bd.Sistema_nome_painel].ToString());
                         introduzir_linha_completa("_");
                         SW.WriteLine();
                         // This shows the auxiliary outputs in use against the panel's limit, for
                         // example "3/4". Labels are padded to 35 columns so the values line up.
                         SW.WriteLine($"{(textos(63, lang) + ":"),-35}{(alarm_output_aux[k].ToString() + "/" + system_vars[k].limit_ioaux.ToString())}");
-                        SW.WriteLine($"{(textos(64, lang) + ":"),-35}{l[7].ToString()}");       //tempo alarme
-                        SW.WriteLine($"{(textos(65, lang) + ":"),-35}{l[8].ToString()}");      //tempo desejado
+                        SW.WriteLine($"{(textos(64, lang) + ":"),-35}{l[index_bd.Sistema_time_manut].ToString()}");       //tempo alarme
+                        SW.WriteLine($"{(textos(65, lang) + ":"),-35}{l[index_bd.Sistema_time_alarm].ToString()}");      //tempo desejado
                         SW.WriteLine($"{(textos(70, lang) + ":"),-35}{quistotal[k]}");                                          //consumo quiescente total
                         SW.WriteLine($"{(textos(71, lang) + ":"),-35}{alarmtotal[k]}");                                         //consumo alarme total
                         SW.WriteLine($"{(textos(72, lang) + ":"),-35}{bateriatotal[k].ToString()}");                                          //bateria necessária
@@ -230,7 +230,7 @@ namespace Loop_Calculator
                             SW.WriteLine();
                         }
                     }
-                    else if (!check_for_psu(l[3].ToString()))
+                    else if (!check_for_psu(l[index_bd.Sistema_nome_painel].ToString()))
                     {
 
                     }
@@ -274,12 +274,12 @@ namespace Loop_Calculator
                         conta = 0;
                         // The system name is written with Write, padded to 22, so the first
                         // interface row continues on the same line.
-                        SW.Write($"{d[3].ToString(),-22}");                                                                             //Obtenção do nome da pkg que alimenta as interfaces
+                        SW.Write($"{d[index_bd.Sistema_nome_painel].ToString(),-22}");                                                                             //Obtenção do nome da pkg que alimenta as interfaces
 
                         // This first pass only counts the system's interfaces, to choose between
                         // the "0 ----" placeholder and the listing below.
                         foreach (DataRow ii in loopDataSet.SistemaInterface.Rows)
-                            if (Convert.ToInt32(d[0]) == Convert.ToInt32(ii[0]))
+                            if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(ii[index_bd.SistemaInterface_id_sistema]))
                                 conta++;
 
                         // A system with no interfaces still gets a line, showing 0 and "----".
@@ -294,13 +294,13 @@ namespace Loop_Calculator
                             // place as the header's 20 + 15.
                             foreach (DataRow ii in loopDataSet.SistemaInterface.Rows)
                             {
-                                if (Convert.ToInt32(d[0]) == Convert.ToInt32(ii[0]) && conta == 0)
+                                if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(ii[index_bd.SistemaInterface_id_sistema]) && conta == 0)
                                 {
                                     conta++;
-                                    SW.WriteLine($"{Convert.ToInt32(ii[1]),-13}{ii[2].ToString()}");
+                                    SW.WriteLine($"{Convert.ToInt32(ii[index_bd.SistemaInterface_quant]),-13}{ii[index_bd.SistemaInterface_nome_interface].ToString()}");
                                 }
-                                else if (Convert.ToInt32(d[0]) == Convert.ToInt32(ii[0]) && conta != 0)
-                                    SW.WriteLine($"{"",-22}{Convert.ToInt32(ii[1]),-13}{ii[2].ToString()}");
+                                else if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(ii[index_bd.SistemaInterface_id_sistema]) && conta != 0)
+                                    SW.WriteLine($"{"",-22}{Convert.ToInt32(ii[index_bd.SistemaInterface_quant]),-13}{ii[index_bd.SistemaInterface_nome_interface].ToString()}");
                             }
                         }
 
@@ -337,12 +337,12 @@ namespace Loop_Calculator
                         conta = 0;
                         // Unlike interfaces and accessories, sounders are listed only for systems
                         // that pass check_for_psu.
-                        if (check_for_psu(d[3].ToString()))
+                        if (check_for_psu(d[index_bd.Sistema_nome_painel].ToString()))
                         {
-                            SW.Write($"{d[3].ToString(),-22}");                                                                         //Obtenção do nome da pkg que alimenta as interfaces
+                            SW.Write($"{d[index_bd.Sistema_nome_painel].ToString(),-22}");                                                                         //Obtenção do nome da pkg que alimenta as interfaces
 
                             foreach (DataRow ii in loopDataSet.Sirenes.Rows)
-                                if (Convert.ToInt32(d[0]) == Convert.ToInt32(ii[0]))
+                                if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(ii[index_bd.Sirenes_id_sistema]))
                                     conta++;
 
                             if (conta == 0)
@@ -353,13 +353,13 @@ namespace Loop_Calculator
                                 conta = 0;
                                 foreach (DataRow ii in loopDataSet.Sirenes.Rows)
                                 {
-                                    if (Convert.ToInt32(d[0]) == Convert.ToInt32(ii[0]) && conta == 0)
+                                    if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(ii[index_bd.Sirenes_id_sistema]) && conta == 0)
                                     {
                                         conta++;
-                                        SW.WriteLine($"{ii[1].ToString(),-13}{ii[2].ToString()}");
+                                        SW.WriteLine($"{ii[index_bd.Sirenes_quant].ToString(),-13}{ii[index_bd.Sirenes_sirene].ToString()}");
                                     }
-                                    else if (Convert.ToInt32(d[0]) == Convert.ToInt32(ii[0]) && conta != 0)
-                                        SW.WriteLine($"{"",-22}{ii[1].ToString(),-13}{ii[2].ToString()}");
+                                    else if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(ii[index_bd.Sirenes_id_sistema]) && conta != 0)
+                                        SW.WriteLine($"{"",-22}{ii[index_bd.Sirenes_quant].ToString(),-13}{ii[index_bd.Sirenes_sirene].ToString()}");
                                 }
                             }
                         }
@@ -395,10 +395,10 @@ namespace Loop_Calculator
                     foreach (DataRow d in loopDataSet.Sistema.Rows)
                     {
                         conta = 0;
-                        SW.Write($"{d[3].ToString(),-22}");                                                                         //Obtenção do nome da pkg que alimenta as interfaces
+                        SW.Write($"{d[index_bd.Sistema_nome_painel].ToString(),-22}");                                                                         //Obtenção do nome da pkg que alimenta as interfaces
 
                         foreach (DataRow ii in loopDataSet.Acessorios.Rows)
-                            if (Convert.ToInt32(d[0]) == Convert.ToInt32(ii[0]))
+                            if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(ii[index_bd.Acessorios_id_sistema]))
                                 conta++;
 
                         if (conta == 0)
@@ -409,13 +409,13 @@ namespace Loop_Calculator
                             conta = 0;
                             foreach (DataRow ii in loopDataSet.Acessorios.Rows)
                             {
-                                if (Convert.ToInt32(d[0]) == Convert.ToInt32(ii[0]) && conta == 0)
+                                if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(ii[index_bd.Acessorios_id_sistema]) && conta == 0)
                                 {
                                     conta++;
-                                    SW.WriteLine($"{ii[1].ToString(),-13}{ii[2].ToString()}");
+                                    SW.WriteLine($"{ii[index_bd.Acessorios_quant].ToString(),-13}{ii[index_bd.Acessorios_nome].ToString()}");
                                 }
-                                else if (Convert.ToInt32(d[0]) == Convert.ToInt32(ii[0]) && conta != 0)
-                                    SW.WriteLine($"{"",-22}{ii[1].ToString(),-13}{ii[2].ToString()}");
+                                else if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(ii[index_bd.Acessorios_id_sistema]) && conta != 0)
+                                    SW.WriteLine($"{"",-22}{ii[index_bd.Acessorios_quant].ToString(),-13}{ii[index_bd.Acessorios_nome].ToString()}");
                             }
                         }
                     }
@@ -438,16 +438,16 @@ namespace Loop_Calculator
                     foreach (DataRow d in loopDataSet.Sistema.Rows)
                     {
                         conta = 1;
-                        if (check_for_psu(d[3].ToString()))
+                        if (check_for_psu(d[index_bd.Sistema_nome_painel].ToString()))
                         {
-                            SW.WriteLine(d[3].ToString());
+                            SW.WriteLine(d[index_bd.Sistema_nome_painel].ToString());
                             SW.WriteLine();
 
                             // Loop numbers 1 to 13 are tried in turn. A loop with no rows under
                             // the filter prints nothing.
                             while (conta < 14)
                             {
-                                lacosBindingSource.Filter = "idsistema=" + Convert.ToInt32(d[0]).ToString() + "AND numlaco=" + conta.ToString();
+                                lacosBindingSource.Filter = "idsistema=" + Convert.ToInt32(d[index_bd.Sistema_id_sistema]).ToString() + "AND numlaco=" + conta.ToString();
                                 // The binding source count only decides whether the loop exists.
                                 // The device rows themselves are read straight from
                                 // loopDataSet.Lacos and Laco by comparing system id and loop
@@ -471,38 +471,38 @@ namespace Loop_Calculator
                                     SW.WriteLine();
                                     foreach (DataRow il in loopDataSet.Lacos.Rows)
                                     {
-                                        if (Convert.ToInt32(d[0]) == Convert.ToInt32(il[0]) && Convert.ToInt16(il[1]) == conta)
+                                        if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(il[index_bd.Lacos_id_sistema]) && Convert.ToInt16(il[index_bd.Lacos_numlaco]) == conta)
                                         {
-                                            SW.WriteLine($"{il[2].ToString(),-15}{il[3].ToString(),-20}{il[4].ToString()}");
+                                            SW.WriteLine($"{il[index_bd.Lacos_quant].ToString(),-15}{il[index_bd.Lacos_grupo].ToString(),-20}{il[index_bd.Lacos_dispo].ToString()}");
                                         }
                                     }
 
                                     SW.WriteLine();
                                     foreach (DataRow il in loopDataSet.Laco.Rows)
                                     {
-                                        if (Convert.ToInt32(d[0]) == Convert.ToInt32(il[0]) && Convert.ToInt16(il[1]) == conta)
+                                        if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(il[index_bd.Laco_id_sistema]) && Convert.ToInt16(il[index_bd.Laco_numlaco]) == conta)
                                         {
-                                            SW.WriteLine($"{textos(seccao, lang),-40}{il[2].ToString()}");
-                                            SW.WriteLine($"{(textos(84, lang) + ":"),-40}{il[3].ToString()}");                  //número de dispositivos no laço
-                                            SW.WriteLine($"{(textos(70, lang) + ":"),-40}{il[8].ToString()}");                  //consumo quiescente total
-                                            SW.WriteLine($"{(textos(71, lang) + ":"),-40}{il[9].ToString()}");                  //consumo alarme total
-                                            SW.WriteLine($"{(textos(75, lang) + ":"),-40}{il[11].ToString()}");                 //bateria necessária
+                                            SW.WriteLine($"{textos(seccao, lang),-40}{il[index_bd.Laco_seccao].ToString()}");
+                                            SW.WriteLine($"{(textos(84, lang) + ":"),-40}{il[index_bd.Laco_comp].ToString()}");                  //número de dispositivos no laço
+                                            SW.WriteLine($"{(textos(70, lang) + ":"),-40}{il[index_bd.Laco_iquis].ToString()}");                  //consumo quiescente total
+                                            SW.WriteLine($"{(textos(71, lang) + ":"),-40}{il[index_bd.Laco_ialarm].ToString()}");                  //consumo alarme total
+                                            SW.WriteLine($"{(textos(75, lang) + ":"),-40}{il[index_bd.Laco_ipeak].ToString()}");                 //bateria necessária
                                             SW.WriteLine();
 
                                             SW.Write($"{textos(167, lang),-40}");
                                             // Column 7 of the loop row chooses between status text
                                             // 168 and 169.
-                                            if (!Convert.ToBoolean(il[7]))
+                                            if (!Convert.ToBoolean(il[index_bd.Laco_result]))
                                                 SW.WriteLine(textos(168, lang));
-                                            else if (Convert.ToBoolean(il[7]))
+                                            else if (Convert.ToBoolean(il[index_bd.Laco_result]))
                                                 SW.WriteLine(textos(169, lang));
 
                                             // When the loop's stored notes in column 10 are not the
                                             // no-remarks text, they are printed under heading 175.
-                                            if (il[10].ToString() != backup)
+                                            if (il[index_bd.Laco_obs].ToString() != backup)
                                             {
                                                 SW.WriteLine(textos(175, lang));
-                                                SW.WriteLine(il[10].ToString());
+                                                SW.WriteLine(il[index_bd.Laco_obs].ToString());
                                             }
                                             SW.WriteLine();
                                         }
@@ -549,13 +549,13 @@ namespace Loop_Calculator
                     {
                         foreach (DataRow pl in loopDataSet.Painel.Rows)
                         {
-                            if (pl[1].ToString() == d[3].ToString())
+                            if (pl[index_bd.Painel_nome].ToString() == d[index_bd.Sistema_nome_painel].ToString())
                             {
                                 // Each Painel row whose name matches a system counts as one unit
                                 // at the price in column 10. Two systems with the same panel model
                                 // give two lines.
-                                SW.WriteLine($"{d[3],-25}{"1 X ",5}{pl[10],8:0.00}{Convert.ToDecimal(pl[10]),15:0.00}");
-                                totalPainel += Convert.ToDecimal(pl[10]);
+                                SW.WriteLine($"{d[index_bd.Sistema_nome_painel],-25}{"1 X ",5}{pl[index_bd.Painel_price],8:0.00}{Convert.ToDecimal(pl[index_bd.Painel_price]),15:0.00}");
+                                totalPainel += Convert.ToDecimal(pl[index_bd.Painel_price]);
                             }
                         }
                     }
@@ -585,22 +585,22 @@ namespace Loop_Calculator
                     // whole count is priced at that one model's price.
                     foreach (DataRow ii in loopDataSet.SistemaInterface.Rows)
                     {
-                        if (ii[2].ToString().StartsWith("INT"))
+                        if (ii[index_bd.SistemaInterface_nome_interface].ToString().StartsWith("INT"))
                         {
-                            numInterfaces += Convert.ToInt16(ii[1]);
-                            interint = ii[2].ToString();
+                            numInterfaces += Convert.ToInt16(ii[index_bd.SistemaInterface_quant]);
+                            interint = ii[index_bd.SistemaInterface_nome_interface].ToString();
                         }
                     }
                     if (numInterfaces > 0)
                     {
                         foreach (DataRow it in loopDataSet.Interface.Rows)
                         {
-                            if (it[1].ToString() == interint)
+                            if (it[index_bd.Interface_nome].ToString() == interint)
                             {
-                                SW.WriteLine($"{interint,-25}{numInterfaces.ToString() + " X ",5}{it[4],8:0.00}{numInterfaces * Convert.ToDecimal(it[4]),15:0.00}");
+                                SW.WriteLine($"{interint,-25}{numInterfaces.ToString() + " X ",5}{it[index_bd.Interface_price],8:0.00}{numInterfaces * Convert.ToDecimal(it[index_bd.Interface_price]),15:0.00}");
                                 // The interface subtotal is set once from the first Interface row
                                 // that matches, then the search stops.
-                                totalInterface = numInterfaces * Convert.ToDecimal(it[4]);
+                                totalInterface = numInterfaces * Convert.ToDecimal(it[index_bd.Interface_price]);
                                 break;
                             }
                         }
@@ -629,17 +629,17 @@ namespace Loop_Calculator
                     {
                         foreach (DataRow sr in loopDataSet.Sirenes.Rows)
                         {
-                            if (Convert.ToInt32(d[0]) == Convert.ToInt32(sr[0]))
+                            if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(sr[index_bd.Sirenes_id_sistema]))
                             {
                                 // A sounder is priced by matching its name to SirenesConv. The
                                 // line total is the quantity in column 1 times the unit price in
                                 // column 7. For example, 4 x 12.50 gives 50.00.
                                 foreach (DataRow sc in loopDataSet.SirenesConv.Rows)
                                 {
-                                    if (sr[2].ToString() == sc[2].ToString())
+                                    if (sr[index_bd.Sirenes_sirene].ToString() == sc[index_bd.SirenesConv_nome].ToString())
                                     {
-                                        SW.WriteLine($"{sc[2],-25}{sr[1] + " X ",5}{sc[7],8:0.00}{Convert.ToInt16(sr[1]) * Convert.ToDecimal(sc[7]),15:0.00}");
-                                        totalSirenes += Convert.ToInt16(sr[1]) * Convert.ToDecimal(sc[7]);
+                                        SW.WriteLine($"{sc[index_bd.SirenesConv_nome],-25}{sr[index_bd.Sirenes_quant] + " X ",5}{sc[index_bd.SirenesConv_price],8:0.00}{Convert.ToInt16(sr[index_bd.Sirenes_quant]) * Convert.ToDecimal(sc[index_bd.SirenesConv_price]),15:0.00}");
+                                        totalSirenes += Convert.ToInt16(sr[index_bd.Sirenes_quant]) * Convert.ToDecimal(sc[index_bd.SirenesConv_price]);
                                     }
                                 }
                             }
@@ -669,28 +669,28 @@ namespace Loop_Calculator
                     {
                         foreach (DataRow ac in loopDataSet.Acessorios.Rows)
                         {
-                            if (Convert.ToInt32(d[0]) == Convert.ToInt32(ac[0]))
+                            if (Convert.ToInt32(d[index_bd.Sistema_id_sistema]) == Convert.ToInt32(ac[index_bd.Acessorios_id_sistema]))
                             {
                                 foreach (DataRow dp in loopDataSet.Dispositivos.Rows)
                                 {
-                                    if (ac[2].ToString() == dp[2].ToString())
+                                    if (ac[index_bd.Acessorios_nome].ToString() == dp[index_bd.Dispositivo_id_nome].ToString())
                                     {
-                                        SW.WriteLine($"{dp[2],-25}{ac[1] + " X ",5}{dp[7],8:0.00}{Convert.ToInt16(ac[1]) * Convert.ToDecimal(dp[7]),15:0.00}");
-                                        totalAcessorios += Convert.ToInt16(ac[1]) * Convert.ToDecimal(dp[7]);
+                                        SW.WriteLine($"{dp[index_bd.Dispositivo_id_nome],-25}{ac[index_bd.Acessorios_quant] + " X ",5}{dp[index_bd.Dispositivo_price],8:0.00}{Convert.ToInt16(ac[index_bd.Acessorios_quant]) * Convert.ToDecimal(dp[index_bd.Dispositivo_price]),15:0.00}");
+                                        totalAcessorios += Convert.ToInt16(ac[index_bd.Acessorios_quant]) * Convert.ToDecimal(dp[index_bd.Dispositivo_price]);
                                     }
                                     // A "J-NET-IP" accessory sets quartFound. The first Interface
                                     // row whose name contains "QUART" is then added once as a
                                     // single item after the accessory list, however many J-NET-IP
                                     // units there are.
-                                    if (ac[2].ToString() == dp[2].ToString() && ac[2].ToString() == "J-NET-IP")
+                                    if (ac[index_bd.Acessorios_nome].ToString() == dp[index_bd.Dispositivo_id_nome].ToString() && ac[index_bd.Acessorios_nome].ToString() == "J-NET-IP")
                                     {
                                         foreach (DataRow it in loopDataSet.Interface.Rows)
                                         {
-                                            if (it[1].ToString().Contains("QUART"))
+                                            if (it[index_bd.Interface_nome].ToString().Contains("QUART"))
                                             {
                                                 quartFound = true;
-                                                qart = it[1].ToString();
-                                                quartPrice = Convert.ToDecimal(it[4]);
+                                                qart = it[index_bd.Interface_nome].ToString();
+                                                quartPrice = Convert.ToDecimal(it[index_bd.Interface_price]);
                                                 break;
                                             }
                                         }
@@ -732,19 +732,19 @@ namespace Loop_Calculator
                     {
                         foreach (DataRow il in loopDataSet.Lacos.Rows)
                         {
-                            if (dp[2].ToString() == il[4].ToString())
-                                conta += Convert.ToInt16(il[2]);
+                            if (dp[index_bd.Dispositivo_id_nome].ToString() == il[index_bd.Lacos_dispo].ToString())
+                                conta += Convert.ToInt16(il[index_bd.Lacos_quant]);
                         }
                         if (conta > 0)
                         {
-                            SW.WriteLine($"{dp[2],-25}{conta.ToString() + " X ",5}{dp[7],8:0.00}{conta * Convert.ToDecimal(dp[7]),15:0.00}");
-                            totalDispositivos += conta * Convert.ToDecimal(dp[7]);
+                            SW.WriteLine($"{dp[index_bd.Dispositivo_id_nome],-25}{conta.ToString() + " X ",5}{dp[index_bd.Dispositivo_price],8:0.00}{conta * Convert.ToDecimal(dp[index_bd.Dispositivo_price]),15:0.00}");
+                            totalDispositivos += conta * Convert.ToDecimal(dp[index_bd.Dispositivo_price]);
                             // Detectors whose names start with "QUANOMEX-AD" or "ZEOS" are counted
                             // so a matching base can be quoted for each one. Ten AD detectors give
                             // ten "QUANOMEX-DETECTOR BASE" units at the base price.
-                            if (dp[2].ToString().StartsWith("QUANOMEX-AD"))
+                            if (dp[index_bd.Dispositivo_id_nome].ToString().StartsWith("QUANOMEX-AD"))
                                 numAdDetectors += conta;
-                            else if (dp[2].ToString().StartsWith("ZEOS"))
+                            else if (dp[index_bd.Dispositivo_id_nome].ToString().StartsWith("ZEOS"))
                                 numZeosDetectors += conta;
                             conta = 0;
                         }
@@ -756,19 +756,19 @@ namespace Loop_Calculator
                     if (numAdDetectors > 0)
                     {
                         foreach (DataRow dp in loopDataSet.Dispositivos.Rows)
-                            if (dp[2].ToString() == "QUANOMEX-DETECTOR BASE")
+                            if (dp[index_bd.Dispositivo_id_nome].ToString() == "QUANOMEX-DETECTOR BASE")
                             {
-                                SW.WriteLine($"{dp[2],-25}{numAdDetectors.ToString() + " X ",5}{dp[7],8:0.00}{numAdDetectors * Convert.ToDecimal(dp[7]),15:0.00}");
-                                totalDispositivos += numAdDetectors * Convert.ToDecimal(dp[7]);
+                                SW.WriteLine($"{dp[index_bd.Dispositivo_id_nome],-25}{numAdDetectors.ToString() + " X ",5}{dp[index_bd.Dispositivo_price],8:0.00}{numAdDetectors * Convert.ToDecimal(dp[index_bd.Dispositivo_price]),15:0.00}");
+                                totalDispositivos += numAdDetectors * Convert.ToDecimal(dp[index_bd.Dispositivo_price]);
                             }
                     }
                     if (numZeosDetectors > 0)
                     {
                         foreach (DataRow dp in loopDataSet.Dispositivos.Rows)
-                            if (dp[2].ToString() == "ZEOS-BASE")
+                            if (dp[index_bd.Dispositivo_id_nome].ToString() == "ZEOS-BASE")
                             {
-                                SW.WriteLine($"{dp[2],-25}{numZeosDetectors.ToString() + " X ",5}{dp[7],8:0.00}{numZeosDetectors * Convert.ToDecimal(dp[7]),15:0.00}");
-                                totalDispositivos += numZeosDetectors * Convert.ToDecimal(dp[7]);
+                                SW.WriteLine($"{dp[index_bd.Dispositivo_id_nome],-25}{numZeosDetectors.ToString() + " X ",5}{dp[index_bd.Dispositivo_price],8:0.00}{numZeosDetectors * Convert.ToDecimal(dp[index_bd.Dispositivo_price]),15:0.00}");
+                                totalDispositivos += numZeosDetectors * Convert.ToDecimal(dp[index_bd.Dispositivo_price]);
                             }
                     }
                     SW.WriteLine();

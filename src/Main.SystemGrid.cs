@@ -33,9 +33,9 @@ namespace Loop_Calculator
                 {
                     foreach (DataRow row in loopDataSet.Interface.Rows)
                     {
-                        if (row[1].ToString() == lstequipment.SelectedItem.ToString())
+                        if (row[index_bd.Interface_nome].ToString() == lstequipment.SelectedItem.ToString())
                         {
-                            iid = Convert.ToInt16(row[0]);
+                            iid = Convert.ToInt16(row[index_bd.Interface_id_interface]);
                             break;
                         }
                     }
@@ -47,32 +47,32 @@ namespace Loop_Calculator
                         // above 32767 throw.
                         isiscol0linha = Convert.ToInt16(sistemaDataGridView.CurrentRow.Cells[0].Value);
 
-                        if (Convert.ToInt16(row[0]) == isiscol0linha)
+                        if (Convert.ToInt16(row[index_bd.Sistema_id_sistema]) == isiscol0linha)
                         {
                             estado = state_t.ADD_ROW;
 
                             foreach (DataRow r in loopDataSet.SistemaInterface.Rows)
                             {
-                                if (r[2].ToString() == lstequipment.SelectedItem.ToString() && r[0].ToString() == row[0].ToString())   // interface in the device tab
+                                if (r[index_bd.SistemaInterface_nome_interface].ToString() == lstequipment.SelectedItem.ToString() && r[index_bd.SistemaInterface_id_sistema].ToString() == row[index_bd.Sistema_id_sistema].ToString())   // interface in the device tab
                                 {
                                     // Every matching row is incremented, not just the first,
                                     // because this loop has no break; a duplicate name/system pair
                                     // would bump both.
                                     estado = state_t.INCREMENT;
-                                    r[1] = Convert.ToInt16(r[1]) + 1;
+                                    r[index_bd.SistemaInterface_quant] = Convert.ToInt16(r[index_bd.SistemaInterface_quant]) + 1;
                                 }                                
                             }
                             if (estado == state_t.ADD_ROW)
                             {
                                 DataRow r = loopDataSet.SistemaInterface.NewRow();
-                                r[0] = siscol0linha;
-                                r[2] = lstequipment.SelectedItem.ToString();
-                                r[3] = Convert.ToSingle(txtiquisdispo.Text);
+                                r[index_bd.SistemaInterface_id_sistema] = siscol0linha;
+                                r[index_bd.SistemaInterface_nome_interface] = lstequipment.SelectedItem.ToString();
+                                r[index_bd.SistemaInterface_iquis] = Convert.ToSingle(txtiquisdispo.Text);
                                 // The quantity is set before the interface id, so a new row always
                                 // takes the first branch and starts at 1; the else branch would
                                 // read r[4] while it is still unset.
-                                if (r[1].ToString() == "") r[1] = 1; else r[1] = Convert.ToInt16(r[4].ToString()) + 1;
-                                r[4] = iid;
+                                if (r[index_bd.SistemaInterface_quant].ToString() == "") r[index_bd.SistemaInterface_quant] = 1; else r[index_bd.SistemaInterface_quant] = Convert.ToInt16(r[index_bd.SistemaInterface_id_interface].ToString()) + 1;
+                                r[index_bd.SistemaInterface_id_interface] = iid;
                                 loopDataSet.SistemaInterface.Rows.Add(r);
                             }
                         }
@@ -105,9 +105,9 @@ namespace Loop_Calculator
                 {
                     foreach (DataRow row in loopDataSet.Interface.Rows)
                     {
-                        if (row[1].ToString() == lstequipment.SelectedItem.ToString())
+                        if (row[index_bd.Interface_nome].ToString() == lstequipment.SelectedItem.ToString())
                         {
-                            iid = Convert.ToInt16(row[0]);
+                            iid = Convert.ToInt16(row[index_bd.Interface_id_interface]);
                             break;
                         }
                     }
@@ -116,7 +116,7 @@ namespace Loop_Calculator
                     {
                         isiscol0linha = Convert.ToInt16(sistemaDataGridView.CurrentRow.Cells[0].Value);
 
-                        if (Convert.ToInt16(row[0]) == isiscol0linha)
+                        if (Convert.ToInt16(row[index_bd.Sistema_id_sistema]) == isiscol0linha)
                         {
                             estado = state_t.REMOVE;
 
@@ -125,15 +125,15 @@ namespace Loop_Calculator
                                 // Counts above 1 are decremented and a count of exactly 1 removes
                                 // the row; a zero or negative count matches neither branch and is
                                 // left untouched.
-                                if (r[2].ToString() == lstequipment.SelectedItem.ToString() && r[0].ToString() == row[0].ToString() && Convert.ToInt16(r[1]) > 1)   // interface in the device tab
+                                if (r[index_bd.SistemaInterface_nome_interface].ToString() == lstequipment.SelectedItem.ToString() && r[index_bd.SistemaInterface_id_sistema].ToString() == row[index_bd.Sistema_id_sistema].ToString() && Convert.ToInt16(r[index_bd.SistemaInterface_quant]) > 1)   // interface in the device tab
                                 {
                                     estado = state_t.DECREMENT;
-                                    r[1] = Convert.ToInt16(r[1]) - 1;
+                                    r[index_bd.SistemaInterface_quant] = Convert.ToInt16(r[index_bd.SistemaInterface_quant]) - 1;
                                     // Only the first matching row is decremented, unlike the
                                     // insert path which bumps every match.
                                     break;
                                 }
-                                else if (r[2].ToString() == lstequipment.SelectedItem.ToString() && r[0].ToString() == row[0].ToString() && Convert.ToInt16(r[1]) == 1)
+                                else if (r[index_bd.SistemaInterface_nome_interface].ToString() == lstequipment.SelectedItem.ToString() && r[index_bd.SistemaInterface_id_sistema].ToString() == row[index_bd.Sistema_id_sistema].ToString() && Convert.ToInt16(r[index_bd.SistemaInterface_quant]) == 1)
                                 {
                                     // Delete only marks the row in the DataTable; the break is
                                     // needed because the loop must not continue over a collection
@@ -168,7 +168,7 @@ namespace Loop_Calculator
                     EventArgs e = new EventArgs();
                     btnpainel_Click(this, e);
                 }
-                else if (!check_for_psu(row[3].ToString()))
+                else if (!check_for_psu(row[index_bd.Sistema_nome_painel].ToString()))
                 {
                     message(3);
                 }
@@ -176,18 +176,18 @@ namespace Loop_Calculator
                 {
                     foreach (DataRow r in loopDataSet.SirenesConv.Rows)
                     {
-                        if (r[2].ToString() == lstequipment.SelectedItem.ToString())
+                        if (r[index_bd.SirenesConv_nome].ToString() == lstequipment.SelectedItem.ToString())
                         {
                             // The add is attempted first; when the key refuses it, the row
                             // already exists and its quantity is raised instead.
                             try
                             {
                                 DataRow r2 = loopDataSet.Sirenes.NewRow();
-                                r2[0] = siscol0linha;
-                                r2[1] = 1;
-                                r2[2] = lstequipment.SelectedItem.ToString();
-                                r2[3] = Convert.ToSingle(r[4]);
-                                r2[4] = Convert.ToSingle(r[5]);
+                                r2[index_bd.Sirenes_id_sistema] = siscol0linha;
+                                r2[index_bd.Sirenes_quant] = 1;
+                                r2[index_bd.Sirenes_sirene] = lstequipment.SelectedItem.ToString();
+                                r2[index_bd.Sirenes_iquis] = Convert.ToSingle(r[index_bd.SirenesConv_iquis]);
+                                r2[index_bd.Sirenes_ialarm] = Convert.ToSingle(r[index_bd.SirenesConv_ialarm]);
                                 loopDataSet.Sirenes.Rows.Add(r2);
 
                                 sirenesDataGridView.CurrentRow.Selected = false;
@@ -198,18 +198,18 @@ namespace Loop_Calculator
                             {
                                 foreach (DataRow r2 in loopDataSet.Sirenes.Rows)
                                 {
-                                    if (Convert.ToInt32(r2[0]) == siscol0linha && r2[2].ToString() == lstequipment.SelectedItem.ToString())   // sirene in the device tab
+                                    if (Convert.ToInt32(r2[index_bd.Sirenes_id_sistema]) == siscol0linha && r2[index_bd.Sirenes_sirene].ToString() == lstequipment.SelectedItem.ToString())   // sirene in the device tab
                                     {
                                         // Math.Abs guards a negative stored quantity, so the next
                                         // value is always at least 1.
-                                        int u = Math.Abs(Convert.ToInt16(r2[1]));
+                                        int u = Math.Abs(Convert.ToInt16(r2[index_bd.Sirenes_quant]));
                                         u = u + 1;
-                                        r2[1] = u;
+                                        r2[index_bd.Sirenes_quant] = u;
                                         // Totals are recomputed from the catalog per-unit values
                                         // rather than added, so rounding does not build up: 3
                                         // units at 0.35 give 1.05.
-                                        r2[3] = Math.Round(u * Convert.ToSingle(r[4]), 2);
-                                        r2[4] = Math.Round(u * Convert.ToSingle(r[5]), 2);
+                                        r2[index_bd.Sirenes_iquis] = Math.Round(u * Convert.ToSingle(r[index_bd.SirenesConv_iquis]), 2);
+                                        r2[index_bd.Sirenes_ialarm] = Math.Round(u * Convert.ToSingle(r[index_bd.SirenesConv_ialarm]), 2);
                                         break;
                                     }
                                 }
@@ -241,7 +241,7 @@ namespace Loop_Calculator
                 // Column 10 of the system row holds the catalog id that column 0 of Painel is
                 // matched against; when nothing matches, the method does nothing, not even the
                 // focus change below.
-                if (row[0].ToString() == sistemaDataGridView.CurrentRow.Cells[10].Value.ToString())
+                if (row[index_bd.Painel_id_painel].ToString() == sistemaDataGridView.CurrentRow.Cells[10].Value.ToString())
                 {
                     if (sistemaBindingSource.Count > 0)
                     {
@@ -257,42 +257,42 @@ namespace Loop_Calculator
                         {
                             foreach (DataRow r in loopDataSet.Dispositivos.Rows)
                             {
-                                if (r[2].ToString() == lstequipment.SelectedItem.ToString())
+                                if (r[index_bd.Dispositivo_id_nome].ToString() == lstequipment.SelectedItem.ToString())
                                 {
-                                    iid = Convert.ToInt16(r[0]);
+                                    iid = Convert.ToInt16(r[index_bd.Dispositivo_id_dispositivo]);
                                     break;
                                 }
                             }
                             // Accessories may only hang off panels, repeaters or displays; any
                             // other catalog type gets message 3.
-                            if (row[16].ToString() == "PANEL" || row[16].ToString() == "REPEATER" || row[16].ToString() == "DISPLAY")
+                            if (row[index_bd.Painel_type].ToString() == "PANEL" || row[index_bd.Painel_type].ToString() == "REPEATER" || row[index_bd.Painel_type].ToString() == "DISPLAY")
                             {
                                 foreach (DataRow r2 in loopDataSet.Sistema.Rows)
                                 {                                    
                                     isiscol0linha = Convert.ToInt16(sistemaDataGridView.CurrentRow.Cells[0].Value);
 
-                                    if (Convert.ToInt16(r2[0]) == isiscol0linha)
+                                    if (Convert.ToInt16(r2[index_bd.Sistema_id_sistema]) == isiscol0linha)
                                     {
                                         estado = state_t.ADD_ROW;
 
                                         foreach (DataRow r in loopDataSet.Acessorios.Rows)
                                         {
-                                            if (r[2].ToString() == lstequipment.SelectedItem.ToString() && r[0].ToString() == r2[0].ToString())
+                                            if (r[index_bd.Acessorios_nome].ToString() == lstequipment.SelectedItem.ToString() && r[index_bd.Acessorios_id_sistema].ToString() == r2[index_bd.Sistema_id_sistema].ToString())
                                             {
                                                 estado = state_t.INCREMENT;
-                                                r[1] = Convert.ToInt16(r[1]) + 1;
+                                                r[index_bd.Acessorios_quant] = Convert.ToInt16(r[index_bd.Acessorios_quant]) + 1;
                                             }
                                         }
 
                                         if (estado == state_t.ADD_ROW)
                                         {
                                             DataRow r = loopDataSet.Acessorios.NewRow();
-                                            r[0] = siscol0linha;
-                                            r[1] = 1;
-                                            r[2] = lstequipment.SelectedItem.ToString();
-                                            r[3] = Convert.ToSingle(txtiquisdispo.Text);
-                                            r[4] = Convert.ToSingle(txtialarmdispo.Text);
-                                            r[5] = Convert.ToInt16(iid);
+                                            r[index_bd.Acessorios_id_sistema] = siscol0linha;
+                                            r[index_bd.Acessorios_quant] = 1;
+                                            r[index_bd.Acessorios_nome] = lstequipment.SelectedItem.ToString();
+                                            r[index_bd.Acessorios_iquis] = Convert.ToSingle(txtiquisdispo.Text);
+                                            r[index_bd.Acessorios_ialarm] = Convert.ToSingle(txtialarmdispo.Text);
+                                            r[index_bd.Acessorios_id_dispositivo] = Convert.ToInt16(iid);
                                             loopDataSet.Acessorios.Rows.Add(r);
                                             acessoriosDataGridView.CurrentRow.Selected = false;
                                             acessoriosDataGridView.Rows[acessoriosBindingSource.Count - 1].Cells[1].Selected = true;
@@ -340,9 +340,9 @@ namespace Loop_Calculator
                 {
                     foreach (DataRow row in loopDataSet.Dispositivos.Rows)
                     {
-                        if (row[2].ToString() == lstequipment.SelectedItem.ToString())
+                        if (row[index_bd.Dispositivo_id_nome].ToString() == lstequipment.SelectedItem.ToString())
                         {
-                            iid = Convert.ToInt16(row[0]);
+                            iid = Convert.ToInt16(row[index_bd.Dispositivo_id_dispositivo]);
                             break;
                         }
                     }
@@ -351,19 +351,19 @@ namespace Loop_Calculator
                     {
                         isiscol0linha = Convert.ToInt16(sistemaDataGridView.CurrentRow.Cells[0].Value);
 
-                        if (Convert.ToInt16(row[0]) == isiscol0linha)
+                        if (Convert.ToInt16(row[index_bd.Sistema_id_sistema]) == isiscol0linha)
                         {
                             estado = state_t.REMOVE;
 
                             foreach (DataRow r in loopDataSet.Acessorios.Rows)
                             {
-                                if (r[2].ToString() == lstequipment.SelectedItem.ToString() && r[0].ToString() == row[0].ToString() && Convert.ToInt16(r[1]) > 1)
+                                if (r[index_bd.Acessorios_nome].ToString() == lstequipment.SelectedItem.ToString() && r[index_bd.Acessorios_id_sistema].ToString() == row[index_bd.Sistema_id_sistema].ToString() && Convert.ToInt16(r[index_bd.Acessorios_quant]) > 1)
                                 {
                                     estado = state_t.DECREMENT;
-                                    r[1] = Convert.ToInt16(r[1]) - 1;
+                                    r[index_bd.Acessorios_quant] = Convert.ToInt16(r[index_bd.Acessorios_quant]) - 1;
                                     break;
                                 }
-                                else if (r[2].ToString() == lstequipment.SelectedItem.ToString() && r[0].ToString() == row[0].ToString() && Convert.ToInt16(r[1]) == 1)
+                                else if (r[index_bd.Acessorios_nome].ToString() == lstequipment.SelectedItem.ToString() && r[index_bd.Acessorios_id_sistema].ToString() == row[index_bd.Sistema_id_sistema].ToString() && Convert.ToInt16(r[index_bd.Acessorios_quant]) == 1)
                                 {
                                     r.Delete();
                                     break;
@@ -439,7 +439,7 @@ namespace Loop_Calculator
 
                 DataRow sisrow = loopDataSet.Sistema.Rows[sislinha];
 
-                if (sisrow[3].ToString() == mainpanel)
+                if (sisrow[index_bd.Sistema_nome_painel].ToString() == mainpanel)
                 { 
                     // The first interface added to the main panel becomes the main interface; on
                     // central type 2 a second one may take the role if none has been set yet.
@@ -481,9 +481,9 @@ namespace Loop_Calculator
 
                 foreach (DataRow row in loopDataSet.Painel.Rows)
                 {
-                    if (row[1].ToString() == sisrow[3].ToString())
+                    if (row[index_bd.Painel_nome].ToString() == sisrow[index_bd.Sistema_nome_painel].ToString())
                     {
-                        iaux = Convert.ToSingle(row[5]);
+                        iaux = Convert.ToSingle(row[index_bd.Painel_imaxsounder]);
                         break;
                     }
                 }
@@ -492,7 +492,7 @@ namespace Loop_Calculator
                 {
                     // Only the alarm current column (4) of each sounder row is summed against the
                     // panel's auxiliary limit from Painel column 5.
-                    if (Convert.ToInt32(r[0]) == Convert.ToInt32(sisrow[0])) sumsir += Convert.ToSingle(r[4]);
+                    if (Convert.ToInt32(r[index_bd.Sirenes_id_sistema]) == Convert.ToInt32(sisrow[index_bd.Sistema_id_sistema])) sumsir += Convert.ToSingle(r[index_bd.Sirenes_ialarm]);
                 }
 
                 if (sumsir > iaux)
@@ -501,13 +501,13 @@ namespace Loop_Calculator
                     errorProvider1.SetError(lblsireneconv, textos(121, lang));
                     // Column 11 flags the sounder overload for this system row; cond[14] is set
                     // here but cleared elsewhere, never in this method.
-                    sisrow[11] = true;        // sirenes > iaux
+                    sisrow[index_bd.Sistema_result_sounder] = true;        // sirenes > iaux
                     cond[14] = true;
                 }
                 else if (sumsir <= iaux)
                 {
                     errorProvider1.SetError(lblsireneconv, "");
-                    sisrow[11] = false;        // sirenes > iaux
+                    sisrow[index_bd.Sistema_result_sounder] = false;        // sirenes > iaux
                 }
             }
             else
@@ -528,12 +528,12 @@ namespace Loop_Calculator
                 foreach (DataRow row in loopDataSet.Sistema.Rows)
                     foreach (DataRow r in loopDataSet.Acessorios.Rows)
                     {
-                        if (Convert.ToInt32(r[0]) == Convert.ToInt32(row[0]))
+                        if (Convert.ToInt32(r[index_bd.Acessorios_id_sistema]) == Convert.ToInt32(row[index_bd.Sistema_id_sistema]))
                         {                            
                             // The accessory counts are gathered across every system row, by exact
                             // catalog name; the totals are not used in this method.
-                            if (r[2].ToString() == "J-NET-MPX-REL (8Z)") accj += Convert.ToInt16(r[1]);
-                            else if (r[2].ToString() == "MPX-LED (16Z)") accbx += Convert.ToInt16(r[1]);
+                            if (r[index_bd.Acessorios_nome].ToString() == "J-NET-MPX-REL (8Z)") accj += Convert.ToInt16(r[index_bd.Acessorios_quant]);
+                            else if (r[index_bd.Acessorios_nome].ToString() == "MPX-LED (16Z)") accbx += Convert.ToInt16(r[index_bd.Acessorios_quant]);
                         }
                     }
             }
@@ -551,11 +551,11 @@ namespace Loop_Calculator
 
             foreach (DataRow row in loopDataSet.Painel.Rows)
             {
-                if (item_name == row[1].ToString())
+                if (item_name == row[index_bd.Painel_nome].ToString())
                 {
                     // Zero or negative PSU current means no supply; a name not found in Painel
                     // counts as having one, since opt starts true.
-                    if (Convert.ToSingle(row[9]) > 0) opt = true; else opt = false;
+                    if (Convert.ToSingle(row[index_bd.Painel_psu]) > 0) opt = true; else opt = false;
                     break;
                 }
             }
@@ -646,13 +646,13 @@ namespace Loop_Calculator
 
                 foreach (DataRow row in loopDataSet.Painel.Rows)
                 {
-                    if (temprow[13].ToString() == row[0].ToString())
+                    if (temprow[index_bd.Sistema_id_painel].ToString() == row[index_bd.Painel_id_painel].ToString())
                     {
                         if (e.ColumnIndex == 2)
                         {
                             // Loop counts outside 0–99 on secondary rows reset to 0; row 0 is not
                             // checked here.
-                            if (e.RowIndex != 0 && (temprow[2].ToString() == "" || Convert.ToInt16(temprow[2]) < 0 || Convert.ToInt16(temprow[2]) > 99))
+                            if (e.RowIndex != 0 && (temprow[index_bd.Sistema_id_ref].ToString() == "" || Convert.ToInt16(temprow[index_bd.Sistema_id_ref]) < 0 || Convert.ToInt16(temprow[index_bd.Sistema_id_ref]) > 99))
                             {
                                 sistemaDataGridView[2, e.RowIndex].Value = 0;
                             }
@@ -660,14 +660,14 @@ namespace Loop_Calculator
                         }
                         else if (e.ColumnIndex == 6)
                         {
-                            if (row[0].ToString() == temprow[13].ToString())
+                            if (row[index_bd.Painel_id_painel].ToString() == temprow[index_bd.Sistema_id_painel].ToString())
                             {
-                                if (Convert.ToSingle(temprow[6]) > Convert.ToSingle(row[6]))
+                                if (Convert.ToSingle(temprow[index_bd.Sistema_panel_aux]) > Convert.ToSingle(row[index_bd.Painel_imaxaux]))
                                 {
-                                    MessageBox.Show("IAux. Out max = " + row[6].ToString() + "mA", textos(142, lang), MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    MessageBox.Show("IAux. Out max = " + row[index_bd.Painel_imaxaux].ToString() + "mA", textos(142, lang), MessageBoxButtons.OK, MessageBoxIcon.Error);
                                     // Auxiliary output above the catalog maximum in Painel column
                                     // 6 is clamped to that maximum after warning.
-                                    temprow[6] = Convert.ToSingle(row[6]);
+                                    temprow[index_bd.Sistema_panel_aux] = Convert.ToSingle(row[index_bd.Painel_imaxaux]);
                                 }
                             }
                             verificar_limites();
@@ -675,16 +675,16 @@ namespace Loop_Calculator
                         }
                         else if (e.ColumnIndex == 7)
                         {
-                            if (row[16].ToString() == "PANEL")
+                            if (row[index_bd.Painel_type].ToString() == "PANEL")
                             {
                                 // Empty values default to 24, capped at 72; column 8 below
                                 // defaults to 30 with a cap of 60.
-                                if (temprow[7].ToString() == "") temprow[7] = 24; else if (Convert.ToSingle(temprow[7]) > 72) temprow[7] = 72;
+                                if (temprow[index_bd.Sistema_time_manut].ToString() == "") temprow[index_bd.Sistema_time_manut] = 24; else if (Convert.ToSingle(temprow[index_bd.Sistema_time_manut]) > 72) temprow[index_bd.Sistema_time_manut] = 72;
                             }
                             verificar_limites();
                             for (int x = 0; x < sistemaBindingSource.Count; x++)
                             {
-                                if (check_for_psu(sistemaDataGridView[3, x].Value.ToString())) sistemaDataGridView[7, x].Value = Convert.ToSingle(temprow[7]);
+                                if (check_for_psu(sistemaDataGridView[3, x].Value.ToString())) sistemaDataGridView[7, x].Value = Convert.ToSingle(temprow[index_bd.Sistema_time_manut]);
                             }
                             // Tells the Return handler that a battery cell just changed so it can
                             // move the selection back up to row 0.
@@ -693,14 +693,14 @@ namespace Loop_Calculator
                         }
                         else if (e.ColumnIndex == 8)
                         {
-                            if (row[16].ToString() == "PANEL")
+                            if (row[index_bd.Painel_type].ToString() == "PANEL")
                             {
-                                if (temprow[8].ToString() == "") temprow[8] = 30; else if (Convert.ToSingle(temprow[8]) > 60) temprow[8] = 60; 
+                                if (temprow[index_bd.Sistema_time_alarm].ToString() == "") temprow[index_bd.Sistema_time_alarm] = 30; else if (Convert.ToSingle(temprow[index_bd.Sistema_time_alarm]) > 60) temprow[index_bd.Sistema_time_alarm] = 60; 
                             }
                             verificar_limites();
                             for (int x = 0; x < sistemaBindingSource.Count; x++)
                             {
-                                if (check_for_psu(sistemaDataGridView[3, x].Value.ToString())) sistemaDataGridView[8, x].Value = Convert.ToSingle(temprow[8]);
+                                if (check_for_psu(sistemaDataGridView[3, x].Value.ToString())) sistemaDataGridView[8, x].Value = Convert.ToSingle(temprow[index_bd.Sistema_time_alarm]);
                             }
                             coluna = true;    // for the return key
                             altera = true;
@@ -748,7 +748,7 @@ namespace Loop_Calculator
                         }
                         errorProvider1.SetError(lblsireneconv, "");
 
-                        if (sisrow[3].ToString() == mainpanel)
+                        if (sisrow[index_bd.Sistema_nome_painel].ToString() == mainpanel)
                         {
                             while (sistemaInterfaceBindingSource.Count > 0)
                             {
@@ -756,7 +756,7 @@ namespace Loop_Calculator
                                 sistemaInterfaceBindingSource.MoveNext();
                             }
                         }
-                        else if (sisrow[3].ToString() != mainpanel && sistemaInterfaceBindingSource.Count > 0)
+                        else if (sisrow[index_bd.Sistema_nome_painel].ToString() != mainpanel && sistemaInterfaceBindingSource.Count > 0)
                         {
                             sistemaInterfaceBindingSource.RemoveCurrent();                            
                         }
@@ -773,7 +773,7 @@ namespace Loop_Calculator
                         // Loop rows exist only for systems with their own PSU, so only those are
                         // cleared; the filters are reset first so only this system's loops are
                         // removed.
-                        if (check_for_psu(sisrow[3].ToString()))
+                        if (check_for_psu(sisrow[index_bd.Sistema_nome_painel].ToString()))
                         {
                             siscol0linha = Convert.ToInt32(sistemaDataGridView.CurrentRow.Cells[0].Value);
 
@@ -798,11 +798,11 @@ namespace Loop_Calculator
 
                         foreach (DataRow row in loopDataSet.Painel.Rows)
                         {
-                            if (row[1].ToString() == sisrow[3].ToString())
+                            if (row[index_bd.Painel_nome].ToString() == sisrow[index_bd.Sistema_nome_painel].ToString())
                             {
                                 // The deleted panel's catalog loop count (Painel column 2) is
                                 // taken off the running total.
-                                numlacostotal -= Convert.ToInt16(row[2]);
+                                numlacostotal -= Convert.ToInt16(row[index_bd.Painel_numlacos]);
                                 if (numlacostotal < 10) this.lbltotalacos.Text = "0" + numlacostotal.ToString(); else this.lbltotalacos.Text = numlacostotal.ToString();
                                 break;
                             }
@@ -810,7 +810,7 @@ namespace Loop_Calculator
 
                         // Deleting the only remaining row, or the last real row next to an empty
                         // main slot, resets the whole system.
-                        if ((sisrow[3].ToString() == mainpanel && sistemaBindingSource.Count == 1)
+                        if ((sisrow[index_bd.Sistema_nome_painel].ToString() == mainpanel && sistemaBindingSource.Count == 1)
                             || (panelmain == false && sistemaBindingSource.Count == 2))
                         {
                             if (central == 1 && tabulador.TabCount == 3)
@@ -828,7 +828,7 @@ namespace Loop_Calculator
                             errorProvider1.SetError(lblsireneconv, "");
                             errorProvider1.SetError(lblacessorios, "");
                         }
-                        else if (sisrow[3].ToString() == mainpanel && sistemaBindingSource.Count > 1)
+                        else if (sisrow[index_bd.Sistema_nome_painel].ToString() == mainpanel && sistemaBindingSource.Count > 1)
                         {
                             // When other rows remain, the main panel row is kept as a red,
                             // read-only placeholder with default values instead of being deleted,
@@ -839,7 +839,7 @@ namespace Loop_Calculator
                             this.sistemaDataGridView[7, 0].Value = 24;
                             this.sistemaDataGridView[8, 0].Value = 30;
 
-                            sisrow[10] = sisrow[11] = sisrow[12] = false;
+                            sisrow[index_bd.Sistema_result_psu] = sisrow[index_bd.Sistema_result_sounder] = sisrow[index_bd.Sistema_result_acessory] = false;
 
                             this.sistemaDataGridView.Rows[0].DefaultCellStyle = new DataGridViewCellStyle { BackColor = Color.Red };
                             this.sistemaDataGridView.Rows[0].ErrorText = textos(187, lang);
@@ -858,7 +858,7 @@ namespace Loop_Calculator
                                 this.tabulador.TabPages.Remove(tabPage3);
                             }
                         }
-                        else if (sisrow[3].ToString() != mainpanel && sistemaBindingSource.Count >= 2)
+                        else if (sisrow[index_bd.Sistema_nome_painel].ToString() != mainpanel && sistemaBindingSource.Count >= 2)
                         {
                             sisrow.Delete();
                         }

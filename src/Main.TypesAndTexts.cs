@@ -485,17 +485,17 @@ namespace Loop_Calculator
             // by lang.
             dispositivosTableAdapter.Fill(loopDataSet.Dispositivos);
             foreach (DataRow Myrow2 in loopDataSet.Dispositivos.Rows)
-                if (Myrow2[1].ToString() == "Detectores" || Myrow2[1].ToString() == "Detectors" || Myrow2[1].ToString() == "Melder" || Myrow2[1].ToString() == "Detektorer" || Myrow2[1].ToString() == "Ilmaisimet")
-                    Myrow2[1] = textos(93, lang);
-                else if (Myrow2[1].ToString() == "Botoneiras" || Myrow2[1].ToString() == "Call Points" || Myrow2[1].ToString() == "Handmelder" || Myrow2[1].ToString() == "Manuelle meldere" ||
-                    Myrow2[1].ToString() == "Palopainikkeet" || Myrow2[1].ToString() == "Brandtryckknappar" || Myrow2[1].ToString() == "Pulsadores")
-                    Myrow2[1] = textos(94, lang);
-                else if (Myrow2[1].ToString() == "Sirenes" || Myrow2[1].ToString() == "Sounders" || Myrow2[1].ToString() == "Sirenen" || Myrow2[1].ToString() == "Sirener" ||
-                    Myrow2[1].ToString() == "Sireenit" || Myrow2[1].ToString() == "Sirenas")
-                    Myrow2[1] = textos(95, lang);
-                else if (Myrow2[1].ToString() == "Módulos" || Myrow2[1].ToString() == "Modules" || Myrow2[1].ToString() == "Module" || Myrow2[1].ToString() == "Moduler" 
-                    || Myrow2[1].ToString() == "Moduulit" || Myrow2[1].ToString() == "Modulos")
-                    Myrow2[1] = textos(96, lang);
+                if (Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Detectores" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Detectors" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Melder" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Detektorer" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Ilmaisimet")
+                    Myrow2[index_bd.Dispositivo_id_grupo] = textos(93, lang);
+                else if (Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Botoneiras" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Call Points" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Handmelder" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Manuelle meldere" ||
+                    Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Palopainikkeet" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Brandtryckknappar" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Pulsadores")
+                    Myrow2[index_bd.Dispositivo_id_grupo] = textos(94, lang);
+                else if (Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Sirenes" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Sounders" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Sirenen" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Sirener" ||
+                    Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Sireenit" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Sirenas")
+                    Myrow2[index_bd.Dispositivo_id_grupo] = textos(95, lang);
+                else if (Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Módulos" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Modules" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Module" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Moduler" 
+                    || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Moduulit" || Myrow2[index_bd.Dispositivo_id_grupo].ToString() == "Modulos")
+                    Myrow2[index_bd.Dispositivo_id_grupo] = textos(96, lang);
 
             // Writes the renamed categories back, so the stored Dispositivos names follow the last
             // language chosen. A name that matches none of the lists is left unchanged and is not
@@ -514,17 +514,17 @@ namespace Loop_Calculator
                 // Column 3 of Lacos holds the same category names as column 1 of Dispositivos, and
                 // both tables are mapped to the same text rows 93 to 96. Lookups that compare the
                 // two columns by name only match while both are renamed together.
-                if (Myrow2[3].ToString() == "Detectores" || Myrow2[3].ToString() == "Detectors" || Myrow2[3].ToString() == "Melder" || Myrow2[3].ToString() == "Detektorer" || Myrow2[3].ToString() == "Ilmaisimet")
-                    Myrow2[3] = textos(93, lang);
-                else if (Myrow2[3].ToString() == "Botoneiras" || Myrow2[3].ToString() == "Call Points" || Myrow2[3].ToString() == "Handmelder" || Myrow2[3].ToString() == "Manuelle meldere" ||
-                    Myrow2[3].ToString() == "Palopainikkeet" || Myrow2[3].ToString() == "Brandtryckknappar" || Myrow2[3].ToString() == "Pulsadores")
-                    Myrow2[3] = textos(94, lang);
-                else if (Myrow2[3].ToString() == "Sirenes" || Myrow2[3].ToString() == "Sounders" || Myrow2[3].ToString() == "Sirenen" || Myrow2[3].ToString() == "Sirener" ||
-                    Myrow2[3].ToString() == "Sireenit" || Myrow2[3].ToString() == "Sirenas")
-                    Myrow2[3] = textos(95, lang);
-                else if (Myrow2[3].ToString() == "Módulos" || Myrow2[3].ToString() == "Modules" || Myrow2[3].ToString() == "Module" || Myrow2[3].ToString() == "Moduler"
-                    || Myrow2[3].ToString() == "Moduulit" || Myrow2[3].ToString() == "Modulos")
-                    Myrow2[3] = textos(96, lang);
+                if (Myrow2[index_bd.Lacos_grupo].ToString() == "Detectores" || Myrow2[index_bd.Lacos_grupo].ToString() == "Detectors" || Myrow2[index_bd.Lacos_grupo].ToString() == "Melder" || Myrow2[index_bd.Lacos_grupo].ToString() == "Detektorer" || Myrow2[index_bd.Lacos_grupo].ToString() == "Ilmaisimet")
+                    Myrow2[index_bd.Lacos_grupo] = textos(93, lang);
+                else if (Myrow2[index_bd.Lacos_grupo].ToString() == "Botoneiras" || Myrow2[index_bd.Lacos_grupo].ToString() == "Call Points" || Myrow2[index_bd.Lacos_grupo].ToString() == "Handmelder" || Myrow2[index_bd.Lacos_grupo].ToString() == "Manuelle meldere" ||
+                    Myrow2[index_bd.Lacos_grupo].ToString() == "Palopainikkeet" || Myrow2[index_bd.Lacos_grupo].ToString() == "Brandtryckknappar" || Myrow2[index_bd.Lacos_grupo].ToString() == "Pulsadores")
+                    Myrow2[index_bd.Lacos_grupo] = textos(94, lang);
+                else if (Myrow2[index_bd.Lacos_grupo].ToString() == "Sirenes" || Myrow2[index_bd.Lacos_grupo].ToString() == "Sounders" || Myrow2[index_bd.Lacos_grupo].ToString() == "Sirenen" || Myrow2[index_bd.Lacos_grupo].ToString() == "Sirener" ||
+                    Myrow2[index_bd.Lacos_grupo].ToString() == "Sireenit" || Myrow2[index_bd.Lacos_grupo].ToString() == "Sirenas")
+                    Myrow2[index_bd.Lacos_grupo] = textos(95, lang);
+                else if (Myrow2[index_bd.Lacos_grupo].ToString() == "Módulos" || Myrow2[index_bd.Lacos_grupo].ToString() == "Modules" || Myrow2[index_bd.Lacos_grupo].ToString() == "Module" || Myrow2[index_bd.Lacos_grupo].ToString() == "Moduler"
+                    || Myrow2[index_bd.Lacos_grupo].ToString() == "Moduulit" || Myrow2[index_bd.Lacos_grupo].ToString() == "Modulos")
+                    Myrow2[index_bd.Lacos_grupo] = textos(96, lang);
             }
             // Restores the filter saved above, so the grid shows the same subset as before the
             // translation ran.
@@ -576,7 +576,7 @@ namespace Loop_Calculator
             {
                 /* Compare item name with the cell content, 
                    however it introduces a bug if more than one entry is the same -> don't touch it */
-                if (row[1].ToString() == item)
+                if (row[index_bd.Dispositivo_id_grupo].ToString() == item)
                 {
                     s = row[field].ToString();
                     break;
@@ -597,7 +597,7 @@ namespace Loop_Calculator
             {
                 /* Compare item name with the cell content, 
                    however it introduces a bug if more than one entry is the same -> don't touch it */
-                if (row[1].ToString().Equals(item))
+                if (row[index_bd.Painel_nome].ToString().Equals(item))
                 {
                     s = row[field].ToString();
                     break;
@@ -616,11 +616,11 @@ namespace Loop_Calculator
             {
                 /* Compare item name with the cell content, 
                    however it introduces a bug if more than one entry is the same -> don't touch it */
-                if (row[1].ToString().Equals(item))
+                if (row[index_bd.Painel_nome].ToString().Equals(item))
                 {
                     // Convert.ToInt16 turns a DBNull cell into 0, so an empty column 9 is read as
                     // not a PSU.
-                    if (Convert.ToInt16(row[9]) > 0)
+                    if (Convert.ToInt16(row[index_bd.Painel_psu]) > 0)
                     {
                         return true;
                     }

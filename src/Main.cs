@@ -334,8 +334,8 @@ namespace Loop_Calculator
                 // order, so index i refers to the same record in both. Column 1 holds the group
                 // and column 2 the name shown.
                 DataRow recordRow1 = loopDataSet.Dispositivos.Rows[i];
-                if (recordRow1[1].ToString() == grupo)
-                    lstequipment.Items.Add(recordRow1[2].ToString());
+                if (recordRow1[index_bd.Dispositivo_id_grupo].ToString() == grupo)
+                    lstequipment.Items.Add(recordRow1[index_bd.Dispositivo_id_nome].ToString());
             }
             // When the list has items, the first one starts selected and the height follows the
             // item count.
@@ -393,9 +393,9 @@ namespace Loop_Calculator
             for (int i = 0; i < dispositivosBindingSource.Count; i++)
             {
                 DataRow recordRow1 = loopDataSet.Dispositivos.Rows[i];
-                if (recordRow1[1].ToString() == grupo)
+                if (recordRow1[index_bd.Dispositivo_id_grupo].ToString() == grupo)
                 {
-                    lstequipment.Items.Add(recordRow1[2].ToString());
+                    lstequipment.Items.Add(recordRow1[index_bd.Dispositivo_id_nome].ToString());
                 }
             }
 
@@ -447,8 +447,8 @@ namespace Loop_Calculator
             for (int i = 0; i < dispositivosBindingSource.Count; i++)
             {
                 DataRow recordRow1 = loopDataSet.Dispositivos.Rows[i];
-                if (recordRow1[1].ToString() == grupo)
-                    lstequipment.Items.Add(recordRow1[2].ToString());
+                if (recordRow1[index_bd.Dispositivo_id_grupo].ToString() == grupo)
+                    lstequipment.Items.Add(recordRow1[index_bd.Dispositivo_id_nome].ToString());
             }
             if (lstequipment.Items.Count > 0)
             {
@@ -499,9 +499,9 @@ namespace Loop_Calculator
                 DataRow recordRow1 = loopDataSet.Dispositivos.Rows[i];
                 // Modules are the only loop group also filtered on column 10, which must equal
                 // device_connetion[1].
-                if (recordRow1[1].ToString() == grupo && recordRow1[10].ToString() == device_connetion[1])
+                if (recordRow1[index_bd.Dispositivo_id_grupo].ToString() == grupo && recordRow1[index_bd.Dispositivo_connection].ToString() == device_connetion[1])
                 {
-                    lstequipment.Items.Add(recordRow1[2].ToString());
+                    lstequipment.Items.Add(recordRow1[index_bd.Dispositivo_id_nome].ToString());
                 }
             }
             if (lstequipment.Items.Count > 0)

@@ -58,7 +58,7 @@ namespace Loop_Calculator
                         errorProvider1.SetError(lblacessorios, "");
 
                         // apagar lacos do painel
-                        if (check_for_psu(dr[3].ToString()))
+                        if (check_for_psu(dr[index_bd.Sistema_nome_painel].ToString()))
                         {
                             // Column 0 of the selected panel row is the system id. Both loop
                             // tables are filtered by it so that only this panel's loops and loop
@@ -89,9 +89,9 @@ namespace Loop_Calculator
                         // actualizar numlacostotal e lbltotalacos
                         foreach (DataRow dr2 in loopDataSet.Painel.Rows)
                         {
-                            if (dr2[1].ToString() == dr[3].ToString())
+                            if (dr2[index_bd.Painel_nome].ToString() == dr[index_bd.Sistema_nome_painel].ToString())
                             {
-                                numlacostotal = numlacostotal - Convert.ToInt16(dr2[2]);
+                                numlacostotal = numlacostotal - Convert.ToInt16(dr2[index_bd.Painel_numlacos]);
                                 // Pads the total to two digits for the label, so 7 shows as "07"
                                 // and 12 shows as "12". A negative total would show as "0-1".
                                 if (numlacostotal < 10)
@@ -103,7 +103,7 @@ namespace Loop_Calculator
                         }
 
                         // painel principal como unico painel existente ou painel secundario com 2 paineis
-                        if ((dr[3].ToString() == mainpanel && sistemaBindingSource.Count == 1) || !panelmain && sistemaBindingSource.Count == 2)
+                        if ((dr[index_bd.Sistema_nome_painel].ToString() == mainpanel && sistemaBindingSource.Count == 1) || !panelmain && sistemaBindingSource.Count == 2)
                         {
                             // eliminar tabpage3 se nao tem mais centrais na tabela sistema
                             if (central == 1 && tabulador.TabCount == 3)
@@ -127,7 +127,7 @@ namespace Loop_Calculator
                             errorProvider1.SetError(lblacessorios, "");
                         }
                         // painel principal
-                        else if (dr[3].ToString() == mainpanel && sistemaBindingSource.Count > 1)
+                        else if (dr[index_bd.Sistema_nome_painel].ToString() == mainpanel && sistemaBindingSource.Count > 1)
                         {
                             panelmain = intermain = false;
                             mainpanel = mainterface = "";
@@ -140,9 +140,9 @@ namespace Loop_Calculator
                             sistemaDataGridView[8, 0].Value = 30;
                             // Columns 10 to 12 of the row are set to false along with the grid
                             // reset, so the stored row matches the blank placeholder.
-                            dr[10] = false;
-                            dr[11] = false;
-                            dr[12] = false;
+                            dr[index_bd.Sistema_result_psu] = false;
+                            dr[index_bd.Sistema_result_sounder] = false;
+                            dr[index_bd.Sistema_result_acessory] = false;
                             // The red background, the row error text and read-only mark row 0 as
                             // an empty main slot. The user must pick a new main panel before the
                             // row can be edited.
@@ -156,7 +156,7 @@ namespace Loop_Calculator
                             if (tabulador.TabCount == 3)
                                 tabulador.TabPages.Remove(tabPage3);
                         }
-                        else if (dr[3].ToString() != mainpanel && sistemaBindingSource.Count >= 2 )
+                        else if (dr[index_bd.Sistema_nome_painel].ToString() != mainpanel && sistemaBindingSource.Count >= 2 )
                         {
                             // `Delete` marks the row as deleted in the DataSet rather than
                             // removing it outright, so the change is still tracked.
