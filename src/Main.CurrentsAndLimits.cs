@@ -329,7 +329,7 @@ namespace Loop_Calculator
             // The limits are 165 for standby and 900 for alarm and peak. cond[1], cond[7] and
             // cond[9] are set only when the value stays over the limit even after the tolerance is
             // subtracted.
-            if (quisloop[l] > 165)
+            if (quisloop[l] > loop_iquis_threshold)
             {
                 cond[0] = true;
             }
@@ -339,9 +339,9 @@ namespace Loop_Calculator
             }
             // The PWM check swaps the PWM devices' alarm current for their standby current and
             // then compares the result with the 165 limit.
-            if (alarmpwm[l] > 0 && (alarmloop[l] - alarmpwm[l] + iquiscient_to_increment_due_alarmpwm[l]) > 165)
+            if (alarmpwm[l] > 0 && (alarmloop[l] - alarmpwm[l] + iquiscient_to_increment_due_alarmpwm[l]) > loop_iquis_threshold)
             {
-                if (alarmpwm[l] > 0 && (alarmloop[l] - alarm_tolerance[l] - alarmpwm[l] + iquiscient_to_increment_due_alarmpwm[l]) > 165)
+                if (alarmpwm[l] > 0 && (alarmloop[l] - alarm_tolerance[l] - alarmpwm[l] + iquiscient_to_increment_due_alarmpwm[l]) > loop_iquis_threshold)
                 {
                     cond[7] = true;
                 }

@@ -248,7 +248,7 @@ namespace Loop_Calculator
             this.dataGridViewTextBoxColumn56.Name = "dataGridViewTextBoxColumn56";
             this.dataGridViewTextBoxColumn56.ReadOnly = true;
             this.dataGridViewTextBoxColumn56.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewTextBoxColumn56.Width = arr_exceeded_aux;
+            this.dataGridViewTextBoxColumn56.Width = 200;
             // 
             // dataGridViewTextBoxColumn57
             // 
@@ -267,7 +267,7 @@ namespace Loop_Calculator
             this.dataGridViewTextBoxColumn58.MinimumWidth = 10;
             this.dataGridViewTextBoxColumn58.Name = "dataGridViewTextBoxColumn58";
             this.dataGridViewTextBoxColumn58.Visible = false;
-            this.dataGridViewTextBoxColumn58.Width = arr_exceeded_aux;
+            this.dataGridViewTextBoxColumn58.Width = 200;
             // 
             // dataGridViewTextBoxColumn59
             // 
@@ -276,7 +276,7 @@ namespace Loop_Calculator
             this.dataGridViewTextBoxColumn59.MinimumWidth = 10;
             this.dataGridViewTextBoxColumn59.Name = "dataGridViewTextBoxColumn59";
             this.dataGridViewTextBoxColumn59.Visible = false;
-            this.dataGridViewTextBoxColumn59.Width = arr_exceeded_aux;
+            this.dataGridViewTextBoxColumn59.Width = 200;
             // 
             // dataGridViewImageColumn1
             // 
@@ -295,7 +295,7 @@ namespace Loop_Calculator
             this.dataGridViewTextBoxColumn37.MinimumWidth = 10;
             this.dataGridViewTextBoxColumn37.Name = "dataGridViewTextBoxColumn37";
             this.dataGridViewTextBoxColumn37.Visible = false;
-            this.dataGridViewTextBoxColumn37.Width = arr_exceeded_aux;
+            this.dataGridViewTextBoxColumn37.Width = 200;
             // 
             // dataGridViewTextBoxColumn38
             // 
@@ -304,7 +304,7 @@ namespace Loop_Calculator
             this.dataGridViewTextBoxColumn38.MinimumWidth = 10;
             this.dataGridViewTextBoxColumn38.Name = "dataGridViewTextBoxColumn38";
             this.dataGridViewTextBoxColumn38.Visible = false;
-            this.dataGridViewTextBoxColumn38.Width = arr_exceeded_aux;
+            this.dataGridViewTextBoxColumn38.Width = 200;
             // 
             // dataGridViewTextBoxColumn39
             // 
@@ -335,7 +335,7 @@ namespace Loop_Calculator
             this.dataGridViewTextBoxColumn41.Name = "dataGridViewTextBoxColumn41";
             this.dataGridViewTextBoxColumn41.ReadOnly = true;
             this.dataGridViewTextBoxColumn41.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewTextBoxColumn41.Width = arr_exceeded_aux;
+            this.dataGridViewTextBoxColumn41.Width = 200;
             // 
             // dataGridViewTextBoxColumn42
             // 
@@ -344,7 +344,7 @@ namespace Loop_Calculator
             this.dataGridViewTextBoxColumn42.MinimumWidth = 10;
             this.dataGridViewTextBoxColumn42.Name = "dataGridViewTextBoxColumn42";
             this.dataGridViewTextBoxColumn42.Visible = false;
-            this.dataGridViewTextBoxColumn42.Width = arr_exceeded_aux;
+            this.dataGridViewTextBoxColumn42.Width = 200;
             // 
             // dataGridViewTextBoxColumn43
             // 
@@ -353,7 +353,7 @@ namespace Loop_Calculator
             this.dataGridViewTextBoxColumn43.MinimumWidth = 10;
             this.dataGridViewTextBoxColumn43.Name = "dataGridViewTextBoxColumn43";
             this.dataGridViewTextBoxColumn43.Visible = false;
-            this.dataGridViewTextBoxColumn43.Width = arr_exceeded_aux;
+            this.dataGridViewTextBoxColumn43.Width = 200;
             // 
             // obs
             // 
@@ -381,7 +381,7 @@ namespace Loop_Calculator
             this.dataGridViewTextBoxColumn68.MinimumWidth = 10;
             this.dataGridViewTextBoxColumn68.Name = "dataGridViewTextBoxColumn68";
             this.dataGridViewTextBoxColumn68.Visible = false;
-            this.dataGridViewTextBoxColumn68.Width = arr_exceeded_aux;
+            this.dataGridViewTextBoxColumn68.Width = 200;
             // 
             // dataGridViewTextBoxColumn69
             // 
@@ -402,7 +402,7 @@ namespace Loop_Calculator
             this.dataGridViewTextBoxColumn70.Name = "dataGridViewTextBoxColumn70";
             this.dataGridViewTextBoxColumn70.ReadOnly = true;
             this.dataGridViewTextBoxColumn70.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            this.dataGridViewTextBoxColumn70.Width = arr_exceeded_aux;
+            this.dataGridViewTextBoxColumn70.Width = 200;
             // 
             // dataGridViewTextBoxColumn71
             // 
@@ -421,7 +421,7 @@ namespace Loop_Calculator
             this.dataGridViewTextBoxColumn72.MinimumWidth = 10;
             this.dataGridViewTextBoxColumn72.Name = "dataGridViewTextBoxColumn72";
             this.dataGridViewTextBoxColumn72.Visible = false;
-            this.dataGridViewTextBoxColumn72.Width = arr_exceeded_aux;
+            this.dataGridViewTextBoxColumn72.Width = 200;
             // 
             // dataGridViewTextBoxColumn73
             // 
@@ -430,7 +430,7 @@ namespace Loop_Calculator
             this.dataGridViewTextBoxColumn73.MinimumWidth = 10;
             this.dataGridViewTextBoxColumn73.Name = "dataGridViewTextBoxColumn73";
             this.dataGridViewTextBoxColumn73.Visible = false;
-            this.dataGridViewTextBoxColumn73.Width = arr_exceeded_aux;
+            this.dataGridViewTextBoxColumn73.Width = 200;
             // 
             // dataGridViewImageColumn3
             // 

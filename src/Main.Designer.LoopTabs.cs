@@ -78,7 +78,7 @@ namespace Loop_Calculator {
             laco1dataGridView.RowHeadersWidth = 82;
             laco1dataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             laco1dataGridView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            laco1dataGridView.Size = new System.Drawing.Size(470, arr_exceeded_aux);
+            laco1dataGridView.Size = new System.Drawing.Size(470, 200);
             laco1dataGridView.TabIndex = 0;
             laco1dataGridView.Tag = "";
             laco1dataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco1dataGridView_CellClick);
@@ -143,7 +143,7 @@ namespace Loop_Calculator {
             laco2dataGridView.RowHeadersWidth = 82;
             laco2dataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             laco2dataGridView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            laco2dataGridView.Size = new System.Drawing.Size(470, arr_exceeded_aux);
+            laco2dataGridView.Size = new System.Drawing.Size(470, 200);
             laco2dataGridView.TabIndex = 0;
             laco2dataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco2dataGridView_CellClick);
             laco2dataGridView.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco2dataGridView_CellMouseLeave);
@@ -201,7 +201,7 @@ namespace Loop_Calculator {
             laco3dataGridView.RowHeadersWidth = 82;
             laco3dataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             laco3dataGridView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            laco3dataGridView.Size = new System.Drawing.Size(470, arr_exceeded_aux);
+            laco3dataGridView.Size = new System.Drawing.Size(470, 200);
             laco3dataGridView.TabIndex = 0;
             laco3dataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco3dataGridView_CellClick);
             laco3dataGridView.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco3dataGridView_CellMouseLeave);
@@ -248,7 +248,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn63.Name = "dataGridViewTextBoxColumn63";
             dataGridViewTextBoxColumn63.ReadOnly = true;
             dataGridViewTextBoxColumn63.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            dataGridViewTextBoxColumn63.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn63.Width = 200;
             // 
             // dataGridViewTextBoxColumn64
             // 
@@ -336,7 +336,7 @@ namespace Loop_Calculator {
             laco4dataGridView.RowHeadersWidth = 82;
             laco4dataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             laco4dataGridView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            laco4dataGridView.Size = new System.Drawing.Size(470, arr_exceeded_aux);
+            laco4dataGridView.Size = new System.Drawing.Size(470, 200);
             laco4dataGridView.TabIndex = 0;
             laco4dataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco4dataGridView_CellClick);
             laco4dataGridView.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco4dataGridView_CellMouseLeave);
@@ -394,7 +394,7 @@ namespace Loop_Calculator {
             laco5dataGridView.RowHeadersWidth = 82;
             laco5dataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             laco5dataGridView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            laco5dataGridView.Size = new System.Drawing.Size(470, arr_exceeded_aux);
+            laco5dataGridView.Size = new System.Drawing.Size(470, 200);
             laco5dataGridView.TabIndex = 0;
             laco5dataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco5dataGridView_CellClick);
             laco5dataGridView.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco5dataGridView_CellMouseLeave);
@@ -420,7 +420,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn75.MinimumWidth = 10;
             dataGridViewTextBoxColumn75.Name = "dataGridViewTextBoxColumn75";
             dataGridViewTextBoxColumn75.Visible = false;
-            dataGridViewTextBoxColumn75.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn75.Width = 200;
             // 
             // dataGridViewTextBoxColumn76
             // 
@@ -441,7 +441,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn77.Name = "dataGridViewTextBoxColumn77";
             dataGridViewTextBoxColumn77.ReadOnly = true;
             dataGridViewTextBoxColumn77.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            dataGridViewTextBoxColumn77.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn77.Width = 200;
             // 
             // dataGridViewTextBoxColumn78
             // 
@@ -460,7 +460,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn79.MinimumWidth = 10;
             dataGridViewTextBoxColumn79.Name = "dataGridViewTextBoxColumn79";
             dataGridViewTextBoxColumn79.Visible = false;
-            dataGridViewTextBoxColumn79.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn79.Width = 200;
             // 
             // dataGridViewTextBoxColumn80
             // 
@@ -469,7 +469,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn80.MinimumWidth = 10;
             dataGridViewTextBoxColumn80.Name = "dataGridViewTextBoxColumn80";
             dataGridViewTextBoxColumn80.Visible = false;
-            dataGridViewTextBoxColumn80.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn80.Width = 200;
             // 
             // dataGridViewImageColumn4
             // 
@@ -529,7 +529,7 @@ namespace Loop_Calculator {
             laco6dataGridView.RowHeadersWidth = 82;
             laco6dataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             laco6dataGridView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            laco6dataGridView.Size = new System.Drawing.Size(470, arr_exceeded_aux);
+            laco6dataGridView.Size = new System.Drawing.Size(470, 200);
             laco6dataGridView.TabIndex = 0;
             laco6dataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco6dataGridView_CellClick);
             laco6dataGridView.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco6dataGridView_CellMouseLeave);
@@ -546,7 +546,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn81.MinimumWidth = 10;
             dataGridViewTextBoxColumn81.Name = "dataGridViewTextBoxColumn81";
             dataGridViewTextBoxColumn81.Visible = false;
-            dataGridViewTextBoxColumn81.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn81.Width = 200;
             // 
             // dataGridViewTextBoxColumn82
             // 
@@ -555,7 +555,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn82.MinimumWidth = 10;
             dataGridViewTextBoxColumn82.Name = "dataGridViewTextBoxColumn82";
             dataGridViewTextBoxColumn82.Visible = false;
-            dataGridViewTextBoxColumn82.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn82.Width = 200;
             // 
             // dataGridViewTextBoxColumn83
             // 
@@ -576,7 +576,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn84.Name = "dataGridViewTextBoxColumn84";
             dataGridViewTextBoxColumn84.ReadOnly = true;
             dataGridViewTextBoxColumn84.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            dataGridViewTextBoxColumn84.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn84.Width = 200;
             // 
             // dataGridViewTextBoxColumn85
             // 
@@ -595,7 +595,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn86.MinimumWidth = 10;
             dataGridViewTextBoxColumn86.Name = "dataGridViewTextBoxColumn86";
             dataGridViewTextBoxColumn86.Visible = false;
-            dataGridViewTextBoxColumn86.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn86.Width = 200;
             // 
             // dataGridViewTextBoxColumn87
             // 
@@ -604,7 +604,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn87.MinimumWidth = 10;
             dataGridViewTextBoxColumn87.Name = "dataGridViewTextBoxColumn87";
             dataGridViewTextBoxColumn87.Visible = false;
-            dataGridViewTextBoxColumn87.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn87.Width = 200;
             // 
             // dataGridViewImageColumn5
             // 
@@ -663,7 +663,7 @@ namespace Loop_Calculator {
             laco7dataGridView.RowHeadersWidth = 82;
             laco7dataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             laco7dataGridView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            laco7dataGridView.Size = new System.Drawing.Size(470, arr_exceeded_aux);
+            laco7dataGridView.Size = new System.Drawing.Size(470, 200);
             laco7dataGridView.TabIndex = 0;
             laco7dataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco7dataGridView_CellClick);
             laco7dataGridView.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco7dataGridView_CellMouseLeave);
@@ -680,7 +680,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn88.MinimumWidth = 10;
             dataGridViewTextBoxColumn88.Name = "dataGridViewTextBoxColumn88";
             dataGridViewTextBoxColumn88.Visible = false;
-            dataGridViewTextBoxColumn88.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn88.Width = 200;
             // 
             // dataGridViewTextBoxColumn89
             // 
@@ -689,7 +689,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn89.MinimumWidth = 10;
             dataGridViewTextBoxColumn89.Name = "dataGridViewTextBoxColumn89";
             dataGridViewTextBoxColumn89.Visible = false;
-            dataGridViewTextBoxColumn89.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn89.Width = 200;
             // 
             // dataGridViewTextBoxColumn90
             // 
@@ -710,7 +710,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn91.Name = "dataGridViewTextBoxColumn91";
             dataGridViewTextBoxColumn91.ReadOnly = true;
             dataGridViewTextBoxColumn91.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            dataGridViewTextBoxColumn91.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn91.Width = 200;
             // 
             // dataGridViewTextBoxColumn92
             // 
@@ -729,7 +729,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn93.MinimumWidth = 10;
             dataGridViewTextBoxColumn93.Name = "dataGridViewTextBoxColumn93";
             dataGridViewTextBoxColumn93.Visible = false;
-            dataGridViewTextBoxColumn93.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn93.Width = 200;
             // 
             // dataGridViewTextBoxColumn94
             // 
@@ -738,7 +738,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn94.MinimumWidth = 10;
             dataGridViewTextBoxColumn94.Name = "dataGridViewTextBoxColumn94";
             dataGridViewTextBoxColumn94.Visible = false;
-            dataGridViewTextBoxColumn94.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn94.Width = 200;
             // 
             // dataGridViewImageColumn6
             // 
@@ -798,7 +798,7 @@ namespace Loop_Calculator {
             laco8dataGridView.RowHeadersWidth = 82;
             laco8dataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             laco8dataGridView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            laco8dataGridView.Size = new System.Drawing.Size(470, arr_exceeded_aux);
+            laco8dataGridView.Size = new System.Drawing.Size(470, 200);
             laco8dataGridView.TabIndex = 0;
             laco8dataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco8dataGridView_CellClick);
             laco8dataGridView.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco8dataGridView_CellMouseLeave);
@@ -815,7 +815,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn95.MinimumWidth = 10;
             dataGridViewTextBoxColumn95.Name = "dataGridViewTextBoxColumn95";
             dataGridViewTextBoxColumn95.Visible = false;
-            dataGridViewTextBoxColumn95.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn95.Width = 200;
             // 
             // dataGridViewTextBoxColumn96
             // 
@@ -824,7 +824,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn96.MinimumWidth = 10;
             dataGridViewTextBoxColumn96.Name = "dataGridViewTextBoxColumn96";
             dataGridViewTextBoxColumn96.Visible = false;
-            dataGridViewTextBoxColumn96.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn96.Width = 200;
             // 
             // dataGridViewTextBoxColumn97
             // 
@@ -845,7 +845,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn98.Name = "dataGridViewTextBoxColumn98";
             dataGridViewTextBoxColumn98.ReadOnly = true;
             dataGridViewTextBoxColumn98.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            dataGridViewTextBoxColumn98.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn98.Width = 200;
             // 
             // dataGridViewTextBoxColumn99
             // 
@@ -864,7 +864,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn100.MinimumWidth = 10;
             dataGridViewTextBoxColumn100.Name = "dataGridViewTextBoxColumn100";
             dataGridViewTextBoxColumn100.Visible = false;
-            dataGridViewTextBoxColumn100.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn100.Width = 200;
             // 
             // dataGridViewTextBoxColumn101
             // 
@@ -873,7 +873,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn101.MinimumWidth = 10;
             dataGridViewTextBoxColumn101.Name = "dataGridViewTextBoxColumn101";
             dataGridViewTextBoxColumn101.Visible = false;
-            dataGridViewTextBoxColumn101.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn101.Width = 200;
             // 
             // dataGridViewImageColumn7
             // 
@@ -933,7 +933,7 @@ namespace Loop_Calculator {
             laco9dataGridView.RowHeadersWidth = 82;
             laco9dataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             laco9dataGridView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            laco9dataGridView.Size = new System.Drawing.Size(470, arr_exceeded_aux);
+            laco9dataGridView.Size = new System.Drawing.Size(470, 200);
             laco9dataGridView.TabIndex = 0;
             laco9dataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco9dataGridView_CellClick);
             laco9dataGridView.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco9dataGridView_CellMouseLeave);
@@ -950,7 +950,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn102.MinimumWidth = 10;
             dataGridViewTextBoxColumn102.Name = "dataGridViewTextBoxColumn102";
             dataGridViewTextBoxColumn102.Visible = false;
-            dataGridViewTextBoxColumn102.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn102.Width = 200;
             // 
             // dataGridViewTextBoxColumn103
             // 
@@ -959,7 +959,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn103.MinimumWidth = 10;
             dataGridViewTextBoxColumn103.Name = "dataGridViewTextBoxColumn103";
             dataGridViewTextBoxColumn103.Visible = false;
-            dataGridViewTextBoxColumn103.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn103.Width = 200;
             // 
             // dataGridViewTextBoxColumn104
             // 
@@ -980,7 +980,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn105.Name = "dataGridViewTextBoxColumn105";
             dataGridViewTextBoxColumn105.ReadOnly = true;
             dataGridViewTextBoxColumn105.SortMode = System.Windows.Forms.DataGridViewColumnSortMode.NotSortable;
-            dataGridViewTextBoxColumn105.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn105.Width = 200;
             // 
             // dataGridViewTextBoxColumn106
             // 
@@ -999,7 +999,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn107.MinimumWidth = 10;
             dataGridViewTextBoxColumn107.Name = "dataGridViewTextBoxColumn107";
             dataGridViewTextBoxColumn107.Visible = false;
-            dataGridViewTextBoxColumn107.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn107.Width = 200;
             // 
             // dataGridViewTextBoxColumn108
             // 
@@ -1008,7 +1008,7 @@ namespace Loop_Calculator {
             dataGridViewTextBoxColumn108.MinimumWidth = 10;
             dataGridViewTextBoxColumn108.Name = "dataGridViewTextBoxColumn108";
             dataGridViewTextBoxColumn108.Visible = false;
-            dataGridViewTextBoxColumn108.Width = arr_exceeded_aux;
+            dataGridViewTextBoxColumn108.Width = 200;
             // 
             // dataGridViewImageColumn8
             // 
@@ -1068,7 +1068,7 @@ namespace Loop_Calculator {
             laco10dataGridView.RowHeadersWidth = 82;
             laco10dataGridView.RowHeadersWidthSizeMode = System.Windows.Forms.DataGridViewRowHeadersWidthSizeMode.DisableResizing;
             laco10dataGridView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-            laco10dataGridView.Size = new System.Drawing.Size(470, arr_exceeded_aux);
+            laco10dataGridView.Size = new System.Drawing.Size(470, 200);
             laco10dataGridView.TabIndex = 0;
             laco10dataGridView.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco10dataGridView_CellClick);
             laco10dataGridView.CellMouseLeave += new System.Windows.Forms.DataGridViewCellEventHandler(this.laco10dataGridView_CellMouseLeave);

@@ -484,25 +484,25 @@ namespace Loop_Calculator
 			// 
 			this.dataGridViewTextBoxColumn9.MinimumWidth = 10;
 			this.dataGridViewTextBoxColumn9.Name = "dataGridViewTextBoxColumn9";
-			this.dataGridViewTextBoxColumn9.Width = arr_exceeded_aux;
+			this.dataGridViewTextBoxColumn9.Width = 200;
 			// 
 			// dataGridViewTextBoxColumn10
 			// 
 			this.dataGridViewTextBoxColumn10.MinimumWidth = 10;
 			this.dataGridViewTextBoxColumn10.Name = "dataGridViewTextBoxColumn10";
-			this.dataGridViewTextBoxColumn10.Width = arr_exceeded_aux;
+			this.dataGridViewTextBoxColumn10.Width = 200;
 			// 
 			// dataGridViewTextBoxColumn11
 			// 
 			this.dataGridViewTextBoxColumn11.MinimumWidth = 10;
 			this.dataGridViewTextBoxColumn11.Name = "dataGridViewTextBoxColumn11";
-			this.dataGridViewTextBoxColumn11.Width = arr_exceeded_aux;
+			this.dataGridViewTextBoxColumn11.Width = 200;
 			// 
 			// dataGridViewTextBoxColumn1
 			// 
 			this.dataGridViewTextBoxColumn1.MinimumWidth = 10;
 			this.dataGridViewTextBoxColumn1.Name = "dataGridViewTextBoxColumn1";
-			this.dataGridViewTextBoxColumn1.Width = arr_exceeded_aux;
+			this.dataGridViewTextBoxColumn1.Width = 200;
 			// 
 			// dataGridViewTextBoxColumn2
 			// 
@@ -517,19 +517,19 @@ namespace Loop_Calculator
 			// 
 			this.dataGridViewTextBoxColumn5.MinimumWidth = 10;
 			this.dataGridViewTextBoxColumn5.Name = "dataGridViewTextBoxColumn5";
-			this.dataGridViewTextBoxColumn5.Width = arr_exceeded_aux;
+			this.dataGridViewTextBoxColumn5.Width = 200;
 			// 
 			// dataGridViewTextBoxColumn4
 			// 
 			this.dataGridViewTextBoxColumn4.MinimumWidth = 10;
 			this.dataGridViewTextBoxColumn4.Name = "dataGridViewTextBoxColumn4";
-			this.dataGridViewTextBoxColumn4.Width = arr_exceeded_aux;
+			this.dataGridViewTextBoxColumn4.Width = 200;
 			// 
 			// dataGridViewTextBoxColumn6
 			// 
 			this.dataGridViewTextBoxColumn6.MinimumWidth = 10;
 			this.dataGridViewTextBoxColumn6.Name = "dataGridViewTextBoxColumn6";
-			this.dataGridViewTextBoxColumn6.Width = arr_exceeded_aux;
+			this.dataGridViewTextBoxColumn6.Width = 200;
 			// 
 			// dataGridViewTextBoxColumn3
 			// 
@@ -557,13 +557,13 @@ namespace Loop_Calculator
 			// 
 			this.dataGridViewTextBoxColumn8.MinimumWidth = 10;
 			this.dataGridViewTextBoxColumn8.Name = "dataGridViewTextBoxColumn8";
-			this.dataGridViewTextBoxColumn8.Width = arr_exceeded_aux;
+			this.dataGridViewTextBoxColumn8.Width = 200;
 			// 
 			// toolTip1
 			// 
-			this.toolTip1.AutomaticDelay = arr_sistemas;
+			this.toolTip1.AutomaticDelay = 100;
 			this.toolTip1.AutoPopDelay = 2000;
-			this.toolTip1.InitialDelay = arr_sistemas;
+			this.toolTip1.InitialDelay = 100;
 			this.toolTip1.ReshowDelay = 20;
 			// 
 			// linkLabel1
@@ -712,7 +712,7 @@ namespace Loop_Calculator
 			this.obsTextBox.Multiline = true;
 			this.obsTextBox.Name = "obsTextBox";
 			this.obsTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
-			this.obsTextBox.Size = new System.Drawing.Size(435, arr_sistemas);
+			this.obsTextBox.Size = new System.Drawing.Size(435, 100);
 			this.obsTextBox.TabIndex = 157;
 			this.obsTextBox.TextChanged += new System.EventHandler(this.obsTextBox_TextChanged);
 			// 
@@ -954,7 +954,7 @@ namespace Loop_Calculator
 			this.dataGridViewTextBoxColumn12.MinimumWidth = 10;
 			this.dataGridViewTextBoxColumn12.Name = "dataGridViewTextBoxColumn12";
 			this.dataGridViewTextBoxColumn12.Visible = false;
-			this.dataGridViewTextBoxColumn12.Width = arr_exceeded_aux;
+			this.dataGridViewTextBoxColumn12.Width = 200;
 			// 
 			// dataGridViewTextBoxColumn13
 			// 

@@ -51,33 +51,33 @@ namespace Loop_Calculator
         /// </summary>
         private float[] baterias = new float[] { 4.5f, 7.2f, 9, 12, 18, 26, 38, 55, 65, 70, 100, 120, 150, 200 };
         private float[] battot = new float[32];
-        private string[] device_list = new string[100];
-        private float[] quisloopt = new float[100];
-        private float[] quistotal = new float[100];
-        private float[] alarmloopt = new float[100];
-        private float[] alarmtotal = new float[100];
-        private float[] timemanut = new float[100];
-        private float[] timealarme = new float[100];
-        private float[] bateriatotal = new float[100];
-        private float[] battery_limit = new float[100];
+        private string[] device_list = new string[arr_sistemas];
+        private float[] quisloopt = new float[arr_sistemas];
+        private float[] quistotal = new float[arr_sistemas];
+        private float[] alarmloopt = new float[arr_sistemas];
+        private float[] alarmtotal = new float[arr_sistemas];
+        private float[] timemanut = new float[arr_sistemas];
+        private float[] timealarme = new float[arr_sistemas];
+        private float[] bateriatotal = new float[arr_sistemas];
+        private float[] battery_limit = new float[arr_sistemas];
 
-        private float[] quistotalparc = new float[100];
-        private float[] alarmtotalparc = new float[100];
+        private float[] quistotalparc = new float[arr_sistemas];
+        private float[] alarmtotalparc = new float[arr_sistemas];
 
-        private float[] quisauxpanel = new float[100];
-        private float[] alarmauxpanel = new float[100];
+        private float[] quisauxpanel = new float[arr_sistemas];
+        private float[] alarmauxpanel = new float[arr_sistemas];
 
-        private float[] quissounderparc = new float[100];
-        private float[] alarmsounderparc = new float[100];
-        private float[] panelauxparc = new float[100];
-        private float[] quisintermain = new float[100];
-        private float[] quisinterep = new float[100];
-        private float[] quisinterface = new float[100];
+        private float[] quissounderparc = new float[arr_sistemas];
+        private float[] alarmsounderparc = new float[arr_sistemas];
+        private float[] panelauxparc = new float[arr_sistemas];
+        private float[] quisintermain = new float[arr_sistemas];
+        private float[] quisinterep = new float[arr_sistemas];
+        private float[] quisinterface = new float[arr_sistemas];
 
-        private float[] quis_output_aux = new float[100];
-        private float[] alarm_output_aux = new float[100];
-        private float[] quis_molex = new float[100];
-        private float[] alarm_molex = new float[100];
+        private float[] quis_output_aux = new float[arr_sistemas];
+        private float[] alarm_output_aux = new float[arr_sistemas];
+        private float[] quis_molex = new float[arr_sistemas];
+        private float[] alarm_molex = new float[arr_sistemas];
 
         /// <summary>
         /// Copper resistivity in ohm·mm²/m. Example: 100 m of 1.5 mm² gives 0.0172 * 100 / 1.5 ≈
@@ -90,9 +90,9 @@ namespace Loop_Calculator
         /// Sized 200, twice the 100 per-system arrays, so the exceeded list has room for more
         /// entries than there are systems.
         /// </summary>
-        private string[] exceeded_device_name_output_aux = new string[200];
-        private float[] exceeded_quis_output_aux = new float[200];
-        private float[] exceeded_alarm_output_aux = new float[200];
+        private string[] exceeded_device_name_output_aux = new string[arr_exceeded_aux];
+        private float[] exceeded_quis_output_aux = new float[arr_exceeded_aux];
+        private float[] exceeded_alarm_output_aux = new float[arr_exceeded_aux];
 
         private float exceeded_quis_out_aux = 0;
         private float exceeded_alarm_out_aux = 0;
@@ -110,7 +110,7 @@ namespace Loop_Calculator
         private float detconvalarm = 0;
 
         //Array que guarda os limites
-        private limites_t[] system_vars = new limites_t[100];
+        private limites_t[] system_vars = new limites_t[arr_sistemas];
         //Variavel para saber se aparece a caixa
         private bool remover_dispositivos = false;
 
@@ -152,9 +152,9 @@ namespace Loop_Calculator
 
         private int lang, mensage, mens, conta, lstlocal, btnlocal, qtotal, maxvulcan, linha;
         private int index_to_increment, index_to_read, seccao;
-        private int arr_sistemas = 100;
-        private int arr_exceeded_aux = 200;
-        private int loop_iquis_threshold = 165;
+        private const int arr_sistemas = 100;
+        private const int arr_exceeded_aux = 200;
+        private const int loop_iquis_threshold = 165;
         private string titulo, moeda, currency, mainpanel, mainterface, painel, grupo, backup, filtro, filt, caminho;
         private string stringToPrint, documentContents, unlinked_device_list, interint, qart;
         private bool altera1, orca, show_aux_out_devices;
@@ -802,8 +802,6 @@ namespace Loop_Calculator
 
             for (int i = 0; i < arr_sistemas; i++)
             {
-                // Only the first arr_sistemas entries are cleared; that value must not exceed 100,
-                // the per-system array size.
                 quisloopt[i] = quistotal[i] = alarmloopt[i] = alarmtotal[i] = timemanut[i] = timealarme[i] = bateriatotal[i] = 0;
                 quistotalparc[i] = alarmtotalparc[i] = quissounderparc[i] = alarmsounderparc[i] = panelauxparc[i] = quisintermain[i] = quisinterep[i] = quisinterface[i] = 0;
             }
@@ -911,8 +909,7 @@ namespace Loop_Calculator
             btninterface.Location = new System.Drawing.Point(0, 40);
             btnsirene.Location = new System.Drawing.Point(0, 60);
             btnacessories.Location = new System.Drawing.Point(0, 80);
-            // The Y position uses arr_sistemas; the buttons around it are placed every 20 pixels.
-            btndetector.Location = new System.Drawing.Point(0, arr_sistemas);
+            btndetector.Location = new System.Drawing.Point(0, 100);
             btncallpoint.Location = new System.Drawing.Point(0, 120);
             btnsounder.Location = new System.Drawing.Point(0, 140);
             btnmodule.Location = new System.Drawing.Point(0, 160);

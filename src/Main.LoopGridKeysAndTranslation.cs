@@ -747,9 +747,7 @@ namespace Loop_Calculator
 			lbltotins.Text = textos(97, a);
 			lblinsert.Text = textos(98, a);
 			lbldisponi.Text = textos(99, a);
-			// The group box caption is looked up by the current value of arr_sistemas, not by a
-			// fixed index.
-			grpboxcurrent.Text = textos(arr_sistemas, a);
+			grpboxcurrent.Text = textos(100, a);
 			lblquisloop.Text = textos(101, a);
 			lblalarmeloop.Text = textos(102, a);
 			// The loop status text that verdispositivos puts back follows the language too.

@@ -502,7 +502,7 @@ namespace Loop_Calculator {
                 lstequipment.ScrollAlwaysVisible = false;
             }
             // Accessories is the last button, so nothing below it moves.
-            lstequipment.Location = new Point(2, arr_sistemas);
+            lstequipment.Location = new Point(2, 100);
             lstequipment.Size = new Size(158, lstlocal);
             this.btnpainel.Location = new Point(0, 0);
             this.btnrepeater.Location = new Point(0, 20);

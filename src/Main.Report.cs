@@ -77,8 +77,8 @@ namespace Loop_Calculator
                 length = titulo.Length; int aux_length = length / 2;
                 SW.WriteLine();
                 SW.WriteLine(titulo.ToUpper().PadLeft((length + (40 - aux_length)), ' '));
-                length = textos(loop_iquis_threshold, lang).Length; aux_length = length / 2;
-                SW.WriteLine(textos(loop_iquis_threshold, lang).ToUpper().PadLeft((length + (40 - aux_length)), ' '));
+                length = textos(165, lang).Length; aux_length = length / 2;
+                SW.WriteLine(textos(165, lang).ToUpper().PadLeft((length + (40 - aux_length)), ' '));
                 SW.WriteLine();
                 SW.WriteLine();
                 SW.WriteLine(textos(43, lang).ToUpper());

@@ -553,7 +553,7 @@ namespace Loop_Calculator
             btninterface.Location = new Point(0, 40);
             btnsirene.Location = new Point(0, 60);
             btnacessories.Location = new Point(0, 80);
-            btndetector.Location = new Point(0, arr_sistemas);
+            btndetector.Location = new Point(0, 100);
             btncallpoint.Location = new Point(0, 120);
             btnsounder.Location = new Point(0, 140);
             btnmodule.Location = new Point(0, 160);
