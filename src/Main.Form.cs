@@ -202,10 +202,10 @@ namespace Loop_Calculator
             this.langTableAdapter.Fill(this.loopDataSet.Lang);
             // The settings table must hold at least one row; columns 0 to 3 are the language,
             // currency, budget flag and aux-output display flag.
-            lang = Convert.ToInt16(loopDataSet.Lang.Rows[0].ItemArray[0]);
-            moeda = currency = loopDataSet.Lang.Rows[0].ItemArray[1].ToString();
-            orca = Convert.ToBoolean(loopDataSet.Lang.Rows[0].ItemArray[2]);
-            show_aux_out_devices = Convert.ToBoolean(loopDataSet.Lang.Rows[0].ItemArray[3]);
+            lang = Convert.ToInt16(loopDataSet.Lang.Rows[0].ItemArray[index_bd.Lang_idioma]);
+            moeda = currency = loopDataSet.Lang.Rows[0].ItemArray[index_bd.Lang_moeda].ToString();
+            orca = Convert.ToBoolean(loopDataSet.Lang.Rows[0].ItemArray[index_bd.Lang_budget]);
+            show_aux_out_devices = Convert.ToBoolean(loopDataSet.Lang.Rows[0].ItemArray[index_bd.Lang_show_aux]);
 
             if (orca) this.budgetToolStripMenuItem.Checked = true;
 
