@@ -884,7 +884,6 @@ namespace Loop_Calculator
             int index_filler = 0;
             foreach (DataRow rows in loopDataSet.Sistema.Rows)
             {
-                // get_panel_data_field column 16 is the panel type, as in row_panel[16] above.
                 if (bd_data.get_panel_data_field(loopDataSet, rows[index_bd.Sistema_nome_painel].ToString(), index_bd.Painel_type) != "PSU")
                 {
                     system_vars[id_system].used_ioaux += (value_to_add);
